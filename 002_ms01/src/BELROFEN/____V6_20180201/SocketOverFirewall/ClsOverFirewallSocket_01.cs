@@ -1,0 +1,12 @@
+using System.Net.Sockets;
+using System.Windows.Forms;
+
+namespace VALREVIO.Sockets
+{
+    class ClsOverFirewallSocket : ClsSocketGTVT
+    {
+
+        public ClsOverFirewallSocket() : base() { }
+
+    }
+}

@@ -1,0 +1,152 @@
+using System;
+using System.Text;
+using System.Resources;
+using System.Reflection;
+using System.Drawing;
+using System.Diagnostics;
+
+namespace ResourceClass
+{
+    public class ClsRes
+    {
+        private IResourceWriter m_ResWriter;
+        private ResourceManager m_ResManager;
+        //initial resource for write or read
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public ClsRes(bool isWrite, string ResourceName)
+        {
+            if (isWrite)
+            {
+                m_ResWriter = new ResourceWriter(ResourceName);
+            }
+            else
+            { 
+                Assembly assem = Assembly.GetCallingAssembly();
+    
+                m_ResManager = new ResourceManager(ResourceName, assem);
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        ~ClsRes()
+        {
+            return;
+        }
+
+        /// <summary>
+        /// Save String to Resource File
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool SaveResString(String strKey, String strValue)
+        {
+            try
+            {
+                m_ResWriter.AddResource(strKey, strValue);
+                m_ResWriter.Close();
+                return true;
+            }
+            catch (System.Exception exc)
+            {
+                Debug.WriteLine(exc.Message);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Save Image to Resource File
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool SaveImage(String strKey, String strImageFile)
+        {
+            try
+            {
+                Image image = Image.FromFile(strImageFile);
+                m_ResWriter.AddResource(strKey, image);
+                m_ResWriter.Close();
+                return true;
+            }
+            catch (System.Exception exc)
+            {
+                Debug.WriteLine(exc.Message);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Save Serializable Object
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool SaveObject(String strKey, object obj)
+        {
+            try
+            {
+                m_ResWriter.AddResource(strKey, obj);
+                m_ResWriter.Close();
+                return true;
+            }
+            catch (System.Exception exc)
+            {
+                Debug.WriteLine(exc.Message);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Save Byte[] Object
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public bool SaveObject(String strKey, Byte[] a)
+        {
+            try
+            {
+                m_ResWriter.AddResource(strKey, a);
+                m_ResWriter.Close();
+                return true;
+            }
+            catch (System.Exception exc)
+            {
+                Debug.WriteLine(exc.Message);
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Load String from resource
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public String LoadResString(String strKey)
+        {
+            String strValue = m_ResManager.GetString(strKey);
+            return strValue;
+        }
+
+        /// <summary>
+        /// Load Image from Resource File
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public Image LoadResImage(String strKey)
+        {
+            Image image = (Image)m_ResManager.GetObject(strKey);
+            return image;
+            
+        }
+
+        /// <summary>
+        /// Load Byte[] from resource file
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public Byte[] LoadResByte(String strKey)
+        {
+            Byte[] bytes = (Byte[])m_ResManager.GetObject(strKey);
+            return bytes;
+        }
+
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public object LoadResObjectr(String strKey)
+        {
+            object obj = m_ResManager.GetObject(strKey);
+            return obj;
+        }
+
+    }
+}

@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+
+namespace SocketTransPackage
+{
+    public delegate void DeleAddDataToListView(string FromTo, string Data);
+}
