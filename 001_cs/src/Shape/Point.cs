@@ -202,14 +202,14 @@ namespace IMap.Shape
         /// <returns>点之间的地理距离。</returns>
         public double DistanceTo(Point pt)
         {
-            double R = 63782000;
+            double R = 6378200;
             double dLat1 = this.m_x * (Math.PI / 180);
             double dLon1 = this.m_y * (Math.PI / 180);
             double dLat2 = pt.X * (Math.PI / 180);
             double dLon2 = pt.Y * (Math.PI / 180);
             double sdlat = Math.Sin(dLon1) * Math.Sin(dLon2);
             double l = Math.Cos(dLon1) * Math.Cos(dLon2) * Math.Cos(Math.Abs(dLat1 - dLat2));
-            double s = Math.Acos(sdlat + l);
+            double s = Math.Acos(Math.Min(1, sdlat + l));
             int dista = Convert.ToInt32(R * s);
             return dista;
         }

@@ -107,31 +107,31 @@ namespace IMap.Shape
         {
 
             //this polyline to line
-            if (typeof(ShapeObject) == typeof(Line))
+            if (obj.GetType() == typeof(Line))
             {
                 return this.DistanceTo((Line)obj);
             }
 
             //this polyline to point
-            if (typeof(ShapeObject) == typeof(Point))
+            if (obj.GetType() == typeof(Point))
             {
                 return this.DistanceTo((Point)obj);
             }
 
             //this polyline to polyline
-            if (typeof(ShapeObject) == typeof(PolyLine))
+            if (obj.GetType() == typeof(PolyLine))
             {
                 return this.DistanceTo((PolyLine)obj);
             }
 
             //this polyline to polygon
-            if (typeof(ShapeObject) == typeof(Polygon))
+            if (obj.GetType() == typeof(Polygon))
             {
                 return this.DistanceTo((Polygon)obj);
             }
 
             //this polyline to rectangle
-            if (typeof(ShapeObject) == typeof(Rectangle))
+            if (obj.GetType() == typeof(Rectangle))
             {
                 return this.DistanceTo((Rectangle)obj);
             }
@@ -264,7 +264,7 @@ namespace IMap.Shape
             System.IO.MemoryStream ms = new System.IO.MemoryStream();
             System.IO.BinaryWriter bw = new System.IO.BinaryWriter(ms);
             //write extent
-            bw.Write(m_Extent.Left);
+            bw.Write(Extent.Left);
             bw.Write(m_Extent.Right);
             bw.Write(m_Extent.Bottom);
             bw.Write(m_Extent.Top);
@@ -314,7 +314,7 @@ namespace IMap.Shape
             right = br.ReadDouble();
             bottom = br.ReadDouble();
             top = br.ReadDouble();
-            m_Extent = new Rectangle(left, bottom, right, top);
+            m_Extent = new Rectangle(left, right, bottom, top);
 
             //total part num
             Int32 partsNum = br.ReadInt32();

@@ -191,7 +191,7 @@ namespace IMap.Shape
 			pt = new Point(rect.Right,rect.Bottom);
 			if(IsPointIn(pt)) return true;
 			
-			return false;
+			return rect.Left<m_Right && rect.Right>m_Left && rect.Bottom<m_Top && rect.Top>m_Bottom;
 		}
 	}
 }

@@ -97,7 +97,7 @@ namespace IMap
 			
 			IMap.Shape.Rectangle rect = new IMap.Shape.Rectangle(pt.X-halfWidth,pt.X+halfWidth,
 				pt.Y-halfHeight,pt.Y+halfHeight);
-			m_Extent = rect;
+			ZoomToExtent(rect);
 		}
 		/// <summary>
 		/// Draws a Shape with a keyed/created symbol on the control.
@@ -211,6 +211,7 @@ namespace IMap
 		/// </summary>
 		public void RefreshLayer(int LayerIndex)
 		{
+			m_layers[LayerIndex].DrawingRectangle=this.ClientRectangle;
 			if(m_layers[LayerIndex].Visible)
 				m_layers[LayerIndex].RefreshLayer();
 		}
@@ -342,10 +343,18 @@ namespace IMap
 			switch(m_tooltype)
 			{
 				case EnumToolType.ZoomIn:
+					IMap.Shape.Point pt1 = ToMapPoint(m_ZoomRectangle.Left,m_ZoomRectangle.Bottom), pt2 = ToMapPoint(m_ZoomRectangle.Right,m_ZoomRectangle.Top);
+					ZoomToExtent(new IMap.Shape.Rectangle(pt1.X,pt2.X,pt1.Y,pt2.Y));
+					CtrlRefresh();
 					break;
 				case EnumToolType.ZoomOut:
+					CenterAt(ToMapPoint(m_ZoomRectangle.X+m_ZoomRectangle.Width/2,m_ZoomRectangle.Y+m_ZoomRectangle.Height/2));
+					ZoomOut(Math.Max(1,this.ClientRectangle.Width/Math.Max(1,m_ZoomRectangle.Width)));
+					CtrlRefresh();
 					break;
 				case EnumToolType.Pan:
+					CenterAt(m_Extent.Center+ToMapPoint(m_ZoomLeftTop.X,m_ZoomLeftTop.Y)-ToMapPoint(e.X,e.Y));
+					CtrlRefresh();
 					break;
 			}
 			base.OnMouseUp(e);
@@ -470,7 +479,7 @@ namespace IMap
 			for(int i=0;i<recordset.Count;i++)
 			{
 				Object shape = recordset.Fields.Item("Shape").Value;
-				if(shape.GetType().IsCOMObject)
+				if(shape.GetType().IsCOMObject || shape is ESRI.MapObjects2.Core.Point || shape is ESRI.MapObjects2.Core.Line || shape is ESRI.MapObjects2.Core.Polygon)
 				{
 					System.Data.DataRow rows = dataset.Tables[LayerName].NewRow();
 					rows["FID"]=i;
@@ -519,6 +528,36 @@ namespace IMap
 			return bytArray1;			
 		}
 		/// <summary>
+		/// 获得线的二进制数据
+		/// </summary>
+		/// <param name="line">绘图线</param>
+		private static Byte[] GetLineByte(ESRI.MapObjects2.Core.Line line)
+		{
+			IMap.Shape.PolyLine polyline = new IMap.Shape.PolyLine();
+			GetParts(line.Parts,polyline.Parts);
+			return GetLineByte(polyline);
+		}
+		/// <summary>
+		/// 获得面的二进制数据
+		/// </summary>
+		/// <param name="polygon">面对象</param>
+		private static Byte[] GetPolygonByte(ESRI.MapObjects2.Core.Polygon polygon)
+		{
+			IMap.Shape.Polygon imappolygon = new IMap.Shape.Polygon();
+			GetParts(polygon.Parts,imappolygon.Parts);
+			return GetPolygonByte(imappolygon);
+		}
+		private static void GetParts(ESRI.MapObjects2.Core.Parts esriparts,IMap.Shape.Parts parts)
+		{
+			for(int i=0;i<esriparts.Count;i++)
+			{
+				IMap.Shape.Points pts = new IMap.Shape.Points();
+				for(int j=0;j<esriparts[i].Count;j++)
+					pts.Add(new IMap.Shape.Point(esriparts[i][j].X,esriparts[i][j].Y));
+				parts.Add(pts);
+			}
+		}
+		/// <summary>
 		/// 获得点的二进制数据
 		/// </summary>
 		/// <param name="pt">绘图点</param>
@@ -546,7 +585,7 @@ namespace IMap
 			bw.Write(line.Extent.Bottom);
 			bw.Write(line.Extent.Top);
 
-			bw.Write(Convert.ToInt16(line.Parts.Count));
+			bw.Write(line.Parts.Count);
 			int num = 0;
 			for( int i = 0; i < line.Parts.Count; i++ )
 			{

@@ -10,6 +10,8 @@ using System.ComponentModel;
 using IMap.Symbol;
 using IMap.Shape;
 using IMap.Renderer;
+using Point = IMap.Shape.Point;
+using Rectangle = IMap.Shape.Rectangle;
 
 namespace IMap.Map
 {
@@ -324,7 +326,7 @@ namespace IMap.Map
 			double dy=Convert.ToDouble(m_ClientRectangle.Height)/m_CurExtent.Height;
 			double dr=Math.Min(dx,dy);
 			x=Convert.ToInt32((pt.X-m_CurExtent.Left)*dr);
-			y=Convert.ToInt32((-pt.Y-m_CurExtent.Bottom)*dr);
+			y=Convert.ToInt32((m_CurExtent.Top-pt.Y)*dr);
 			return true;
 		}
 		public Point ToMapPoint(int x, int y)

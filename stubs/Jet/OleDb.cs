@@ -1,0 +1,165 @@
+// Stand-in for System.Data.OleDb with the Microsoft Jet 4.0 provider (Access .mdb files), which Mono lacks
+// and which cannot be had here. Written for this project: only the members its files call, compiled into each
+// assembly that uses them (a type declared in source wins over System.Data's, warning CS0436). It hands on to
+// SQLite through Mono.Data.Sqlite: "Data Source=<file>" in the Jet connection string names the database file,
+// and the Jet SQL the files write is translated where SQLite lacks it (JetSql.Translate).
+using System.Data.Common;
+using System.IO;
+using Mono.Data.Sqlite;
+
+namespace System.Data.OleDb
+{
+    internal sealed class OleDbConnection : DbConnection
+    {
+        internal readonly SqliteConnection Inner = new SqliteConnection();
+        private string m_ConnectionString = "";
+
+        public OleDbConnection() { }
+
+        public OleDbConnection(string connectionString)
+        {
+            ConnectionString = connectionString;
+        }
+
+        /// <summary>The Jet connection string; its Data Source (with Windows separators made native) is the SQLite file, which must exist as Jet's must.</summary>
+        public override string ConnectionString
+        {
+            get { return m_ConnectionString; }
+            set
+            {
+                m_ConnectionString = value ?? "";
+                var builder = new DbConnectionStringBuilder { ConnectionString = m_ConnectionString };
+                object file;
+                builder.TryGetValue("Data Source", out file);
+                Inner.ConnectionString = "Data Source=" + Convert.ToString(file).Replace('\\', Path.DirectorySeparatorChar) + ";FailIfMissing=True";
+            }
+        }
+
+        public override string Database { get { return Inner.Database; } }
+        public override string DataSource { get { return Inner.DataSource; } }
+        public override string ServerVersion { get { return Inner.ServerVersion; } }
+        public override ConnectionState State { get { return Inner.State; } }
+        public override void ChangeDatabase(string databaseName) { Inner.ChangeDatabase(databaseName); }
+        public override void Open() { Inner.Open(); }
+        public override void Close() { Inner.Close(); }
+        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { return Inner.BeginTransaction(isolationLevel); }
+        protected override DbCommand CreateDbCommand() { return new OleDbCommand("", this); }
+
+        /// <summary>The schema rowset asked for: Tables gives TABLE_NAME and TABLE_TYPE of the user tables.</summary>
+        public DataTable GetOleDbSchemaTable(Guid schema, object[] restrictions)
+        {
+            var table = new DataTable();
+            using (var cmd = new SqliteCommand("SELECT name AS TABLE_NAME, 'TABLE' AS TABLE_TYPE FROM sqlite_master WHERE type='table' AND name NOT LIKE 'sqlite_%'", Inner))
+            using (var reader = cmd.ExecuteReader())
+                table.Load(reader);
+            return table;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) Inner.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+
+    internal static class OleDbSchemaGuid
+    {
+        public static readonly Guid Tables = Guid.NewGuid();
+    }
+
+    internal sealed class OleDbCommand : DbCommand
+    {
+        internal readonly SqliteCommand Inner = new SqliteCommand();
+        private OleDbConnection m_Connection;
+
+        public OleDbCommand() { }
+
+        public OleDbCommand(string commandText, OleDbConnection connection)
+        {
+            CommandText = commandText;
+            Connection = connection;
+        }
+
+        /// <summary>The Jet SQL as the caller wrote it; it is translated when the command runs.</summary>
+        public override string CommandText { get; set; }
+        public override int CommandTimeout { get { return Inner.CommandTimeout; } set { Inner.CommandTimeout = value; } }
+        public override CommandType CommandType { get { return Inner.CommandType; } set { Inner.CommandType = value; } }
+        public override bool DesignTimeVisible { get; set; }
+        public override UpdateRowSource UpdatedRowSource { get { return Inner.UpdatedRowSource; } set { Inner.UpdatedRowSource = value; } }
+
+        public new OleDbConnection Connection
+        {
+            get { return m_Connection; }
+            set
+            {
+                m_Connection = value;
+                Inner.Connection = value == null ? null : value.Inner;
+            }
+        }
+
+        protected override DbConnection DbConnection
+        {
+            get { return m_Connection; }
+            set { Connection = (OleDbConnection)value; }
+        }
+
+        protected override DbParameterCollection DbParameterCollection { get { return Inner.Parameters; } }
+        protected override DbTransaction DbTransaction { get { return Inner.Transaction; } set { Inner.Transaction = (SqliteTransaction)value; } }
+
+        public override void Cancel() { Inner.Cancel(); }
+        public override void Prepare() { }
+        protected override DbParameter CreateDbParameter() { return Inner.CreateParameter(); }
+
+        private SqliteCommand Translated()
+        {
+            Inner.CommandText = JetSql.Translate(CommandText);
+            return Inner;
+        }
+
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { return Translated().ExecuteReader(behavior); }
+        public override int ExecuteNonQuery() { return Translated().ExecuteNonQuery(); }
+        public override object ExecuteScalar() { return Translated().ExecuteScalar(); }
+    }
+
+    internal sealed class OleDbDataAdapter : DbDataAdapter
+    {
+        internal Action<RowUpdatingEventArgs> RowUpdating;
+
+        public OleDbDataAdapter() { }
+
+        public OleDbDataAdapter(string selectCommandText, OleDbConnection selectConnection)
+        {
+            SelectCommand = new OleDbCommand(selectCommandText, selectConnection);
+        }
+
+        protected override void OnRowUpdating(RowUpdatingEventArgs value)
+        {
+            if (RowUpdating != null) RowUpdating(value);
+        }
+    }
+
+    /// <summary>Builds the INSERT, UPDATE and DELETE commands of an adapter from its SELECT, with named parameters.</summary>
+    internal sealed class OleDbCommandBuilder : DbCommandBuilder
+    {
+        public OleDbCommandBuilder() : this(null) { }
+
+        public OleDbCommandBuilder(OleDbDataAdapter adapter)
+        {
+            QuotePrefix = "[";
+            QuoteSuffix = "]";
+            DataAdapter = adapter;
+        }
+
+        protected override void ApplyParameterInfo(DbParameter parameter, DataRow datarow, StatementType statementType, bool whereClause) { }
+        protected override string GetParameterName(int parameterOrdinal) { return "@p" + parameterOrdinal; }
+        protected override string GetParameterName(string parameterName) { return "@" + parameterName; }
+        protected override string GetParameterPlaceholder(int parameterOrdinal) { return GetParameterName(parameterOrdinal); }
+
+        protected override void SetRowUpdatingHandler(DbDataAdapter adapter)
+        {
+            var oleDbAdapter = (OleDbDataAdapter)adapter;
+            if (oleDbAdapter == DataAdapter) oleDbAdapter.RowUpdating -= RowUpdatingHandler;
+            else oleDbAdapter.RowUpdating += RowUpdatingHandler;
+        }
+    }
+}

@@ -1,0 +1,88 @@
+using System.IO;
+using IMap;
+using IMap.Shape;
+using Xunit;
+
+namespace Tests.IMapTests
+{
+	/// <summary>The geometry rules IMap's jobs rest on: distances, point in polygon, rectangle tests, serialization.</summary>
+	public class GeometryTests
+	{
+		private static Points Pts(params double[] xy)
+		{
+			Points pts = new Points();
+			for (int i = 0; i < xy.Length; i += 2)
+				pts.Add(new Point(xy[i], xy[i + 1]));
+			return pts;
+		}
+
+		[Fact]
+		public void PointDistanceIsInMetresOnTheEarth()
+		{
+			double degree = new Point(116, 39).DistanceTo(new Point(117, 39));
+			Assert.InRange(degree, 86400, 86600);   // one degree of longitude at 39N
+			Assert.Equal(0, new Point(114.0, 22.004).DistanceTo(new Point(114.0, 22.004)));   // rounding would take acos past 1
+		}
+
+		[Fact]
+		public void SegmentsThatCrossAreAtNoDistanceAndOthersAreApart()
+		{
+			Assert.Equal(0, new Line(0, 0, 2, 2).DistanceTo(new Line(0, 2, 2, 0)));
+			Assert.True(new Line(0, 0, 2, 2).DistanceTo(new Line(1.5, 0, 2, 1)) > 0);
+		}
+
+		[Fact]
+		public void PolyLineDistanceToAnyShapeGoesToItsOwnMethod()
+		{
+			PolyLine line = new PolyLine();
+			line.Parts.Add(Pts(0, 0, 1, 0));
+			ShapeObject pt = new Point(0.5, 0.5);
+			Assert.Equal(line.DistanceTo((Point)pt), line.DistanceTo(pt));
+			Assert.True(line.DistanceTo(pt) > 0);
+		}
+
+		[Fact]
+		public void PointInPolygon()
+		{
+			Polygon polygon = new Polygon();
+			polygon.Parts.Add(Pts(0, 0, 0, 10, 10, 10, 10, 0, 0, 0));
+			Assert.True(polygon.IsPointIn(new Point(5, 5)));
+			Assert.False(polygon.IsPointIn(new Point(15, 5)));
+		}
+
+		[Fact]
+		public void RectanglesIntersectWhicheverHoldsTheOther()
+		{
+			Rectangle big = new Rectangle(0, 10, 0, 10), small = new Rectangle(4, 6, 4, 6);
+			Assert.True(big.IsRectangleIntersect(small));
+			Assert.True(small.IsRectangleIntersect(big));
+			Assert.True(new Rectangle(-5, 15, 4, 6).IsRectangleIntersect(new Rectangle(4, 6, -5, 15)));   // a cross
+			Assert.False(big.IsRectangleIntersect(new Rectangle(11, 12, 0, 10)));
+			Assert.True(big.IsPointIn(new Point(1, 1)));
+		}
+
+		[Fact]
+		public void ShapesSerializeAndReadBack()
+		{
+			PolyLine line = new PolyLine();
+			line.Parts.Add(Pts(1, 2, 3, 5));
+			line.Parts.Add(Pts(-1, 0, 0, 1, 2, 2));
+			PolyLine back = new PolyLine();
+			back.Desserialize(new MemoryStream(line.Serialize().ToArray()));
+			Assert.Equal(2, back.Parts.Count);
+			Assert.Equal(3, back.Parts[1].Count);
+			Assert.Equal(2, back.Parts[1][2].Y);
+
+			PolyLine fromBytes = new PolyLine();
+			fromBytes.Desserialize(new MemoryStream(IMapControl.GetLineByte(line)));
+			Assert.Equal(5, fromBytes.Parts[0][1].Y);
+			Polygon polygon = new Polygon();
+			polygon.Desserialize(new MemoryStream(IMapControl.GetPolygonByte(new Polygon { Parts = line.Parts })));
+			Assert.Equal(-1, polygon.Parts[1][0].X);
+
+			Point pt = new Point();
+			pt.Desserialize(new MemoryStream(IMapControl.GetPointByte(new Point(7, 8))));
+			Assert.Equal(8, pt.Y);
+		}
+	}
+}
