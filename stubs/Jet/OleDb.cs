@@ -5,6 +5,7 @@
 // and the Jet SQL the files write is translated where SQLite lacks it (JetSql.Translate).
 using System.Data.Common;
 using System.IO;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
@@ -42,17 +43,39 @@ namespace System.Data.OleDb
         public override void ChangeDatabase(string databaseName) { Inner.ChangeDatabase(databaseName); }
         public override void Open() { Inner.Open(); }
         public override void Close() { Inner.Close(); }
-        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel) { return Inner.BeginTransaction(isolationLevel); }
+        public new OleDbTransaction BeginTransaction() { return (OleDbTransaction)BeginDbTransaction(IsolationLevel.Unspecified); }
+
+        protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
+        {
+            return new OleDbTransaction(this, isolationLevel == IsolationLevel.Unspecified ? Inner.BeginTransaction() : Inner.BeginTransaction(isolationLevel));
+        }
         protected override DbCommand CreateDbCommand() { return new OleDbCommand("", this); }
 
-        /// <summary>The schema rowset asked for: Tables gives TABLE_NAME and TABLE_TYPE of the user tables.</summary>
+        /// <summary>
+        /// The schema rowset asked for: Tables gives TABLE_NAME and TABLE_TYPE of the user tables; Columns gives
+        /// TABLE_NAME, COLUMN_NAME and CHARACTER_MAXIMUM_LENGTH (a text column's declared length) of their columns.
+        /// </summary>
         public DataTable GetOleDbSchemaTable(Guid schema, object[] restrictions)
         {
             var table = new DataTable();
             using (var cmd = new SqliteCommand("SELECT name AS TABLE_NAME, 'TABLE' AS TABLE_TYPE FROM sqlite_master WHERE type='table' AND name NOT LIKE 'sqlite_%'", Inner))
             using (var reader = cmd.ExecuteReader())
                 table.Load(reader);
-            return table;
+            if (schema != OleDbSchemaGuid.Columns)
+                return table;
+            var columns = new DataTable();
+            columns.Columns.Add("TABLE_NAME");
+            columns.Columns.Add("COLUMN_NAME");
+            columns.Columns.Add("CHARACTER_MAXIMUM_LENGTH", typeof(long));
+            foreach (DataRow row in table.Rows)
+                using (var cmd = new SqliteCommand("PRAGMA table_info([" + row["TABLE_NAME"] + "])", Inner))
+                using (var reader = cmd.ExecuteReader())
+                    while (reader.Read())
+                    {
+                        var length = Regex.Match(reader.GetString(2), @"(CHAR|TEXT)\s*\(\s*(\d+)", RegexOptions.IgnoreCase);
+                        columns.Rows.Add(row["TABLE_NAME"], reader.GetString(1), length.Success ? (object)long.Parse(length.Groups[2].Value) : DBNull.Value);
+                    }
+            return columns;
         }
 
         protected override void Dispose(bool disposing)
@@ -65,6 +88,7 @@ namespace System.Data.OleDb
     internal static class OleDbSchemaGuid
     {
         public static readonly Guid Tables = Guid.NewGuid();
+        public static readonly Guid Columns = Guid.NewGuid();
     }
 
     internal sealed class OleDbCommand : DbCommand
@@ -104,7 +128,9 @@ namespace System.Data.OleDb
         }
 
         protected override DbParameterCollection DbParameterCollection { get { return Inner.Parameters; } }
-        protected override DbTransaction DbTransaction { get { return Inner.Transaction; } set { Inner.Transaction = (SqliteTransaction)value; } }
+        public new OleDbTransaction Transaction { get; set; }
+
+        protected override DbTransaction DbTransaction { get { return Transaction; } set { Transaction = (OleDbTransaction)value; } }
 
         public override void Cancel() { Inner.Cancel(); }
         public override void Prepare() { }
@@ -113,12 +139,30 @@ namespace System.Data.OleDb
         private SqliteCommand Translated()
         {
             Inner.CommandText = JetSql.Translate(CommandText);
+            Inner.Transaction = Transaction == null ? null : Transaction.Inner;
             return Inner;
         }
 
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { return Translated().ExecuteReader(behavior); }
-        public override int ExecuteNonQuery() { return Translated().ExecuteNonQuery(); }
+        public override int ExecuteNonQuery() { return JetSql.IsTableChange(CommandText) ? JetSql.ChangeTable(Translated(), CommandText) : Translated().ExecuteNonQuery(); }
         public override object ExecuteScalar() { return Translated().ExecuteScalar(); }
+    }
+
+    internal sealed class OleDbTransaction : DbTransaction
+    {
+        internal readonly SqliteTransaction Inner;
+        private readonly OleDbConnection m_Connection;
+
+        internal OleDbTransaction(OleDbConnection connection, SqliteTransaction inner)
+        {
+            m_Connection = connection;
+            Inner = inner;
+        }
+
+        protected override DbConnection DbConnection { get { return m_Connection; } }
+        public override IsolationLevel IsolationLevel { get { return Inner.IsolationLevel; } }
+        public override void Commit() { Inner.Commit(); }
+        public override void Rollback() { Inner.Rollback(); }
     }
 
     internal sealed class OleDbDataAdapter : DbDataAdapter

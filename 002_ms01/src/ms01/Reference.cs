@@ -10,6 +10,56 @@ namespace VALREVIO.MSUpgradeService {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Web.Services.WebServiceBindingAttribute(Name="Service1Soap", Namespace="http://tempuri.org/")]
+    public partial class Service1 : System.Web.Services.Protocols.SoapHttpClientProtocol {
+        
+        /// <remarks/>
+        public Service1() {
+            string urlSetting = System.Configuration.ConfigurationManager.AppSettings["MSUpgradeService.Service1"];
+            if ((urlSetting != null)) {
+                this.Url = urlSetting;
+            }
+            else {
+                this.Url = "http://127.0.0.1:8731/Service1.asmx";
+            }
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetLastSoftwareVersion", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string GetLastSoftwareVersion() {
+            object[] results = this.Invoke("GetLastSoftwareVersion", new object[0]);
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetDownloadFileInfo", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool GetDownloadFileInfo(string oldVersion, out string[] FileUri, out string[] FileName, out string[] FilePath, out bool[] NeedRegist, out bool[] NeedRun, out string[] runParam, out string[] fromVersion, out long totalsize) {
+            object[] results = this.Invoke("GetDownloadFileInfo", new object[] {
+                        oldVersion});
+            FileUri = ((string[])(results[1]));
+            FileName = ((string[])(results[2]));
+            FilePath = ((string[])(results[3]));
+            NeedRegist = ((bool[])(results[4]));
+            NeedRun = ((bool[])(results[5]));
+            runParam = ((string[])(results[6]));
+            fromVersion = ((string[])(results[7]));
+            totalsize = ((long)(results[8]));
+            return ((bool)(results[0]));
+        }
+        
+        /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetDatabaseUpgradeString", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool GetDatabaseUpgradeString(out string[] DatabaseUpgradeString) {
+            object[] results = this.Invoke("GetDatabaseUpgradeString", new object[0]);
+            DatabaseUpgradeString = ((string[])(results[1]));
+            return ((bool)(results[0]));
+        }
+    }
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.0.30319.1")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class GetTimeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
         private object[] results;
         

@@ -64,7 +64,7 @@ namespace MSOnlineUpgrade
             {
                 // 提示更新.NET framework
                 if  (Program.g_bolshowFrameworkUpgrade)
-                    ShowInfo(global::MSOnlineUpgrade.Resources.MSUpgradeResources.UpgradeFrameworkNow);
+                    ShowInfo(global::VALREVIO.Resources.MSUpgradeResources.UpgradeFrameworkNow);
                 //更细.NET 4.0框架
                 if (!File.Exists(Application.StartupPath + "\\wic_x86_enu.exe"))
                 {
@@ -143,7 +143,7 @@ namespace MSOnlineUpgrade
             }
             else
             {
-                MessageBox.Show(global::MSOnlineUpgrade.Resources.MSUpgradeResources.CanNotgetUpgradeFile, global::MSOnlineUpgrade.Resources.MSUpgradeResources.ProgramName,
+                MessageBox.Show(global::VALREVIO.Resources.MSUpgradeResources.CanNotgetUpgradeFile, global::VALREVIO.Resources.MSUpgradeResources.ProgramName,
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 Process.GetCurrentProcess().Kill();
             }
@@ -157,19 +157,19 @@ namespace MSOnlineUpgrade
         {
             try
             {
-                MSUpgradeService.Service1 oService1 = new MSOnlineUpgrade.MSUpgradeService.Service1();
+                VALREVIO.MSUpgradeService.Service1 oService1 = new VALREVIO.MSUpgradeService.Service1();
                 if (oService1.GetDownloadFileInfo(m_oldversion, out m_Uri, out m_FileName,out m_FilePath, out m_NeedRegist, out m_NeedRun, out m_RunParam, out m_fromVersion, out totalsize))
                 {
-                    if (!Directory.Exists(Application.StartupPath + "\\temp"))
-                        Directory.CreateDirectory(Application.StartupPath + "\\temp");
+                    if (!Directory.Exists(Application.StartupPath + "/temp"))
+                        Directory.CreateDirectory(Application.StartupPath + "/temp");
                     return true;
                 }
                 return false;
             }
             catch (Exception ex)
             {
-                MessageBox.Show(global::MSOnlineUpgrade.Resources.MSUpgradeResources.CanNotConnectServer
-                    + ex.Message, global::MSOnlineUpgrade.Resources.MSUpgradeResources.ProgramName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                MessageBox.Show(global::VALREVIO.Resources.MSUpgradeResources.CanNotConnectServer
+                    + ex.Message, global::VALREVIO.Resources.MSUpgradeResources.ProgramName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 Process.GetCurrentProcess().Kill();
                 return false;
             }
@@ -183,7 +183,7 @@ namespace MSOnlineUpgrade
         {
             try
             {
-                MSUpgradeService.Service1 oService1 = new MSOnlineUpgrade.MSUpgradeService.Service1();
+                VALREVIO.MSUpgradeService.Service1 oService1 = new VALREVIO.MSUpgradeService.Service1();
                 String[] upgradecommamdtext ;
                 if (oService1.GetDatabaseUpgradeString(out upgradecommamdtext))
                 {
@@ -375,7 +375,7 @@ namespace MSOnlineUpgrade
             else
             {
                 DeleShowInfo method = new DeleShowInfo(this.ShowInfo);
-                this.Invoke(method, new object[] { s });
+                this.lblInfo.Invoke(method, new object[] { s });
             }
         }
 
@@ -396,7 +396,7 @@ namespace MSOnlineUpgrade
             }
             catch
             {
-                MessageBox.Show(global::MSOnlineUpgrade.Resources.MSUpgradeResources.UpgradeFailed, global::MSOnlineUpgrade.Resources.MSUpgradeResources.ProgramName, 
+                MessageBox.Show(global::VALREVIO.Resources.MSUpgradeResources.UpgradeFailed, global::VALREVIO.Resources.MSUpgradeResources.ProgramName, 
                     System.Windows.Forms.MessageBoxButtons.    OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 return;
             }
@@ -415,35 +415,35 @@ namespace MSOnlineUpgrade
                         m_FileNameExp[i] = Program.g_strMainExeNickname  + ".exe";
                         m_FileName[i] = Program.g_strMainExeNickname + ".exe";
                     }
-                    File.Copy(Application.StartupPath + "\\temp\\" + m_FileNameExp[i], Application.StartupPath + m_FilePath[i] + m_FileName[i], true);
+                    File.Copy(Application.StartupPath + "/temp/" + m_FileNameExp[i], Application.StartupPath + m_FilePath[i] + m_FileName[i], true);
                 }
                 catch (Exception ee)
                 {
                     Debug.WriteLine(ee.Message);
                 }
             }
-            Directory.Delete(Application.StartupPath + "\\temp", true);
-            ShowInfo(global::MSOnlineUpgrade.Resources.MSUpgradeResources.RegistFileNow);
+            Directory.Delete(Application.StartupPath + "/temp", true);
+            ShowInfo(global::VALREVIO.Resources.MSUpgradeResources.RegistFileNow);
             for (int i = 0; i < m_Uri.Length; i++)
             {
                 if (m_NeedRegist[i])
-                    RegisterCOMFile(Application.StartupPath + "\\" + m_FileName[i]);
+                    RegisterCOMFile(Application.StartupPath + "/" + m_FileName[i]);
             }
 
             for (int i = 0; i < m_Uri.Length; i++)
             {
                 if (m_NeedRun[i])
                 {
-                    ShowInfo(global::MSOnlineUpgrade.Resources.MSUpgradeResources.UpgradeComponent);
-                    SetupComponent(Application.StartupPath + "\\" + m_FileName[i], m_RunParam[i]);
+                    ShowInfo(global::VALREVIO.Resources.MSUpgradeResources.UpgradeComponent);
+                    SetupComponent(Application.StartupPath + "/" + m_FileName[i], m_RunParam[i]);
                 }
             }
 
-            ShowInfo(global::MSOnlineUpgrade.Resources.MSUpgradeResources.UpgradeDatabaseNow);
+            ShowInfo(global::VALREVIO.Resources.MSUpgradeResources.UpgradeDatabaseNow);
             	
             if (!this.UpgradeDatabase())
             {
-                MessageBox.Show(global::MSOnlineUpgrade.Resources.MSUpgradeResources.CanNotUpgradeDatabaseNow, global::MSOnlineUpgrade.Resources.MSUpgradeResources.ProgramName,
+                MessageBox.Show(global::VALREVIO.Resources.MSUpgradeResources.CanNotUpgradeDatabaseNow, global::VALREVIO.Resources.MSUpgradeResources.ProgramName,
                           System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 Process.GetCurrentProcess().Kill();
             }
@@ -452,13 +452,13 @@ namespace MSOnlineUpgrade
                 try
                 {
                     String exefilename = Program.g_strMainExeNickname  + ".exe";
-                    System.Diagnostics.Process.Start(Application.StartupPath + "\\" + exefilename);
+                    System.Diagnostics.Process.Start(Application.StartupPath + "/" + exefilename);
                 }
                 catch
                 {
-                    MessageBox.Show(global::MSOnlineUpgrade.Resources.MSUpgradeResources.RunAppFailed, global::MSOnlineUpgrade.Resources.MSUpgradeResources.ProgramName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                    MessageBox.Show(global::VALREVIO.Resources.MSUpgradeResources.RunAppFailed, global::VALREVIO.Resources.MSUpgradeResources.ProgramName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 }
-                ShowInfo(global::MSOnlineUpgrade.Resources.MSUpgradeResources.UpgradeSuccess);
+                ShowInfo(global::VALREVIO.Resources.MSUpgradeResources.UpgradeSuccess);
 
                 m_timClose = new System.Timers.Timer();
                 m_timClose.Interval = 5000;
@@ -505,7 +505,7 @@ namespace MSOnlineUpgrade
             else
             {
                 DeleShowProcess method = new DeleShowProcess(this.showProcess);
-                this.Invoke(method, new object[] { current, total });
+                this.proCurrentProcess.Invoke(method, new object[] { current, total });
             }
         }
 
@@ -516,12 +516,12 @@ namespace MSOnlineUpgrade
         /// <returns></returns>
         private String getUseableName(String FileName)
         {
-            if (File.Exists(Application.StartupPath + "\\temp\\" + FileName))
+            if (File.Exists(Application.StartupPath + "/temp/" + FileName))
             {
                 String fname = Path.GetFileNameWithoutExtension(FileName);
                 String ext = Path.GetExtension(FileName);
                 FileName = fname + "_2" + ext;
-                if (File.Exists(Application.StartupPath + "\\temp\\" + FileName))
+                if (File.Exists(Application.StartupPath + "/temp/" + FileName))
                 {
                     return getUseableName(FileName);
                 }
@@ -546,28 +546,28 @@ namespace MSOnlineUpgrade
                 if (FileName.ToLower() == "ms01.exe")
                 {
                     FileName = Program.g_strMainExeNickname + ".exe";
-                    ShowInfo(global::MSOnlineUpgrade.Resources.MSUpgradeResources.Downloading
-                        + " " + FileName + " " + global::MSOnlineUpgrade.Resources.MSUpgradeResources.Now + "...");
+                    ShowInfo(global::VALREVIO.Resources.MSUpgradeResources.Downloading
+                        + " " + FileName + " " + global::VALREVIO.Resources.MSUpgradeResources.Now + "...");
 
                 }
                 else if (FileName.ToLower().IndexOf("ms01") == 0)
                 {
                     String FileName2 = FileName.ToLower().Replace("ms01", Program.g_strMainExeNickname);
-                    ShowInfo(global::MSOnlineUpgrade.Resources.MSUpgradeResources.Downloading
-                        + " " + FileName2 + " " + global::MSOnlineUpgrade.Resources.MSUpgradeResources.Now + "...");
+                    ShowInfo(global::VALREVIO.Resources.MSUpgradeResources.Downloading
+                        + " " + FileName2 + " " + global::VALREVIO.Resources.MSUpgradeResources.Now + "...");
                 }
                 else
-                    ShowInfo(global::MSOnlineUpgrade.Resources.MSUpgradeResources.Downloading
-                        + " " + FileName + " " + global::MSOnlineUpgrade.Resources.MSUpgradeResources.Now + "...");
+                    ShowInfo(global::VALREVIO.Resources.MSUpgradeResources.Downloading
+                        + " " + FileName + " " + global::VALREVIO.Resources.MSUpgradeResources.Now + "...");
 
                 showProcess(0, this.proTotalProcess.Value);
-                if (File.Exists(Application.StartupPath + "\\temp\\" + FileName))
+                if (File.Exists(Application.StartupPath + "/temp/" + FileName))
                 {
                     FileName = this.getUseableName(FileName);
                     FileNameExp = FileName;
                 }
 
-                FileStream localfile = new FileStream(Application.StartupPath + "\\temp\\" + FileName, FileMode.Create);
+                FileStream localfile = new FileStream(Application.StartupPath + "/temp/" + FileName, FileMode.Create);
                 HttpWebRequest remotefile = (HttpWebRequest)WebRequest.Create("http://" + Uri);
                 HttpWebResponse myResponse = (HttpWebResponse)remotefile.GetResponse();
                 Int64 filesize = myResponse.ContentLength;
@@ -594,7 +594,7 @@ namespace MSOnlineUpgrade
             }
             catch (Exception err)
             {
-                 DialogResult dres =    MessageBox.Show(err.Message, global::MSOnlineUpgrade.Resources.MSUpgradeResources.ProgramName,
+                 DialogResult dres =    MessageBox.Show(err.Message, global::VALREVIO.Resources.MSUpgradeResources.ProgramName,
                     System.Windows.Forms.MessageBoxButtons.AbortRetryIgnore, System.Windows.Forms.MessageBoxIcon.Asterisk);
                  if (dres == DialogResult.Abort)
                      Process.GetCurrentProcess().Kill();
@@ -617,15 +617,15 @@ namespace MSOnlineUpgrade
             {
                 WinClass.ChangLanguage.SetLang(Program.g_strLanguage, this, typeof(FrmMain));
                 this.skinEngine1.SkinFile = Program.getFileNameFromEnumSkin(Program.g_enumskin);
-                MSUpgradeService.Service1 oService1 = new MSOnlineUpgrade.MSUpgradeService.Service1();
+                VALREVIO.MSUpgradeService.Service1 oService1 = new VALREVIO.MSUpgradeService.Service1();
 
                 
 
                 String ms01filename = Program.g_strMainExeNickname + ".exe";
                 String lastversion = oService1.GetLastSoftwareVersion();
-                if (File.Exists(Application.StartupPath + "\\" + ms01filename))
+                if (File.Exists(Application.StartupPath + "/" + ms01filename))
                 {
-                    FileVersionInfo oldVersion = FileVersionInfo.GetVersionInfo(Application.StartupPath + "\\" + ms01filename);
+                    FileVersionInfo oldVersion = FileVersionInfo.GetVersionInfo(Application.StartupPath + "/" + ms01filename);
                     m_oldversion = oldVersion.FileVersion;
                 }
                 if (m_oldversion == "0.0.0.0")
@@ -652,10 +652,10 @@ namespace MSOnlineUpgrade
                         if (Program.g_bolNeedAsk)
                         {
                            
-                            if (MessageBox.Show(global::MSOnlineUpgrade.Resources.MSUpgradeResources.NewVersionComming+"("
+                            if (MessageBox.Show(global::VALREVIO.Resources.MSUpgradeResources.NewVersionComming+"("
                                 +m_oldversion +"---"+lastversion+ ")" 
-                                + Program.g_strMainExeNickname + global::MSOnlineUpgrade.Resources.MSUpgradeResources.ProcessClose
-                                , global::MSOnlineUpgrade.Resources.MSUpgradeResources.ProgramName,
+                                + Program.g_strMainExeNickname + global::VALREVIO.Resources.MSUpgradeResources.ProcessClose
+                                , global::VALREVIO.Resources.MSUpgradeResources.ProgramName,
                                 System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                             {
                                 for (int i = 0; i < cls01.Length; i++)
@@ -694,8 +694,8 @@ namespace MSOnlineUpgrade
                 else
                 {
                     if (Program.g_bolNeedAsk)
-                        MessageBox.Show(global::MSOnlineUpgrade.Resources.MSUpgradeResources.YouHaveNewestVersion
-                        , global::MSOnlineUpgrade.Resources.MSUpgradeResources.ProgramName, System.Windows.Forms.MessageBoxButtons.OK,
+                        MessageBox.Show(global::VALREVIO.Resources.MSUpgradeResources.YouHaveNewestVersion
+                        , global::VALREVIO.Resources.MSUpgradeResources.ProgramName, System.Windows.Forms.MessageBoxButtons.OK,
                         System.Windows.Forms.MessageBoxIcon.Asterisk);
                     this.Close();
                     Process.GetCurrentProcess().Kill();
@@ -705,7 +705,7 @@ namespace MSOnlineUpgrade
             {
                 Debug.WriteLine(ex.Message);
                 if (Program.g_bolNeedAsk)
-                    MessageBox.Show(global::MSOnlineUpgrade.Resources.MSUpgradeResources.CanNotConnectServer, global::MSOnlineUpgrade.Resources.MSUpgradeResources.ProgramName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
+                    MessageBox.Show(global::VALREVIO.Resources.MSUpgradeResources.CanNotConnectServer, global::VALREVIO.Resources.MSUpgradeResources.ProgramName, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Asterisk);
                 Process.GetCurrentProcess().Kill();
             }
         }

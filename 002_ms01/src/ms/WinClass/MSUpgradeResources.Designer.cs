@@ -228,5 +228,15 @@ namespace VALREVIO.Resources
                 return result;
             }
         }
+
+        internal static string UpgradeFrameworkNow
+        {
+            [MethodImpl(MethodImplOptions.NoInlining)]
+            get
+            {
+                string result = ResourceManager.GetString("UpgradeFrameworkNow", resourceCulture);
+                return result;
+            }
+        }
     }
 }
