@@ -1,6 +1,7 @@
 // Part of the Jet stand-in (see OleDb.cs): turns the Jet SQL that the project's files write into SQL that
 // SQLite runs with the same result, translating only what SQLite lacks.
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
@@ -11,16 +12,38 @@ namespace System.Data.OleDb
     {
         // Jet's column types in CREATE/ALTER TABLE, as SQLite declared types that Mono.Data.Sqlite reads back as Jet's .NET types.
         private static readonly Regex DdlStatement = new Regex(@"^\s*(CREATE|ALTER)\s+TABLE\b", RegexOptions.IgnoreCase);
-        private static readonly Regex LongType = new Regex(@"(?<!\[)\b(INTEGER|LONG)\b(?!\])", RegexOptions.IgnoreCase);
+        private static readonly Regex LongType = new Regex(@"(?<!\[)\b(INTEGER|LONG)\b(?!\]|\s+PRIMARY\s+KEY\s+AUTOINCREMENT)", RegexOptions.IgnoreCase);
 
         // Jet's ALTER TABLE forms that SQLite has not: they rebuild the table.
         private static readonly Regex TableChange = new Regex(@"^\s*ALTER\s+TABLE\s+\[?(?<table>[^\]\s]+)\]?\s+(?<verb>ALTER\s+COLUMN|DROP\s+CONSTRAINT|ADD\s+CONSTRAINT)\s+\[?(?<name>[^\]\s]+)\]?(?<rest>.*?)[\s;]*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+
+        // Jet's INSERT without INTO, and SELECT TOP n (SQLite's LIMIT n at the statement's end).
+        private static readonly Regex InsertWithoutInto = new Regex(@"^\s*INSERT\s+(?!INTO\b)", RegexOptions.IgnoreCase);
+        private static readonly Regex SelectTop = new Regex(@"^(\s*SELECT\s+)TOP\s+(\d+)\s+(.*?)[\s;]*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        private static readonly Regex StringLiteral = new Regex(@"'((?:[^']|'')*)'");
+        private static readonly Regex CountQuery = new Regex(@"^\s*SELECT\s+COUNT\s*\(", RegexOptions.IgnoreCase);
+
+        /// <summary>The one sortable form in which dates are stored and compared (Mono.Data.Sqlite's ISO 8601, whole seconds).</summary>
+        internal const string DateFormat = "yyyy-MM-dd HH:mm:ss";
 
         public static string Translate(string sql)
         {
             if (DdlStatement.IsMatch(sql))
                 sql = LongType.Replace(sql, "INT");
-            return sql;
+            sql = SelectTop.Replace(InsertWithoutInto.Replace(sql, "INSERT INTO "), "$1$3 LIMIT $2");
+            // Jet reads a date written in the current culture's general form (DateTime.ToString("G")) as a date.
+            return StringLiteral.Replace(sql, literal =>
+            {
+                DateTime date;
+                return DateTime.TryParseExact(literal.Groups[1].Value, "G", CultureInfo.CurrentCulture, DateTimeStyles.None, out date)
+                    ? "'" + date.ToString(DateFormat, CultureInfo.InvariantCulture) + "'" : literal.Value;
+            });
+        }
+
+        /// <summary>A scalar as Jet gives it: COUNT is an Int32 (SQLite's is an Int64).</summary>
+        public static object Scalar(string sql, object value)
+        {
+            return value is long && CountQuery.IsMatch(sql) ? (object)Convert.ToInt32(value) : value;
         }
 
         public static bool IsTableChange(string sql)

@@ -10,7 +10,7 @@ using Mono.Data.Sqlite;
 
 namespace System.Data.OleDb
 {
-    internal sealed class OleDbConnection : DbConnection
+    internal sealed partial class OleDbConnection : DbConnection
     {
         internal readonly SqliteConnection Inner = new SqliteConnection();
         private string m_ConnectionString = "";
@@ -41,8 +41,11 @@ namespace System.Data.OleDb
         public override string ServerVersion { get { return Inner.ServerVersion; } }
         public override ConnectionState State { get { return Inner.State; } }
         public override void ChangeDatabase(string databaseName) { Inner.ChangeDatabase(databaseName); }
-        public override void Open() { Inner.Open(); }
-        public override void Close() { Inner.Close(); }
+        // An Excel workbook ("Extended Properties=Excel 8.0") is opened, written and closed by Excel/JetExcel.cs where it is compiled in.
+        partial void OpenWorkbook(ref bool opened);
+        partial void CloseWorkbook();
+        public override void Open() { bool workbook = false; OpenWorkbook(ref workbook); if (!workbook) Inner.Open(); }
+        public override void Close() { CloseWorkbook(); Inner.Close(); }
         public new OleDbTransaction BeginTransaction() { return (OleDbTransaction)BeginDbTransaction(IsolationLevel.Unspecified); }
 
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
@@ -80,7 +83,7 @@ namespace System.Data.OleDb
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing) Inner.Dispose();
+            if (disposing) { CloseWorkbook(); Inner.Dispose(); }
             base.Dispose(disposing);
         }
     }
@@ -91,7 +94,7 @@ namespace System.Data.OleDb
         public static readonly Guid Columns = Guid.NewGuid();
     }
 
-    internal sealed class OleDbCommand : DbCommand
+    internal sealed partial class OleDbCommand : DbCommand
     {
         internal readonly SqliteCommand Inner = new SqliteCommand();
         private OleDbConnection m_Connection;
@@ -128,6 +131,8 @@ namespace System.Data.OleDb
         }
 
         protected override DbParameterCollection DbParameterCollection { get { return Inner.Parameters; } }
+        private OleDbParameterCollection m_Parameters;
+        public new OleDbParameterCollection Parameters { get { return m_Parameters ?? (m_Parameters = new OleDbParameterCollection(Inner.Parameters)); } }
         public new OleDbTransaction Transaction { get; set; }
 
         protected override DbTransaction DbTransaction { get { return Transaction; } set { Transaction = (OleDbTransaction)value; } }
@@ -144,8 +149,31 @@ namespace System.Data.OleDb
         }
 
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { return Translated().ExecuteReader(behavior); }
-        public override int ExecuteNonQuery() { return JetSql.IsTableChange(CommandText) ? JetSql.ChangeTable(Translated(), CommandText) : Translated().ExecuteNonQuery(); }
-        public override object ExecuteScalar() { return Translated().ExecuteScalar(); }
+        public new OleDbDataReader ExecuteReader() { return ExecuteReader(CommandBehavior.Default); }
+        public new OleDbDataReader ExecuteReader(CommandBehavior behavior) { return new OleDbDataReader(ExecuteDbDataReader(behavior)); }
+        partial void ExecuteOnWorkbook(ref int? rows);
+        public override int ExecuteNonQuery() { int? rows = null; ExecuteOnWorkbook(ref rows); if (rows.HasValue) return rows.Value; return JetSql.IsTableChange(CommandText) ? JetSql.ChangeTable(Translated(), CommandText) : Translated().ExecuteNonQuery(); }
+        public override object ExecuteScalar() { return JetSql.Scalar(CommandText, Translated().ExecuteScalar()); }
+    }
+
+    /// <summary>The rows of a query, read forward: the members the project's files call, handed on to SQLite's reader.</summary>
+    internal sealed class OleDbDataReader
+    {
+        private readonly DbDataReader m_Inner;
+        private readonly bool m_HasRows;
+
+        internal OleDbDataReader(DbDataReader inner)
+        {
+            m_Inner = inner;
+            m_HasRows = inner.HasRows;
+        }
+
+        /// <summary>Whether the query gave rows, as Jet tells it also after the last row was read (SQLite's reader then says false).</summary>
+        public bool HasRows { get { return m_HasRows; } }
+        public object this[int ordinal] { get { return m_Inner[ordinal]; } }
+        public object this[string name] { get { return m_Inner[name]; } }
+        public bool Read() { return m_Inner.Read(); }
+        public void Close() { m_Inner.Close(); }
     }
 
     internal sealed class OleDbTransaction : DbTransaction

@@ -2254,5 +2254,113 @@ namespace VALREVIO.Resources {
                 return ResourceManager.GetString("WindowMin", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to GPS Only Status.
+        /// </summary>
+        internal static string GPSOnlyStatus {
+            get {
+                return ResourceManager.GetString("GPSOnlyStatus", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to km.
+        /// </summary>
+        internal static string Km {
+            get {
+                return ResourceManager.GetString("Km", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to km/h.
+        /// </summary>
+        internal static string Km_Per_Hour {
+            get {
+                return ResourceManager.GetString("Km_Per_Hour", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to LED Mode.
+        /// </summary>
+        internal static string LEDMode {
+            get {
+                return ResourceManager.GetString("LEDMode", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to m.
+        /// </summary>
+        internal static string Meter {
+            get {
+                return ResourceManager.GetString("Meter", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 1.
+        /// </summary>
+        internal static string param1 {
+            get {
+                return ResourceManager.GetString("param1", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 2.
+        /// </summary>
+        internal static string param2 {
+            get {
+                return ResourceManager.GetString("param2", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 3.
+        /// </summary>
+        internal static string param3 {
+            get {
+                return ResourceManager.GetString("param3", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 4.
+        /// </summary>
+        internal static string param4 {
+            get {
+                return ResourceManager.GetString("param4", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to 5.
+        /// </summary>
+        internal static string param5 {
+            get {
+                return ResourceManager.GetString("param5", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Time And Distance.
+        /// </summary>
+        internal static string TimeAndDistance {
+            get {
+                return ResourceManager.GetString("TimeAndDistance", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Vibrate.
+        /// </summary>
+        internal static string Vibrate {
+            get {
+                return ResourceManager.GetString("Vibrate", resourceCulture);
+            }
+        }
     }
 }

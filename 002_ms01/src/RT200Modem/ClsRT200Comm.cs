@@ -49,7 +49,19 @@ namespace VALREVIO.SerialPort
         public event DeleBeginSendSMS BeginSendSMS;
         public event DeleBanchSMSBegin BanchSMSBegin;
         public event DeleSendSMSTimeout SendSMSTimeout;
-        public event DeleTransferData TransferData;
+        public event Sockets.DeleTransferData TransferData;
+
+        public ClsRT200Comm(Galvovo.SerialPort.ClsComSettings settings) : base(settings)
+        {
+            m_smsAL = new ArrayList();
+            m_timerSearch = new System.Windows.Forms.Timer();
+            m_timerSearch.Interval = 1000;
+            m_timerSearch.Tick += m_timerSearch_Tick;
+            m_timerSearch.Start();
+            m_timerNoResponse = new System.Windows.Forms.Timer();
+            m_timerNoResponse.Interval = 30 * 1000;
+            m_timerNoResponse.Tick += m_timerNoResposne_Tick;
+        }
 
         /// <summary>
         /// 串口发送RT200数据类

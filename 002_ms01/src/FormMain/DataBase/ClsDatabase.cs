@@ -525,7 +525,7 @@ namespace VALREVIO.Database
 
         public DataStructure.ClsLocationInfo getLastLocationInfo()
         {
-            String sql = "SELECT * FROM (Select A.*,B.TrackerName,B.GPSType from " + Program.TABLE_LASTLOCATION + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.DeviceID ORDER BY A.RecvTime DESC) WHERE Top 1";
+            String sql = "SELECT TOP 1 A.*,B.TrackerName,B.GPSType from " + Program.TABLE_LASTLOCATION + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.DeviceID ORDER BY A.RecvTime DESC";
             OleDbDataReader dr = getReaderBySQL(sql);
             try
             {
@@ -969,7 +969,7 @@ namespace VALREVIO.Database
                 sql = sql + " AND Alarm=" + Convert.ToInt32(alarmtype).ToString();
             }
             sql = sql + " AND GPSTime BETWEEN '" + dtGMTbegin.ToString("G") + "' AND '" + dtGMTend.ToString("G") + "'";
-            sql = sql + " OR (Completed=0 AND GPSTime BETWEEN '" + dtGMTbegin.ToString("G") + "' AND '" + dtGMTend.ToString("G") + "')";
+            sql = sql + " OR (A.TrackerID = B.DeviceID AND Completed=0 AND GPSTime BETWEEN '" + dtGMTbegin.ToString("G") + "' AND '" + dtGMTend.ToString("G") + "')";
             sql = sql + " ORDER BY GPSTime DESC";
             OleDbDataReader dr = getReaderBySQL(sql);
             try
@@ -1028,7 +1028,6 @@ namespace VALREVIO.Database
                 sql = sql + " AND TrackerID='" + trackerid + "'";
             }
             sql = sql + " AND GPSTime BETWEEN '" + dtGMTbegin.ToString("G") + "' AND '" + dtGMTend.ToString("G") + "'";
-            sql = sql + " OR (Completed=0 AND GPSTime BETWEEN '" + dtGMTbegin.ToString("G") + "' AND '" + dtGMTend.ToString("G") + "')";
             RunNonQuerySQL(sql);
         }
 
@@ -1302,7 +1301,7 @@ namespace VALREVIO.Database
             }
             List<DataStructure.ClsPark> list = new List<DataStructure.ClsPark>();
 
-            string sql = "SELECT A.*,B.TrackerName from " + Program.TABLE_LOCATIONHISTORY + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.DeviceID";
+            string sql = "SELECT A.TrackerID,A.GPSTime,A.Speed,A.Latitude,A.Longitude from " + Program.TABLE_LOCATIONHISTORY + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.DeviceID";
             if (id.Length > 0)
             {
                 sql = sql + " AND A.TrackerID='" + id + "'";
@@ -1523,7 +1522,7 @@ namespace VALREVIO.Database
             string[] endlatlon = null;
             List<DataStructure.ClsJourneyInfo> distanceList = new List<DataStructure.ClsJourneyInfo>();
 
-            string sql = "SELECT A.*,B.TrackerName from " + Program.TABLE_LOCATIONHISTORY + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.DeviceID AND TrackerID='" + sn_imei_id + "' AND GPSTime BETWEEN '" + fromtime.ToString("G") + "' AND '" + totime.ToString("G") + "' order by RecvTime";
+            string sql = "SELECT A.TrackerID,A.Latitude,A.Longitude,A.GPSTime,A.Speed from " + Program.TABLE_LOCATIONHISTORY + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.DeviceID AND TrackerID='" + sn_imei_id + "' AND GPSTime BETWEEN '" + fromtime.ToString("G") + "' AND '" + totime.ToString("G") + "' order by RecvTime";
             OleDbDataReader myreader = getReaderBySQL(sql);
             try
             {
@@ -1584,13 +1583,13 @@ namespace VALREVIO.Database
                 if (distancetext.Length > 0)
                 {
                     distancetext = distancetext.Substring(0, distancetext.Length - 1);
-                    distancetext += ",";
+                    distancetext += "," + distance.ToString();
                     distancestring = distancetext.Split(',');
                 }
                 if (averagetext.Length > 0)
                 {
                     averagetext = averagetext.Substring(0, averagetext.Length - 1);
-                    averagetext += ",";
+                    averagetext += "," + (total / average).ToString();
                     stringaverage = averagetext.Split(',');
                 }
                 length = endtime.Length > startime.Length ? startime.Length : endtime.Length;
@@ -1985,7 +1984,7 @@ namespace VALREVIO.Database
         public List<DataStructure.ClsCalculateInfo> allCalculateList(DateTime fromtime, DateTime totime, string calculateString, string[] deviceIDs)
         {
             List<DataStructure.ClsCalculateInfo> list = new List<DataStructure.ClsCalculateInfo>();
-            string sql = "SELECT A.*,B.TrackerName from " + Program.TABLE_LOCATIONHISTORY + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.DeviceID";
+            string sql = "SELECT A.TrackerID,A.GPSTime,A.Voltage1,A.Voltage2,A.Voltage3,A.Voltage4,A.Voltage5,A.Voltage6,A.Voltage7,A.Voltage8,A.Longitude,A.Latitude from " + Program.TABLE_LOCATIONHISTORY + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.DeviceID";
             sql = sql + " AND GPSTime>='" + fromtime.ToString("G") + "' AND GPSTime <='" + totime.ToString("G") + "'" + " ORDER BY GPSTime DESC";
             string expression = calculateString;
             OleDbConnection conn = getConnection();

@@ -2,7 +2,6 @@ using DotSpatial.Controls;
 using DotSpatial.Data;
 using DotSpatial.Symbology;
 using DotSpatial.Topology;
-using LWSystemUtility.Util.Protocol;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -35,7 +34,7 @@ namespace VALREVIO.Map
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void PanTo(double latitude, double longitude, DotSpatial.Controls.Map map)
         {
-            Point p = map.MapFrame.ProjToBuffer(new Coordinate(longitude, latitude));
+            System.Drawing.Point p = map.MapFrame.ProjToBuffer(new Coordinate(longitude, latitude));
             Rectangle rect = map.MapFrame.View;
             map.MapFrame.View = new Rectangle(rect.X + p.X - rect.Width / 2, rect.Y + p.Y - rect.Height / 2, rect.Width, rect.Height);
             map.MapFrame.ResetExtents();

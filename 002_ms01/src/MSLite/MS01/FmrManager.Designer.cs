@@ -234,7 +234,7 @@ namespace VALREVIO.Forms
             // 
             // coltrackerid
             // 
-            this.coltrackerid.DataPropertyName = "trackerid";
+            this.coltrackerid.DataPropertyName = "tracker_id";
             this.coltrackerid.HeaderText = "Tracker ID";
             this.coltrackerid.MaxInputLength = 16;
             this.coltrackerid.Name = "coltrackerid";
@@ -242,7 +242,7 @@ namespace VALREVIO.Forms
             // 
             // coltrackerpassword
             // 
-            this.coltrackerpassword.DataPropertyName = "trackerpassword";
+            this.coltrackerpassword.DataPropertyName = "tracker_password";
             this.coltrackerpassword.HeaderText = "Password";
             this.coltrackerpassword.MaxInputLength = 6;
             this.coltrackerpassword.Name = "coltrackerpassword";
@@ -250,16 +250,16 @@ namespace VALREVIO.Forms
             // 
             // colsimnumber
             // 
-            this.colsimnumber.DataPropertyName = "simnumber";
+            this.colsimnumber.DataPropertyName = "sim_number";
             this.colsimnumber.HeaderText = "SIM Number";
             this.colsimnumber.MaxInputLength = 16;
             this.colsimnumber.Name = "simnumberDataGridViewTextBoxColumn";
             // 
             // coltrackertypeid
             // 
-            this.coltrackertypeid.DataPropertyName = "trackertypeid";
+            this.coltrackertypeid.DataPropertyName = "tracker_type_id";
             this.coltrackertypeid.DataSource = this.trackertypeBindingSource1;
-            this.coltrackertypeid.DisplayMember = "typename";
+            this.coltrackertypeid.DisplayMember = "gpstype";
             this.coltrackertypeid.DisplayStyle = System.Windows.Forms.DataGridViewComboBoxDisplayStyle.ComboBox;
             this.coltrackertypeid.HeaderText = "Type";
             this.coltrackertypeid.Name = "trackertypeidDataGridViewTextBoxColumn";
@@ -280,7 +280,7 @@ namespace VALREVIO.Forms
             // 
             // coltrackername
             // 
-            this.coltrackername.DataPropertyName = "trackername";
+            this.coltrackername.DataPropertyName = "tracker_name";
             this.coltrackername.HeaderText = "Name";
             this.coltrackername.MaxInputLength = 20;
             this.coltrackername.Name = "coltrackername";
@@ -390,7 +390,7 @@ namespace VALREVIO.Forms
             // 
             // colLoginUserName
             // 
-            this.colLoginUserName.DataPropertyName = "userID";
+            this.colLoginUserName.DataPropertyName = "loginname";
             this.colLoginUserName.HeaderText = "User";
             this.colLoginUserName.MaxInputLength = 40;
             this.colLoginUserName.Name = "colLoginUserName";
@@ -398,7 +398,7 @@ namespace VALREVIO.Forms
             // 
             // colLoginUserPassword
             // 
-            this.colLoginUserPassword.DataPropertyName = "password";
+            this.colLoginUserPassword.DataPropertyName = "usepassword";
             this.colLoginUserPassword.HeaderText = "Password";
             this.colLoginUserPassword.MaxInputLength = 50;
             this.colLoginUserPassword.Name = "colLoginUserPassword";
@@ -409,7 +409,7 @@ namespace VALREVIO.Forms
             // 
             this.colLoginUserPower.DataPropertyName = "power";
             this.colLoginUserPower.DataSource = this.permissionsBindingSource;
-            this.colLoginUserPower.DisplayMember = "name";
+            this.colLoginUserPower.DisplayMember = "permission";
             this.colLoginUserPower.HeaderText = "Permission";
             this.colLoginUserPower.Name = "powerDataGridViewTextBoxColumn";
             this.colLoginUserPower.Resizable = System.Windows.Forms.DataGridViewTriState.True;
@@ -422,7 +422,7 @@ namespace VALREVIO.Forms
             // 
             // colLoginUserEmail
             // 
-            this.colLoginUserEmail.DataPropertyName = "userEmail";
+            this.colLoginUserEmail.DataPropertyName = "email";
             this.colLoginUserEmail.HeaderText = "Email";
             this.colLoginUserEmail.MaxInputLength = 60;
             this.colLoginUserEmail.Name = "userEmailDataGridViewTextBoxColumn";
@@ -815,7 +815,7 @@ namespace VALREVIO.Forms
             // 
             // colAlarmType
             // 
-            this.colAlarmType.DataPropertyName = "alarm";
+            this.colAlarmType.DataPropertyName = "alarm_id";
             this.colAlarmType.HeaderText = "Alarm";
             this.colAlarmType.Name = "colAlarmType";
             this.colAlarmType.Resizable = System.Windows.Forms.DataGridViewTriState.True;
@@ -936,7 +936,7 @@ namespace VALREVIO.Forms
             // 
             // colBitIndex
             // 
-            this.colBitIndex.DataPropertyName = "bitindex";
+            this.colBitIndex.DataPropertyName = "bit_index";
             this.colBitIndex.HeaderText = "Input/Output";
             this.colBitIndex.Name = "colBitIndex";
             this.colBitIndex.Resizable = System.Windows.Forms.DataGridViewTriState.True;
@@ -951,14 +951,14 @@ namespace VALREVIO.Forms
             // 
             // colActiveExp
             // 
-            this.colActiveExp.DataPropertyName = "Ture_Exp";
+            this.colActiveExp.DataPropertyName = "true_exp";
             this.colActiveExp.HeaderText = "Active text";
             this.colActiveExp.Name = "colActiveExp";
             this.colActiveExp.Width = 140;
             // 
             // colInactiveExp
             // 
-            this.colInactiveExp.DataPropertyName = "False_Exp";
+            this.colInactiveExp.DataPropertyName = "false_exp";
             this.colInactiveExp.HeaderText = "Inactive text";
             this.colInactiveExp.Name = "colInactiveExp";
             this.colInactiveExp.Width = 140;

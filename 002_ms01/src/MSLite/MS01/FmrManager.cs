@@ -394,11 +394,11 @@ namespace VALREVIO.Forms
                 {
                     DataStructure.ClsStateUserDefine cstaud = new DataStructure.ClsStateUserDefine();
                     DataRow dr = this.valrevioDataSet.state_exp_define.Rows[i];
-                    cstaud.ID = Convert.ToInt32(dr["id"]);
-                    cstaud.BitIndex = Convert.ToInt32(dr["bitindex"]);
+                    cstaud.ID = Convert.ToInt32(dr["state_id"]);
+                    cstaud.BitIndex = Convert.ToInt32(dr["bit_index"]);
                     cstaud.Expression = dr["expression"].ToString();
-                    cstaud.Ture_Exp = dr["Ture_Exp"].ToString();
-                    cstaud.False_Exp = dr["False_Exp"].ToString();
+                    cstaud.Ture_Exp = dr["true_exp"].ToString();
+                    cstaud.False_Exp = dr["false_exp"].ToString();
                     Program.g_UserDefineStateList.Add(cstaud);
                 }
             }
@@ -429,7 +429,7 @@ namespace VALREVIO.Forms
                 {
                     DataRow dr = this.valrevioDataSet.calculate_info.Rows[i];
                     DataStructure.ClsCalculateUserDefine cstaud = new DataStructure.ClsCalculateUserDefine();
-                    cstaud.ID = Convert.ToInt32(dr["id"]);
+                    cstaud.ID = Convert.ToInt32(dr["calculate_id"]);
                     cstaud.Calculate = dr["calculate"].ToString();
                     cstaud.Expression = dr["expression"].ToString();
                     cstaud.ShowType = Convert.ToInt32(dr["showtype"]);
@@ -463,8 +463,8 @@ namespace VALREVIO.Forms
                 {
                     DataRow dr = this.valrevioDataSet.alarm_exp_define.Rows[i];
                     DataStructure.ClsAlarmUserDefine cstaud = new DataStructure.ClsAlarmUserDefine();
-                    cstaud.ID = Convert.ToInt32(dr["id"]);
-                    cstaud.Alarm = (DataStructure.EnumAlarm)Convert.ToInt32(dr["alarm"]);
+                    cstaud.ID = Convert.ToInt32(dr["alarm_exp_id"]);
+                    cstaud.Alarm = (DataStructure.EnumAlarm)Convert.ToInt32(dr["alarm_id"]);
                     cstaud.Expression = dr["expression"].ToString();
                     Program.g_UserDefineAlarmDic.Add((int)cstaud.Alarm,cstaud);
                 }

@@ -430,7 +430,7 @@ namespace VALREVIO.Forms
         private void deleteCompletedCallBack(IAsyncResult ar)
         {
             _dbBackupProcessing = false;
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo(Program.g_strLanguage);
+            Thread.CurrentThread.CurrentUICulture = WinClass.ChangLanguage.GetCulture(Program.g_strLanguage);
             lblExpression.Text = WinFormResource.DeleteCompleted;
             if (this.Visible == false)
             {
@@ -441,7 +441,7 @@ namespace VALREVIO.Forms
         private void reloadCompletedCallBack(IAsyncResult ar)
         {
             _dbReloadProcessing = false;
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo(Program.g_strLanguage);
+            Thread.CurrentThread.CurrentUICulture = WinClass.ChangLanguage.GetCulture(Program.g_strLanguage);
             lblExpression.Text = WinFormResource.ReloadDataCompleted;
             if (this.Visible == false)
             {

@@ -555,7 +555,7 @@ namespace VALREVIO.Sockets
                         EvnTrackerInfoComming(lo, false);
                     }
                     break;
-                case ClsGTVTGPRSTransCommand.Format:
+                case ClsGTVTGPRSTransCommand.FORMAT:
                     DataStructure.ClsLocationInfo located = AnalysedGPSData(HexStringToBytes(data), false);
                     if (EvnTrackerInfoComming != null)
                     {
@@ -1036,7 +1036,7 @@ namespace VALREVIO.Sockets
 
             if (m_strReceived.Length > 8)
             {
-                int start = m_strReceived.IndexOf("283AC4");
+                int start = m_strReceived.IndexOf("2424");
                 if (start != -1)
                 {
                     int loops = 0;
@@ -1044,7 +1044,7 @@ namespace VALREVIO.Sockets
                     do
                     {
                         loops++;
-                        int end = m_strReceived.IndexOf("242680", start);
+                        int end = m_strReceived.IndexOf("0D0A", start);
                         if (end != -1)
                         {
                             if (m_protocoltype == ProtocolType.StillNotKnow)
@@ -1073,7 +1073,7 @@ namespace VALREVIO.Sockets
                                             }
                                             else
                                             {
-                                                start = m_strReceived.IndexOf("283AC4", end);
+                                                start = m_strReceived.IndexOf("2424", end);
                                             }
                                         }
                                     }
@@ -1090,7 +1090,7 @@ namespace VALREVIO.Sockets
                                 {
                                     string sBuffer = m_strReceived.Substring(start, lenofss * 2);
                                     AnalyseOnePackage(sBuffer);
-                                    start = m_strReceived.IndexOf("283AC4", start + lenofss * 2);
+                                    start = m_strReceived.IndexOf("2424", start + lenofss * 2);
 
                                     if (EvnTransferData != null)
                                     {
@@ -1107,7 +1107,7 @@ namespace VALREVIO.Sockets
                             else if (m_protocoltype == ProtocolType.MT88MVT)
                             {
                                 //MT88 package finished.
-                                int s3 = m_strReceived.IndexOf("2929", start);
+                                int s3 = m_strReceived.IndexOf("2C", start);
                                 string j = Encoding.ASCII.GetString(
                                     HexStringToBytes(
                                     m_strReceived.Substring(start + 6, s3 - start - 6)));
@@ -1145,7 +1145,7 @@ namespace VALREVIO.Sockets
                                                 byte[] buffer = HexStringToBytes(m_strReceived.Substring(start, end - start + 4));
                                                 EvnTransferData(buffer);
                                             }
-                                            start = m_strReceived.IndexOf("283AC4", end);
+                                            start = m_strReceived.IndexOf("2424", end);
                                         }
                                     }
                                 }
@@ -1175,7 +1175,7 @@ namespace VALREVIO.Sockets
         private void SocketReceivedCallback(IAsyncResult ar)
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo(m_uilanguage);
+            Thread.CurrentThread.CurrentUICulture = WinClass.ChangLanguage.GetCulture(m_uilanguage);
             StateObject stateinfo = (StateObject)ar.AsyncState;
             Socket socket = stateinfo.workSocket;
 
@@ -1251,7 +1251,7 @@ namespace VALREVIO.Sockets
         }
         private void timerout_tick(object obj, ElapsedEventArgs e)
         {
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo(m_uiCulture);
+            Thread.CurrentThread.CurrentUICulture = WinClass.ChangLanguage.GetCulture(m_uiCulture);
             m_timCommandTimeout.Stop();
             if (EvnCommandTimeout != null)
             {

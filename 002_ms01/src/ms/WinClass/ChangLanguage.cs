@@ -15,7 +15,7 @@ namespace WinClass
         /// <param name="lang"></param>
         public static void SetAllLang(string lang)
         {
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo(lang);
+            Thread.CurrentThread.CurrentUICulture = GetCulture(lang);
             Form pFrm = null;
             string pFrmTypeName = MsEncode.GetString(210448);
             pFrm = (Form)System.Reflection.Assembly.Load(MsEncode.GetString(210468)).CreateInstance(pFrmTypeName);
@@ -34,7 +34,7 @@ namespace WinClass
         /// <param name="form"></param>
         public static void SetLang(string lang, Form form, Type formType)
         {
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo(lang);
+            Thread.CurrentThread.CurrentUICulture = GetCulture(lang);
             if (!(form == null))
             {
                 var resource = new ComponentResourceManager(formType);
@@ -50,11 +50,26 @@ namespace WinClass
         /// <param name="menu"></param>
         public static void SetLang(string lang, ContextMenuStrip menu, Type formType)
         {
-            Thread.CurrentThread.CurrentUICulture = new CultureInfo(lang);
+            Thread.CurrentThread.CurrentUICulture = GetCulture(lang);
             if (!(menu == null))
             {
                 var resource = new ComponentResourceManager(formType);
                 AppLang(menu, resource);
+            }
+        }
+
+        /// <summary>
+        /// 语言代码（cn、tw、hk、jp、2052 等）对应的文化
+        /// </summary>
+        public static CultureInfo GetCulture(string lang)
+        {
+            switch (lang)
+            {
+                case "cn": case "2052": return new CultureInfo("zh-CN");
+                case "tw": return new CultureInfo("zh-TW");
+                case "hk": return new CultureInfo("zh-HK");
+                case "jp": return new CultureInfo("ja-JP");
+                default: return new CultureInfo(lang);
             }
         }
 

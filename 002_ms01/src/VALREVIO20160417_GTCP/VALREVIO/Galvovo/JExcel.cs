@@ -16,7 +16,7 @@ namespace Galvovo
             int y = dt.Columns.Count;
             if (x == 0) return -2;
             StringBuilder sb = new StringBuilder();
-            string connectionString = "Provider = Microsoft.Jet.OLEDB.4.0; Data Source = " + filepath;
+            string connectionString = "Provider = Microsoft.Jet.OLEDB.4.0; Data Source = " + filepath + "; Extended Properties = Excel 8.0";
             sb.Append("CREATE TABLE [");
             sb.Append(dt.TableName + "] (");
             for (int i = 0; i < y; i++)

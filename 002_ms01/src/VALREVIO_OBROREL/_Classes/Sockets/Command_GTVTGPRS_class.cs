@@ -3,7 +3,7 @@ using System.Text;
 
 namespace VALREVIO.Sockets
 {
-    class ClsGTVTGPRSTransCommand
+    partial class ClsGTVTGPRSTransCommand
     {
         static byte[] bytesAdd(byte[] bytes1, byte[] bytes2)
         {
@@ -32,7 +32,7 @@ namespace VALREVIO.Sockets
 
         public static byte[] LoginConfirmed(string id, EnumLoginFlag flag)
         {
-            return getServerToTerminalCommand(id, EnumGTVTGPRSCommand.Login_Confirmed, new byte[] { (byte)flag });
+            return getServerToTerminalCommand(id, EnumGTVTGPRSCommand.Login_Confirmation, new byte[] { (byte)flag });
         }
 
         public static byte[] TrackOnDeman(string id)

@@ -366,7 +366,7 @@ namespace VALREVIO.Forms
 		public void sendSMSResponse(SerialPort.SMSStruct sms, bool sentOK)
 		{
 			//线程必须设置显示文化
-			Thread.CurrentThread.CurrentUICulture = new CultureInfo(Program.g_strLanguage);
+			Thread.CurrentThread.CurrentUICulture = WinClass.ChangLanguage.GetCulture(Program.g_strLanguage);
 			if (sentOK == true)
 			{
 				showNewInfoInProcess(sms.DeviceID, Resources.WinFormResource.SendSMSSuccess, false, false, "", 1);
@@ -391,7 +391,7 @@ namespace VALREVIO.Forms
 			//MT,$$gtvt001,1*AE
 			//Command,当前参数
 			//线程必须设置显示文化
-			Thread.CurrentThread.CurrentUICulture = new CultureInfo(Program.g_strLanguage);
+			Thread.CurrentThread.CurrentUICulture = WinClass.ChangLanguage.GetCulture(Program.g_strLanguage);
 			showNewInfoInProcess(sms.DeviceID, Resources.WinFormResource.BeginSendSMS, false, true, sms.Body, 1);
 		}
 		/// <summary>
@@ -402,7 +402,7 @@ namespace VALREVIO.Forms
 		public void sendSMSTimeout(SerialPort.SMSStruct sms)
 		{
 			//线程必须设置显示文化
-			Thread.CurrentThread.CurrentUICulture = new CultureInfo(Program.g_strLanguage);
+			Thread.CurrentThread.CurrentUICulture = WinClass.ChangLanguage.GetCulture(Program.g_strLanguage);
 			showNewInfoInProcess(sms.DeviceID, Resources.WinFormResource.SendSMSTimeout, true, true, sms.Body, 1);
 		}
 		#region 批量发送短信

@@ -1080,7 +1080,7 @@ namespace VALREVIO.Forms
                         {
                             txtParam1.Text
                         };
-                        addSMSCommand("", "", EnumGTVTSMSCommand.ChangePassword, parameter);
+                        addSMSCommand("", "", EnumGTVTSMSCommand.Change_Password, parameter);
                     }
                     else
                     {

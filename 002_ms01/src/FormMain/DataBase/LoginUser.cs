@@ -1,0 +1,17 @@
+namespace DataStructure
+{
+    /// <summary>
+    /// 登录用户 (TBLoginUser)
+    /// </summary>
+    public class LoginUser
+    {
+        public string UserID { get; set; }
+
+        public string PasswordMD5 { get; set; }
+
+        // 权限
+        public int Power { get; set; }
+
+        public string Email { get; set; }
+    }
+}

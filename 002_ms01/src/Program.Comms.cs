@@ -1,0 +1,99 @@
+using System;
+using System.Collections;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using System.Windows.Forms;
+using VALREVIO.Sockets;
+
+namespace VALREVIO
+{
+    /// <summary>
+    /// The tracker listener: TCP and UDP on g_intGTVTListeningPort, one ClsSocketGTVT a tracker, kept in
+    /// g_SocketControlHT under its tracker ID while online.
+    /// </summary>
+    static partial class Program
+    {
+        public static string g_strTitleName = "MS01";
+        public static int g_intGTVTListeningPort = 8500;
+        public static bool g_bolGTVTAlreadyListen = false;
+        public static Hashtable g_SocketControlHT = Hashtable.Synchronized(new Hashtable());
+        static Socket m_tcpListener;
+        static Socket m_udpListener;
+
+        public static DialogResult MessageBoxShow(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
+        {
+            return MessageBox.Show(text, caption, buttons, icon);
+        }
+
+        public static string genMT88Command(string imei, string command, string data)
+        {
+            return ClsMT88GPRSTransCommand.getServerToTerminalCommand(imei, command, data);
+        }
+
+        static void joinSocket(ClsSocketGTVT sk)
+        {
+            sk.EvnTrackerOnline += s => g_SocketControlHT[s.TrackerID] = s;
+            sk.EvnTrackerOffline += s => { if (g_SocketControlHT[s.TrackerID] == s) g_SocketControlHT.Remove(s.TrackerID); };
+        }
+
+        public static void BeginStartGTVTTcpListening()
+        {
+            m_tcpListener = new Socket(AddressFamily.InterNetwork, SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
+            m_tcpListener.Bind(new IPEndPoint(IPAddress.Any, g_intGTVTListeningPort));
+            m_tcpListener.Listen(100);
+            m_udpListener = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, System.Net.Sockets.ProtocolType.Udp);
+            m_udpListener.Bind(new IPEndPoint(IPAddress.Any, g_intGTVTListeningPort));
+            g_bolGTVTAlreadyListen = true;
+            string culture = Thread.CurrentThread.CurrentUICulture.Name;
+            Socket tcp = m_tcpListener, udp = m_udpListener;
+            new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        joinSocket(new ClsSocketGTVT(tcp.Accept(), culture));
+                    }
+                }
+                catch (Exception err) when (err is SocketException || err is ObjectDisposedException) { }
+            }) { IsBackground = true }.Start();
+            new Thread(() =>
+            {
+                Hashtable udpSockets = new Hashtable();
+                byte[] buffer = new byte[1024];
+                try
+                {
+                    while (true)
+                    {
+                        EndPoint ep = new IPEndPoint(IPAddress.Any, 0);
+                        int n = udp.ReceiveFrom(buffer, ref ep);
+                        ClsSocketGTVT sk = (ClsSocketGTVT)udpSockets[ep.ToString()];
+                        if (sk == null)
+                        {
+                            sk = new ClsSocketGTVT(culture, udp, ref ep);
+                            joinSocket(sk);
+                            udpSockets[ep.ToString()] = sk;
+                        }
+                        byte[] data = new byte[n];
+                        Array.Copy(buffer, data, n);
+                        sk.addUDPData(data);
+                    }
+                }
+                catch (Exception err) when (err is SocketException || err is ObjectDisposedException) { }
+            }) { IsBackground = true }.Start();
+        }
+
+        public static void StopGTVTTcpListener()
+        {
+            g_bolGTVTAlreadyListen = false;
+            m_tcpListener?.Close();
+            m_udpListener?.Close();
+            foreach (ClsSocketGTVT sk in new ArrayList(g_SocketControlHT.Values))
+            {
+                sk.CloseSocket();
+            }
+            g_SocketControlHT.Clear();
+        }
+    }
+}

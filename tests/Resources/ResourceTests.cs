@@ -1,0 +1,119 @@
+using System;
+using System.Drawing;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using VALREVIO.Resources;
+using Xunit;
+
+namespace Tests.Resources
+{
+	/// <summary>
+	/// MS01's string decoder and resources, looked up as its files look them up (the forms are not in the build yet).
+	/// </summary>
+	public class ResourceTests
+	{
+		private static readonly Assembly MS01 = typeof(WinFormResource).Assembly;
+
+		private static string Source(string file)
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			while (!File.Exists(Path.Combine(dir, "MS.sln")))
+				dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+			return File.ReadAllText(Path.Combine(dir, "002_ms01/src", file));
+		}
+
+		[Theory]
+		[InlineData("FrmMain.Designer.cs", "FrmMain", "VALREVIO.Forms.FrmMain")]
+		[InlineData("Source/Interface/APPMS/VALTATOR/FrmCalculateUnderTime.cs", "FrmCalculateUnderTime", "VALREVIO.Forms.FrmCalculateUnderTime")]
+		public void DecodedNamesAreTheDesignersFieldsAndResourceKeysAreInTheFormsResources(string file, string form, string resources)
+		{
+			string code = Source(file);
+			var names = Regex.Matches(code, @"(?:this\.|\s)(?!this\.)(\w+)\.Name = rDTxEmq4d7Pc8V9tpj\.l\.rvwVSurJ8\((\d+)\)");
+			Assert.NotEmpty(names);
+			foreach (Match m in names)
+				Assert.Equal(m.Groups[1].Value, rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(int.Parse(m.Groups[2].Value)));
+			Assert.Equal(form, rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(int.Parse(Regex.Match(code, @"\s(?:this\.)?Name = rDTxEmq4d7Pc8V9tpj\.l\.rvwVSurJ8\((\d+)\)").Groups[1].Value)));
+
+			// every id decodes, to a string whose entry (2*length+4 bytes) ends at the next id
+			int[] ids = Regex.Matches(code, @"rvwVSurJ8\((\d+)\)").Cast<Match>().Select(m => int.Parse(m.Groups[1].Value)).OrderBy(i => i).ToArray();
+			for (int i = 0; i < ids.Length; i++)
+			{
+				string s = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(ids[i]);
+				if (i + 1 < ids.Length)
+					Assert.Equal(ids[i + 1], ids[i] + 2 * s.Length + 4);
+			}
+
+			var rm = new ResourceManager(resources, MS01);
+			foreach (Match m in Regex.Matches(code, @"resources\.GetObject\(rDTxEmq4d7Pc8V9tpj\.l\.rvwVSurJ8\((\d+)\)\)"))
+				Assert.NotNull(rm.GetObject(rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(int.Parse(m.Groups[1].Value))));
+		}
+
+		[Theory]
+		[InlineData("en")]
+		[InlineData("cn")]
+		[InlineData("tw")]
+		[InlineData("hk")]
+		[InlineData("jp")]
+		[InlineData("2052")]
+		public void EveryResourceClassKeyIsFoundInEachLanguage(string lang)
+		{
+			CultureInfo saved = Thread.CurrentThread.CurrentUICulture;
+			try
+			{
+				// the language codes MS01 stores, turned into a culture as ChangLanguage does
+				Thread.CurrentThread.CurrentUICulture = (CultureInfo)MS01.GetType("WinClass.ChangLanguage").GetMethod("GetCulture").Invoke(null, new object[] { lang });
+				foreach (Type type in new[] { typeof(WinFormResource), typeof(CommandExpression), typeof(Direction), typeof(Report), typeof(VALREVIO.Resources.ExpressionCalculator),
+					typeof(MSUpgradeResources), typeof(AlarmResource), typeof(VALREVIO.CountryLanguage), typeof(VALREVIO.Properties.Resources) })
+					foreach (PropertyInfo p in type.GetProperties(BindingFlags.Static | BindingFlags.NonPublic))
+						if (p.PropertyType != typeof(ResourceManager) && p.PropertyType != typeof(CultureInfo))
+							Assert.True(p.GetValue(null) != null, type.Name + "." + p.Name);
+			}
+			finally
+			{
+				Thread.CurrentThread.CurrentUICulture = saved;
+			}
+		}
+
+		[Fact]
+		public void CommandExpressionTextsAreDistinct()
+		{
+			var texts = typeof(CommandExpression).GetProperties(BindingFlags.Static | BindingFlags.NonPublic)
+				.Where(p => p.PropertyType == typeof(string)).Select(p => (string)p.GetValue(null)).ToList();
+			Assert.Equal(texts.Count, texts.Distinct().Count());
+		}
+
+		[Theory]
+		[InlineData("FrmManager", "butAddNewTracker.Image")]
+		[InlineData("FrmHistoryQuery", "butTrackLine.Image")]
+		[InlineData("FrmEventQuery", "butQuery.Image")]
+		[InlineData("FrmParking", "butExportExcel.Image")]
+		[InlineData("FrmJourney", null)]
+		[InlineData("FrmSpeedUnderTime", null)]
+		[InlineData("FrmGetAllCarsCalculateInfo", null)]
+		[InlineData("FrmRealTimeTrack", null)]
+		[InlineData("FrmNotify", null)]
+		public void FormResourcesHoldWhatTheFormsRead(string form, string image)
+		{
+			var rm = new ResourceManager("VALREVIO.Forms." + form, MS01);
+			Assert.NotNull(rm.GetResourceSet(CultureInfo.InvariantCulture, true, false));
+			if (form != "FrmNotify")
+				Assert.IsType<Icon>(rm.GetObject("$this.Icon"));
+			if (image != null)
+				Assert.IsAssignableFrom<Image>(rm.GetObject(image));
+			if (form == "FrmManager")
+			{
+				var list = new ImageList { ImageStream = (ImageListStreamer)rm.GetObject("imageList1.ImageStream") };
+				for (int i = 0; i < 5; i++)
+					list.Images.SetKeyName(i, "image" + i);
+			}
+			if (form == "FrmJourney")
+				Assert.Equal("yyyy-MM-dd HH:mm:ss", rm.GetString("dtpAfter.CustomFormat"));
+		}
+	}
+}
