@@ -4,8 +4,8 @@
 -- Declared types as Mono.Data.Sqlite reads them back as Jet's: INT -> Int32, DOUBLE -> Double, DATETIME -> DateTime,
 -- BIT -> Boolean, VARCHAR(n) -> String, BLOB -> byte[]; ID INTEGER PRIMARY KEY AUTOINCREMENT is Jet's COUNTER.
 -- TBLHistory is also the table of the history backup template (history.mdb, made from this definition).
-CREATE TABLE TBLoginUser (UserID VARCHAR(50) PRIMARY KEY, PasswordMD5 VARCHAR(32), Power INT, Email VARCHAR(100));
-CREATE TABLE TBLDevice (DeviceID VARCHAR(32) PRIMARY KEY, DevicePassword VARCHAR(20), TrackerName VARCHAR(50), SIMNO VARCHAR(20), GPSType INT);
+-- The devices, the login users and the user-defined alarms, states and calculations ClsDatabase reads are the typed
+-- DataSet's tables below (tracker_info, user_info, alarm_exp_define, state_exp_define, calculate_info; Program.TABLE_*).
 CREATE TABLE TBLHistory (TrackerID VARCHAR(32), RecvTime DATETIME, GPSTime DATETIME, Longitude DOUBLE, Latitude DOUBLE, Speed DOUBLE,
     Alitidute INT, Direction INT, HDop DOUBLE, GPSValid BIT, TrackerState VARCHAR(20), Voltage1 DOUBLE, Voltage2 DOUBLE, Alarm INT,
     BaseID VARCHAR(50), SatelliteNumber INT, GSMSinal INT, Journey INT, RunTime INT, Voltage3 DOUBLE, Voltage4 DOUBLE,
@@ -20,9 +20,6 @@ CREATE TABLE TBLAlarm (ID INTEGER PRIMARY KEY AUTOINCREMENT, TrackerID VARCHAR(3
     Code VARCHAR(50), Data VARCHAR(255), Location VARCHAR(255), BaseID VARCHAR(50), SatelliteNumber INT, GSMSinal INT, Journey INT,
     RunTime INT, RFID VARCHAR(50), FileName VARCHAR(255), DownloadImg BLOB);
 CREATE INDEX TBLAlarm_GPSTime ON TBLAlarm (GPSTime);
-CREATE TABLE TBLAlarmUserDefine (ID INTEGER PRIMARY KEY AUTOINCREMENT, Alarm INT, Expression VARCHAR(255));
-CREATE TABLE TBLStateUserDefine (ID INTEGER PRIMARY KEY AUTOINCREMENT, BitIndex INT, Expression VARCHAR(255), TureExp VARCHAR(50), FalseExp VARCHAR(50));
-CREATE TABLE TBLCalculateUserDefine (ID INTEGER PRIMARY KEY AUTOINCREMENT, Calculate VARCHAR(50), Expression VARCHAR(255), ShowType INT);
 CREATE TABLE TBLDeviceConfig (DeviceID VARCHAR(32), DeviceType INT, PhoneNumber1 VARCHAR(20));
 CREATE TABLE TBLDeviceValidConfig (DeviceID VARCHAR(32), DeviceType INT);
 CREATE TABLE TBLTenSy7PurConfig (DeviceID VARCHAR(32), Configs VARCHAR(255));

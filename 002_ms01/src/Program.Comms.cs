@@ -1,7 +1,11 @@
 using System;
 using System.Collections;
+using System.Globalization;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Security;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using VALREVIO.Sockets;
@@ -35,6 +39,57 @@ namespace VALREVIO
         {
             sk.EvnTrackerOnline += s => g_SocketControlHT[s.TrackerID] = s;
             sk.EvnTrackerOffline += s => { if (g_SocketControlHT[s.TrackerID] == s) g_SocketControlHT.Remove(s.TrackerID); };
+            sk.EvnTrackerInfoComming += saveTrackerInfo;
+        }
+
+        /// <summary>Stores a tracker's report in g_DataBase: the history, the last location (unless read from the
+        /// tracker's storage log) and, when it carries an alarm, the alarm table.</summary>
+        static bool saveTrackerInfo(DataStructure.ClsLocationInfo info, bool fromFlash)
+        {
+            if (g_DataBase == null) return true;
+            g_DataBase.saveGpsInfoToHistoryTable(info);
+            if (!fromFlash) g_DataBase.saveGpsInfoToLastTable(info);
+            if (info.DeviceState.Alarm != DataStructure.EnumAlarm.NoAlarm)
+            {
+                DataStructure.ClsAlarmInfo alarm = new DataStructure.ClsAlarmInfo();
+                alarm.TrackerId = info.TrackerID;
+                alarm.GPSInfo = info.GpsInfo;
+                alarm.DeviceState = info.DeviceState;
+                alarm.BaseID = info.BaseID;
+                alarm.GSMSignal = info.GSMSignal;
+                alarm.Journey = info.Journey;
+                alarm.RunTime = info.RunTime;
+                g_DataBase.saveAlarmInfoToTable(alarm);
+            }
+            return true;
+        }
+
+        /// <summary>The trackers' last locations as a KML document (the web server's "type=1").</summary>
+        public static string createLocationKML()
+        {
+            StringBuilder kml = new StringBuilder("<?xml version=\"1.0\" encoding=\"UTF-8\"?>\r\n<kml xmlns=\"http://www.opengis.net/kml/2.2\"><Document>");
+            foreach (DataStructure.ClsLocationInfo li in g_DataBase.getLastTrackerInfo())
+            {
+                kml.AppendFormat(CultureInfo.InvariantCulture, "<Placemark><name>{0}</name><description>{1} {2:yyyy-MM-dd HH:mm:ss} {3:0.0} km/h</description><Point><coordinates>{4},{5},0</coordinates></Point></Placemark>",
+                    SecurityElement.Escape(li.DeviceState.TrackerName), SecurityElement.Escape(li.TrackerID), li.GpsInfo.GPSTime, li.GpsInfo.Speed, li.GpsInfo.Longitude, li.GpsInfo.Latitude);
+            }
+            return kml.Append("</Document></kml>").ToString();
+        }
+
+        /// <summary>The trackers' last locations as JSON (the web server's "lat=1").</summary>
+        public static string getCurrentLocationAfterCompare()
+        {
+            return Newtonsoft.Json.JsonConvert.SerializeObject(g_DataBase.getLastTrackerInfo().Select(li => new
+            {
+                id = li.TrackerID,
+                name = li.DeviceState.TrackerName,
+                lat = li.GpsInfo.Latitude,
+                lng = li.GpsInfo.Longitude,
+                speed = li.GpsInfo.Speed,
+                direction = li.GpsInfo.Direction,
+                time = li.GpsInfo.GPSTime.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture),
+                alarm = (int)li.DeviceState.Alarm
+            }));
         }
 
         public static void BeginStartGTVTTcpListening()

@@ -78,6 +78,28 @@ namespace Tests.Comms
         }
 
         [Fact]
+        public void TrackerReportsAreStored()
+        {
+            using (var db = new CommsDatabase())
+            using (var t = new Tracker("7654321", false, false))
+            {
+                Program.g_DataBase = db.Db;
+                try
+                {
+                    LogIn(t);
+                    t.SendPosition();
+                    t.Latitude = -33.5;
+                    t.SendAlarm((int)EnumAlarm.SOSButton_Pressed_Input1_Active);
+                    WaitFor(() => Convert.ToInt32(db.Sql("SELECT COUNT(*) FROM TBLAlarm")) == 1);
+                    Assert.Equal(2, Convert.ToInt32(db.Sql("SELECT COUNT(*) FROM TBLHistory WHERE TrackerID = '7654321'")));
+                    Assert.Equal(-33.5, db.Sql("SELECT Latitude FROM TBLLastLocation WHERE TrackerID = '7654321'"));
+                    Assert.Equal((int)EnumAlarm.SOSButton_Pressed_Input1_Active, Convert.ToInt32(db.Sql("SELECT Alarm FROM TBLAlarm WHERE TrackerID = '7654321'")));
+                }
+                finally { Program.g_DataBase = null; }
+            }
+        }
+
+        [Fact]
         public void GprsCommandGetsResponseOrTimesOutAfterRetry()
         {
             using (var t = new Tracker("8613800138", false, false))

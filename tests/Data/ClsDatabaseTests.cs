@@ -25,7 +25,7 @@ namespace Tests.Data
 		{
 			Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
 			m_Db = new ClsDatabase(Jet(MakeDatabase("valrevio.db", "valrevio.sql")), Jet(MakeDatabase("baseid.db", "baseid.sql")));
-			Sql("INSERT INTO TBLDevice VALUES ('A1', '0000', 'Truck', '5551234', 3), ('B2', '0000', 'Bus', '5559876', 5)");
+			Sql("INSERT INTO tracker_info (tracker_id, tracker_password, tracker_name, sim_number, tracker_type_id) VALUES ('A1', '0000', 'Truck', '5551234', 3), ('B2', '0000', 'Bus', '5559876', 5)");
 		}
 
 		public void Dispose()
@@ -90,7 +90,7 @@ namespace Tests.Data
 		[Fact]
 		public void UserLogsInAndChangesPassword()
 		{
-			Sql("INSERT INTO TBLoginUser VALUES ('admin', @p0, 2, 'a@b.c')", Program.MD5("secret", 32));
+			Sql("INSERT INTO user_info (loginname, usepassword, power, email) VALUES ('admin', @p0, 2, 'a@b.c')", Program.MD5("secret", 32));
 			LoginUser user = m_Db.checkLoginUserNamePassword("admin", "secret");
 			Assert.Equal(new object[] { "admin", 2, "a@b.c" }, new object[] { user.UserID, user.Power, user.Email });
 			Assert.Null(m_Db.checkLoginUserNamePassword("admin", "wrong"));

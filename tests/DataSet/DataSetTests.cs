@@ -108,6 +108,36 @@ namespace Tests.DataSet
 		}
 
 		/// <summary>
+		/// A tracker, a login user (its password as FrmManager's grid stores it, Program.MD5) and a state definition saved
+		/// through FrmManager's adapters are what ClsDatabase finds: the device lookups and list, the login, the definitions.
+		/// </summary>
+		[Fact]
+		public void WhatFrmManagerSavesIsWhatClsDatabaseReads()
+		{
+			var trackers = new tracker_infoTableAdapter();
+			trackers.Connection.ConnectionString = m_Connection;
+			var users = new user_infoTableAdapter();
+			users.Connection = trackers.Connection;
+			var states = new state_exp_defineTableAdapter();
+			states.Connection = trackers.Connection;
+			var ds = new valrevioDataSet();
+			ds.tracker_info.Rows.Add(null, "353451000123456", "0000", "Truck", 5, "13805551234");
+			ds.user_info.Rows.Add(null, "admin", Program.MD5("secret", 32), null, 1, "admin@example.com");
+			ds.state_exp_define.Rows.Add(null, 8, "S1", 0, "On", "Off");
+			trackers.Update(ds.tracker_info);
+			users.Update(ds.user_info);
+			states.Update(ds.state_exp_define);
+
+			var db = new VALREVIO.Database.ClsDatabase(m_Connection, m_Connection);
+			DataStructure.ClsDeviceInfo device = db.getDeviceInfo("353451000123456");
+			Assert.Equal(new object[] { "Truck", "0000", "13805551234", DataStructure.EnumDeviceType.MT88 }, new object[] { device.DeviceName, device.DevicePassword, device.DeviceSIMNO, device.DeviceType });
+			Assert.Equal("353451000123456", db.getDeviceInfoByName("Truck").DeviceID);
+			Assert.Equal(new[] { "Truck" }, db.getAllDeviceInfo().ConvertAll(d => d.DeviceName));
+			Assert.Equal(new object[] { "admin", 1 }, new object[] { db.checkLoginUserNamePassword("admin", "secret").UserID, db.checkLoginUserNamePassword("admin", "secret").Power });
+			Assert.Equal(new object[] { 8, "S1", "On" }, new object[] { db.getAllStateUserDefine()[0].BitIndex, db.getAllStateUserDefine()[0].Expression, db.getAllStateUserDefine()[0].Ture_Exp });
+		}
+
+		/// <summary>
 		/// FrmManager's user-defined alarms, states and calculations: after each save it lists the rows with their ids,
 		/// which must be the ids the database holds, also for rows added after others were deleted.
 		/// </summary>

@@ -1,7 +1,7 @@
 namespace DataStructure
 {
     /// <summary>
-    /// 设备信息类 (TBLDevice)
+    /// 设备信息类 (tracker_info)
     /// </summary>
     public class ClsDeviceInfo
     {
@@ -17,7 +17,7 @@ namespace DataStructure
     }
 
     /// <summary>
-    /// 设备类型 (TBLDevice.GPSType)
+    /// 设备类型 (tracker_info.tracker_type_id, tracker_type.id)
     /// </summary>
     public enum EnumDeviceType
     {

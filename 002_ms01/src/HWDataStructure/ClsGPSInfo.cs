@@ -26,7 +26,7 @@ namespace DataStructure
 
         public int SatelliteNumber { get; set; }
 
-        // 设备类型 (TBLDevice.GPSType)
+        // 设备类型 (tracker_info.tracker_type_id)
         public int Type { get; set; }
 
         public bool GPSValid { get; set; }

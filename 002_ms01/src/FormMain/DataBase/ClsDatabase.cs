@@ -185,7 +185,7 @@ namespace VALREVIO.Database
 
         public DataStructure.LoginUser checkLoginUserMD5Password(string username, string md5password)
         {
-            String sql = "Select * from TBLoginUser WHERE UserID='" + username.Replace("'", "''") + "' AND PasswordMD5='" + md5password.Replace("'", "''") + "'";
+            String sql = "Select * from user_info WHERE loginname='" + username.Replace("'", "''") + "' AND usepassword='" + md5password.Replace("'", "''") + "'";
             OleDbDataReader dr = getReaderBySQL(sql);
             try
             {
@@ -194,8 +194,8 @@ namespace VALREVIO.Database
                     DataStructure.LoginUser user = new DataStructure.LoginUser();
                     while (dr.Read())
                     {
-                        user.UserID = dr["UserID"].ToString();
-                        user.PasswordMD5 = dr["PasswordMD5"].ToString();
+                        user.UserID = dr["loginname"].ToString();
+                        user.PasswordMD5 = dr["usepassword"].ToString();
                         user.Power = (int)dr["Power"];
                         user.Email = dr["Email"].ToString();
                     }
@@ -224,7 +224,7 @@ namespace VALREVIO.Database
 
         public bool updateNewPassword(string username, string newpassword, string oldpassword)
         {
-            String sql = "UPDATE TBLoginUser SET PasswordMD5='" + Program.MD5(newpassword, 32) + "' WHERE UserID='" + username.Replace("'", "''") + "' AND PasswordMD5='" + Program.MD5(oldpassword, 32) + "'";
+            String sql = "UPDATE user_info SET usepassword='" + Program.MD5(newpassword, 32) + "' WHERE loginname='" + username.Replace("'", "''") + "' AND usepassword='" + Program.MD5(oldpassword, 32) + "'";
             int rows = RunNonQuerySQL(sql);
             if (rows > 0)
                 return true;
@@ -502,10 +502,10 @@ namespace VALREVIO.Database
             trackerinfo.GpsInfo.HDOP = (double)dr["HDop"];
             trackerinfo.GpsInfo.Latitude = (double)dr["Latitude"];
             trackerinfo.GpsInfo.Longitude = (double)dr["Longitude"];
-            trackerinfo.GpsInfo.Type = (int)GetMayNullDBValue(dr["GPSType"], DbType.Int32);
+            trackerinfo.GpsInfo.Type = (int)GetMayNullDBValue(dr["tracker_type_id"], DbType.Int32);
             trackerinfo.GpsInfo.GPSValid = Convert.ToBoolean(dr["GPSValid"]);
             trackerinfo.DeviceState.TrackerState = dr["TrackerState"].ToString();
-            trackerinfo.DeviceState.TrackerName = dr["TrackerName"].ToString();
+            trackerinfo.DeviceState.TrackerName = dr["tracker_name"].ToString();
             trackerinfo.Journey = (int)GetMayNullDBValue(dr["Journey"], DbType.Int32);
             trackerinfo.RunTime = (int)GetMayNullDBValue(dr["RunTime"], DbType.Int32);
             trackerinfo.GSMSignal = (int)GetMayNullDBValue(dr["GSMSinal"], DbType.Int32);
@@ -525,7 +525,7 @@ namespace VALREVIO.Database
 
         public DataStructure.ClsLocationInfo getLastLocationInfo()
         {
-            String sql = "SELECT TOP 1 A.*,B.TrackerName,B.GPSType from " + Program.TABLE_LASTLOCATION + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.DeviceID ORDER BY A.RecvTime DESC";
+            String sql = "SELECT TOP 1 A.*,B.tracker_name,B.tracker_type_id from " + Program.TABLE_LASTLOCATION + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.tracker_id ORDER BY A.RecvTime DESC";
             OleDbDataReader dr = getReaderBySQL(sql);
             try
             {
@@ -575,7 +575,7 @@ namespace VALREVIO.Database
 
         public List<DataStructure.ClsLocationInfo> getLastTrackerInfo()
         {
-            String sql = "SELECT A.*,B.TrackerName,B.GPSType from " + Program.TABLE_LASTLOCATION + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.DeviceID ORDER BY B.TrackerName";
+            String sql = "SELECT A.*,B.tracker_name,B.tracker_type_id from " + Program.TABLE_LASTLOCATION + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.tracker_id ORDER BY B.tracker_name";
             OleDbDataReader dr = getReaderBySQL(sql);
             try
             {
@@ -602,7 +602,7 @@ namespace VALREVIO.Database
 
         public List<DataStructure.ClsLocationInfo> getLastTrackerInfo(string[] trackerid)
         {
-            String sql = "SELECT A.*,B.TrackerName,B.GPSType from " + Program.TABLE_LASTLOCATION + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.DeviceID";
+            String sql = "SELECT A.*,B.tracker_name,B.tracker_type_id from " + Program.TABLE_LASTLOCATION + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.tracker_id";
 
             for (int i = 0; i < trackerid.Length; i++)
             {
@@ -613,7 +613,7 @@ namespace VALREVIO.Database
                 }
                 else
                 {
-                    sql = sql + " OR A.TrackerID = B.DeviceID AND A.TrackerID='" + trackerid[i] + "'";
+                    sql = sql + " OR A.TrackerID = B.tracker_id AND A.TrackerID='" + trackerid[i] + "'";
                 }
             }
             OleDbDataReader dr = getReaderBySQL(sql);
@@ -642,7 +642,7 @@ namespace VALREVIO.Database
 
         public Dictionary<string, DataStructure.ClsLocationInfo> getAllLastTrackerInfoDictionary()
         {
-            String sql = "SELECT A.*,B.TrackerName,B.GPSType from " + Program.TABLE_LASTLOCATION + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.DeviceID ORDER BY B.TrackerName";
+            String sql = "SELECT A.*,B.tracker_name,B.tracker_type_id from " + Program.TABLE_LASTLOCATION + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.tracker_id ORDER BY B.tracker_name";
             OleDbDataReader dr = getReaderBySQL(sql);
             try
             {
@@ -669,7 +669,7 @@ namespace VALREVIO.Database
 
         public Dictionary<string, DataStructure.ClsLocationInfo> getLastTrackerInfoDictionary(string[] trackerid)
         {
-            String sql = "SELECT A.*,B.TrackerName,B.GPSType from " + Program.TABLE_LASTLOCATION + " A, " + Program.TABLE_DEVICE +  " B WHERE A.TrackerID = B.DeviceID";
+            String sql = "SELECT A.*,B.tracker_name,B.tracker_type_id from " + Program.TABLE_LASTLOCATION + " A, " + Program.TABLE_DEVICE +  " B WHERE A.TrackerID = B.tracker_id";
             for (int i = 0; i < trackerid.Length; i++)
             {
                 trackerid[i] = trackerid[i].Replace("'", "''");
@@ -679,7 +679,7 @@ namespace VALREVIO.Database
                 }
                 else
                 {
-                    sql = sql + " OR A.TrackerID = B.DeviceID AND A.TrackerID='" + trackerid[i] + "'";
+                    sql = sql + " OR A.TrackerID = B.tracker_id AND A.TrackerID='" + trackerid[i] + "'";
                 }
             }
             OleDbDataReader dr = getReaderBySQL(sql);
@@ -716,14 +716,14 @@ namespace VALREVIO.Database
         {
             trackerid = trackerid.Replace("'", "''");
             trackername = trackername.Replace("'", "''");
-            string sql = "SELECT A.*,B.TrackerName,B.GPSType from " + Program.TABLE_LOCATIONHISTORY +  " A, " + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.DeviceID";
+            string sql = "SELECT A.*,B.tracker_name,B.tracker_type_id from " + Program.TABLE_LOCATIONHISTORY +  " A, " + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.tracker_id";
             if (trackerid.Length > 0)
             {
                 sql = sql + " AND TrackerID='" + trackerid + "'";
             }
             if (trackername.Length > 0)
             {
-                sql = sql + " AND TrackerName='" + trackername + "'";
+                sql = sql + " AND tracker_name='" + trackername + "'";
             }
             if (needgpsvalid)
             {
@@ -766,18 +766,18 @@ namespace VALREVIO.Database
         private DataStructure.ClsDeviceInfo getDeviceInfoFromDataReader(OleDbDataReader dr)
         {
             DataStructure.ClsDeviceInfo deviceinfo = new DataStructure.ClsDeviceInfo();
-            deviceinfo.DeviceID = dr["DeviceID"].ToString();
-            deviceinfo.DevicePassword = dr["DevicePassword"].ToString();
-            deviceinfo.DeviceName = dr["TrackerName"].ToString();
-            deviceinfo.DeviceType = (DataStructure.EnumDeviceType)(int)(dr["GPSType"]);
-            deviceinfo.DeviceSIMNO = dr["SIMNO"].ToString();
+            deviceinfo.DeviceID = dr["tracker_id"].ToString();
+            deviceinfo.DevicePassword = dr["tracker_password"].ToString();
+            deviceinfo.DeviceName = dr["tracker_name"].ToString();
+            deviceinfo.DeviceType = (DataStructure.EnumDeviceType)(int)(dr["tracker_type_id"]);
+            deviceinfo.DeviceSIMNO = dr["sim_number"].ToString();
             return deviceinfo;
         }
 
         public DataStructure.ClsDeviceInfo getDeviceInfoByName(string trackername)
         {
             trackername = trackername.Replace("'", "''");
-            string sql = "SELECT A.DeviceID,A.DevicePassword,A.TrackerName,A.SIMNO,A.GPSType from " + Program.TABLE_DEVICE + " A WHERE A.TrackerName='" + trackername + "'";
+            string sql = "SELECT A.tracker_id,A.tracker_password,A.tracker_name,A.sim_number,A.tracker_type_id from " + Program.TABLE_DEVICE + " A WHERE A.tracker_name='" + trackername + "'";
             OleDbDataReader dr = getReaderBySQL(sql);
             try
             {
@@ -806,7 +806,7 @@ namespace VALREVIO.Database
             {
                 SIMNumber = SIMNumber.Substring(SIMNumber.Length - 7, 7);
             }
-            string sql = "SELECT A.DeviceID,A.DevicePassword,A.TrackerName,A.SIMNO,A.GPSType from " + Program.TABLE_DEVICE + " A WHERE A.SIMNO='" + SIMNumber + "'";
+            string sql = "SELECT A.tracker_id,A.tracker_password,A.tracker_name,A.sim_number,A.tracker_type_id from " + Program.TABLE_DEVICE + " A WHERE A.sim_number='" + SIMNumber + "'";
             OleDbDataReader dr = getReaderBySQL(sql);
             try
             {
@@ -840,7 +840,7 @@ namespace VALREVIO.Database
 
         public List<DataStructure.ClsDeviceInfo> getAllDeviceInfo()
         {
-            string sql = "SELECT A.DeviceID,A.DevicePassword,A.TrackerName,A.SIMNO,A.GPSType from " + Program.TABLE_DEVICE + " A ORDER BY A.TrackerName";
+            string sql = "SELECT A.tracker_id,A.tracker_password,A.tracker_name,A.sim_number,A.tracker_type_id from " + Program.TABLE_DEVICE + " A ORDER BY A.tracker_name";
             OleDbDataReader dr = getReaderBySQL(sql);
             try
             {
@@ -866,17 +866,17 @@ namespace VALREVIO.Database
 
         public List<DataStructure.ClsDeviceInfo> getDeviceInfo(string[] trackerid)
         {
-            string sql = "SELECT A.DeviceID,A.DevicePassword,A.TrackerName,A.SIMNO,A.GPSType from " + Program.TABLE_DEVICE + " A";
+            string sql = "SELECT A.tracker_id,A.tracker_password,A.tracker_name,A.sim_number,A.tracker_type_id from " + Program.TABLE_DEVICE + " A";
             for (int i = 0; i < trackerid.Length; i++)
             {
                 trackerid[i] = trackerid[i].Replace("'", "''");
                 if (i == 0)
                 {
-                    sql = sql + " WHERE A.DeviceID='" + trackerid[i] + "'";
+                    sql = sql + " WHERE A.tracker_id='" + trackerid[i] + "'";
                 }
                 else
                 {
-                    sql = sql + " OR A.DeviceID='" + trackerid[i] + "'";
+                    sql = sql + " OR A.tracker_id='" + trackerid[i] + "'";
                 }
             }
             OleDbDataReader dr = getReaderBySQL(sql);
@@ -918,7 +918,7 @@ namespace VALREVIO.Database
             tmpalarm.GPSInfo.ReceivedTime = Convert.ToDateTime(dr["RecvTime"]);
             tmpalarm.GPSInfo.Speed = (double)dr["Speed"];
             tmpalarm.TrackerId = dr["TrackerID"].ToString();
-            tmpalarm.TrackerName = dr["TrackerName"].ToString();
+            tmpalarm.TrackerName = dr["tracker_name"].ToString();
             tmpalarm.Location = dr["Location"].ToString();
             tmpalarm.BaseID = dr["BaseID"].ToString();
             tmpalarm.DeviceState.RFID = dr["RFID"].ToString();
@@ -927,7 +927,7 @@ namespace VALREVIO.Database
 
         public List<DataStructure.ClsAlarmInfo> getLastAlarmInfo(int lastcount)
         {
-            String sql = "SELECT TOP " + lastcount.ToString() + " A.*,B.TrackerName from " + Program.TABLE_ALARM + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.DeviceID ORDER BY A.RecvTime DESC";
+            String sql = "SELECT TOP " + lastcount.ToString() + " A.*,B.tracker_name from " + Program.TABLE_ALARM + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.tracker_id ORDER BY A.RecvTime DESC";
             OleDbDataReader dr = getReaderBySQL(sql);
             try
             {
@@ -955,21 +955,21 @@ namespace VALREVIO.Database
         {
             trackerid = trackerid.Replace("'", "''");
             trackername = trackername.Replace("'", "''");
-            string sql = "SELECT A.*,B.TrackerName from " + Program.TABLE_ALARM + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.DeviceID";
+            string sql = "SELECT A.*,B.tracker_name from " + Program.TABLE_ALARM + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.tracker_id";
             if (trackerid.Length > 0)
             {
                 sql = sql + " AND TrackerID='" + trackerid + "'";
             }
             if (trackername.Length > 0)
             {
-                sql = sql + " AND TrackerName='" + trackername + "'";
+                sql = sql + " AND tracker_name='" + trackername + "'";
             }
             if (alarmtype != DataStructure.EnumAlarm.NoAlarm)
             {
                 sql = sql + " AND Alarm=" + Convert.ToInt32(alarmtype).ToString();
             }
             sql = sql + " AND GPSTime BETWEEN '" + dtGMTbegin.ToString("G") + "' AND '" + dtGMTend.ToString("G") + "'";
-            sql = sql + " OR (A.TrackerID = B.DeviceID AND Completed=0 AND GPSTime BETWEEN '" + dtGMTbegin.ToString("G") + "' AND '" + dtGMTend.ToString("G") + "')";
+            sql = sql + " OR (A.TrackerID = B.tracker_id AND Completed=0 AND GPSTime BETWEEN '" + dtGMTbegin.ToString("G") + "' AND '" + dtGMTend.ToString("G") + "')";
             sql = sql + " ORDER BY GPSTime DESC";
             OleDbDataReader dr = getReaderBySQL(sql);
             try
@@ -1301,7 +1301,7 @@ namespace VALREVIO.Database
             }
             List<DataStructure.ClsPark> list = new List<DataStructure.ClsPark>();
 
-            string sql = "SELECT A.TrackerID,A.GPSTime,A.Speed,A.Latitude,A.Longitude from " + Program.TABLE_LOCATIONHISTORY + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.DeviceID";
+            string sql = "SELECT A.TrackerID,A.GPSTime,A.Speed,A.Latitude,A.Longitude from " + Program.TABLE_LOCATIONHISTORY + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.tracker_id";
             if (id.Length > 0)
             {
                 sql = sql + " AND A.TrackerID='" + id + "'";
@@ -1522,7 +1522,7 @@ namespace VALREVIO.Database
             string[] endlatlon = null;
             List<DataStructure.ClsJourneyInfo> distanceList = new List<DataStructure.ClsJourneyInfo>();
 
-            string sql = "SELECT A.TrackerID,A.Latitude,A.Longitude,A.GPSTime,A.Speed from " + Program.TABLE_LOCATIONHISTORY + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.DeviceID AND TrackerID='" + sn_imei_id + "' AND GPSTime BETWEEN '" + fromtime.ToString("G") + "' AND '" + totime.ToString("G") + "' order by RecvTime";
+            string sql = "SELECT A.TrackerID,A.Latitude,A.Longitude,A.GPSTime,A.Speed from " + Program.TABLE_LOCATIONHISTORY + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.tracker_id AND TrackerID='" + sn_imei_id + "' AND GPSTime BETWEEN '" + fromtime.ToString("G") + "' AND '" + totime.ToString("G") + "' order by RecvTime";
             OleDbDataReader myreader = getReaderBySQL(sql);
             try
             {
@@ -1798,7 +1798,7 @@ namespace VALREVIO.Database
 
         public List<DataStructure.ClsPhotoInfo> getPhotoList(string trackerid, string trackername, DateTime beginLocalTime, DateTime endLocalTime)
         {
-            string sql = "SELECT ID,TrackerID,TrackerName,GPSTime,FileName,DownloadImg FROM TBLAlarm,TBLDevice WHERE TrackerID=DeviceID AND DownloadImg IS NOT NULL";
+            string sql = "SELECT TBLAlarm.ID,TrackerID,tracker_name,GPSTime,FileName,DownloadImg FROM TBLAlarm,tracker_info WHERE TrackerID=tracker_id AND DownloadImg IS NOT NULL";
             trackerid = trackerid.Replace("'", "''");
             trackername = trackername.Replace("'", "''");
             if (trackerid.Length > 0)
@@ -1807,7 +1807,7 @@ namespace VALREVIO.Database
             }
             if (trackername.Length > 0)
             {
-                sql = sql + " AND TrackerName='" + trackername + "'";
+                sql = sql + " AND tracker_name='" + trackername + "'";
             }
             sql = sql + " AND GPSTime BETWEEN '" + beginLocalTime.ToString("G") + "' AND '" + endLocalTime.ToString("G") + "'";
             sql = sql + " ORDER BY GPSTime";
@@ -1822,7 +1822,7 @@ namespace VALREVIO.Database
                     tmpimage.ID = Convert.ToInt32(dr["ID"]);
                     tmpimage.SnapTime = Convert.ToDateTime(GetMayNullDBValue(dr["GPSTime"], DbType.DateTime));
                     tmpimage.TrackerID = dr["TrackerID"].ToString();
-                    tmpimage.TrackerName = dr["TrackerName"].ToString();
+                    tmpimage.TrackerName = dr["tracker_name"].ToString();
                     byte[] imgs = (byte[])dr["DownloadImg"];
                     MemoryStream ms = new MemoryStream();
                     ms.Write(imgs, 0, imgs.Length);
@@ -1903,8 +1903,8 @@ namespace VALREVIO.Database
                 while (dr.Read())
                 {
                     DataStructure.ClsAlarmUserDefine define = new DataStructure.ClsAlarmUserDefine();
-                    define.ID = Convert.ToInt32(dr["ID"]);
-                    define.Alarm = (DataStructure.EnumAlarm)Convert.ToInt32(dr["Alarm"]);
+                    define.ID = Convert.ToInt32(dr["alarm_exp_id"]);
+                    define.Alarm = (DataStructure.EnumAlarm)Convert.ToInt32(dr["alarm_id"]);
                     define.Expression = dr["Expression"].ToString();
                     dictionary.Add((int)define.Alarm, define);
                 }
@@ -1931,11 +1931,11 @@ namespace VALREVIO.Database
                 while (dr.Read())
                 {
                     DataStructure.ClsStateUserDefine define = new DataStructure.ClsStateUserDefine();
-                    define.ID = Convert.ToInt32(dr["ID"]);
-                    define.BitIndex = Convert.ToInt32(dr["BitIndex"]);
+                    define.ID = Convert.ToInt32(dr["state_id"]);
+                    define.BitIndex = Convert.ToInt32(dr["bit_index"]);
                     define.Expression = dr["Expression"].ToString();
-                    define.Ture_Exp = dr["TureExp"].ToString();
-                    define.False_Exp = dr["FalseExp"].ToString();
+                    define.Ture_Exp = dr["true_exp"].ToString();
+                    define.False_Exp = dr["false_exp"].ToString();
 
                     list.Add(define);
                 }
@@ -1962,7 +1962,7 @@ namespace VALREVIO.Database
                 while (dr.Read())
                 {
                     DataStructure.ClsCalculateUserDefine define = new DataStructure.ClsCalculateUserDefine();
-                    define.ID = Convert.ToInt32(dr["ID"]);
+                    define.ID = Convert.ToInt32(dr["calculate_id"]);
                     define.Calculate = dr["Calculate"].ToString();
                     define.Expression = dr["Expression"].ToString();
                     define.ShowType = Convert.ToInt32(dr["ShowType"]);
@@ -1984,7 +1984,7 @@ namespace VALREVIO.Database
         public List<DataStructure.ClsCalculateInfo> allCalculateList(DateTime fromtime, DateTime totime, string calculateString, string[] deviceIDs)
         {
             List<DataStructure.ClsCalculateInfo> list = new List<DataStructure.ClsCalculateInfo>();
-            string sql = "SELECT A.TrackerID,A.GPSTime,A.Voltage1,A.Voltage2,A.Voltage3,A.Voltage4,A.Voltage5,A.Voltage6,A.Voltage7,A.Voltage8,A.Longitude,A.Latitude from " + Program.TABLE_LOCATIONHISTORY + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.DeviceID";
+            string sql = "SELECT A.TrackerID,A.GPSTime,A.Voltage1,A.Voltage2,A.Voltage3,A.Voltage4,A.Voltage5,A.Voltage6,A.Voltage7,A.Voltage8,A.Longitude,A.Latitude from " + Program.TABLE_LOCATIONHISTORY + " A," + Program.TABLE_DEVICE + " B WHERE A.TrackerID = B.tracker_id";
             sql = sql + " AND GPSTime>='" + fromtime.ToString("G") + "' AND GPSTime <='" + totime.ToString("G") + "'" + " ORDER BY GPSTime DESC";
             string expression = calculateString;
             OleDbConnection conn = getConnection();

@@ -1,7 +1,7 @@
 namespace DataStructure
 {
     /// <summary>
-    /// 登录用户 (TBLoginUser)
+    /// 登录用户 (user_info)
     /// </summary>
     public class LoginUser
     {

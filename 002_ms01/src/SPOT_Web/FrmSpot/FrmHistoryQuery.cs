@@ -9,7 +9,6 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
 using ExpressionCalculator;
-using IMap.Entity;
 using IMap.Shape;
 using Galvovo;
 using DataStructure;

@@ -136,7 +136,7 @@ namespace Galvovo.WebServer
                     string strTxtContent;
                     int intContentLen;
 
-                    if (ReadTxtFile(Application.StartupPath + @"\" + @"\" + m_strDefaultPath + @"/htm/jsdemo.aspx",
+                    if (ReadTxtFile(Application.StartupPath + @"/" + @"/" + m_strDefaultPath + @"/htm/jsdemo.aspx",
                         out strTxtContent, out intContentLen, out strDatTim))
                     {
                         SendData(AddHeaderWithCookie("200 OK", strFileType, intContentLen, strDatTim));

@@ -32,7 +32,7 @@ namespace Galvovo.WebServer
     /// <summary>
     /// 默认路径
     /// </summary>
-    public string m_strDefaultPath = "\\WebApp";//默认路径
+    public string m_strDefaultPath = "/WebApp";//默认路径
     /// <summary>
     /// 初始化构造函数
     /// </summary>
@@ -187,11 +187,11 @@ namespace Galvovo.WebServer
       {
         if (RequestUrl.IndexOf("\\")==0||RequestUrl.IndexOf("/") == 0)
         {
-          strFileName = System.Windows.Forms.Application.StartupPath  + m_strDefaultPath + RequestUrl.Replace("/", "\\");
+          strFileName = System.Windows.Forms.Application.StartupPath  + m_strDefaultPath + RequestUrl.Replace("\\", "/");
         }
         else
         {
-          strFileName = System.Windows.Forms.Application.StartupPath + "\\" + m_strDefaultPath + RequestUrl.Replace("/", "\\");
+          strFileName = System.Windows.Forms.Application.StartupPath + "/" + m_strDefaultPath + RequestUrl.Replace("\\", "/");
         }
         if (RequestUrl.ToLower().IndexOf(".htm") != -1 ||
             RequestUrl.ToLower().IndexOf(".jsp") != -1 ||
@@ -283,7 +283,7 @@ namespace Galvovo.WebServer
     protected string AddHeader(string ResponseCode, string MimeType, int FileSize, string FileTime)
     {
       string strResult = "";
-      switch (ResponseCode)
+      switch (ResponseCode.Remove(3))
       {
         case "000":
           strResult = "HTTP/1.0 200 OK\r\nServer: lw.Dev HTTP Server\r\n";

@@ -1,0 +1,111 @@
+using System;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Windows.Forms;
+using DataStructure;
+using Galvovo.WebServer;
+using VALREVIO;
+using Xunit;
+
+namespace Tests.Comms
+{
+    /// <summary>MS01's web server (ClsWebServer, ClsClient) answering plain HTTP requests over loopback.</summary>
+    [Collection("Tracker listener")]
+    public class WebServerTests : IDisposable
+    {
+        readonly int m_port;
+        readonly ClsWebServer m_server;
+
+        public WebServerTests()
+        {
+            var l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            m_port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            m_server = new ClsWebServer(m_port);
+            m_server.Start();
+        }
+
+        public void Dispose() { m_server.Stop(); }
+
+        /// <summary>The response to a GET, read until the server has been quiet a moment (it keeps the connection).</summary>
+        string Get(string path)
+        {
+            using (var s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp))
+            {
+                s.Connect(IPAddress.Loopback, m_port);
+                s.Send(Encoding.ASCII.GetBytes("GET " + path + " HTTP/1.0\r\nHost: 127.0.0.1\r\n\r\n"));
+                var response = new MemoryStream();
+                byte[] buf = new byte[4096];
+                s.ReceiveTimeout = 5000;
+                try
+                {
+                    int n;
+                    while ((n = s.Receive(buf)) > 0) { response.Write(buf, 0, n); s.ReceiveTimeout = 300; }
+                }
+                catch (SocketException) { }
+                return Encoding.UTF8.GetString(response.ToArray());
+            }
+        }
+
+        [Fact]
+        public void GeoFenceRequestsRaiseTheirEvents()
+        {
+            double[] fence = null, circle = null;
+            m_server.EvnGeoFence += (a, b, c, d) => fence = new[] { a, b, c, d };
+            m_server.EvnCircleGeoFence += (a, b, r) => circle = new[] { a, b, r };
+            Assert.StartsWith("HTTP/1.0 200 OK\r\n", Get("/?lng1=114.05&lng2=114.15&lat1=22.5&lat2=22.6"));
+            Assert.Equal(new[] { 114.05, 114.15, 22.5, 22.6 }, fence);   // as ClsClient passes them: lng1, lng2, lat1, lat2
+            Assert.EndsWith("\r\n\r\nCircleGeoFence", Get("/?lng=114.1&lat=22.55&radius=800"));
+            Assert.Equal(new[] { 114.1, 22.55, 800 }, circle);
+        }
+
+        [Fact]
+        public void LastLocationsComeAsKmlAndJson()
+        {
+            using (var db = new CommsDatabase())
+            {
+                Program.g_DataBase = db.Db;
+                try
+                {
+                    db.Sql("INSERT INTO " + Program.TABLE_DEVICE + " (tracker_id, tracker_password, tracker_name, sim_number, tracker_type_id) VALUES ('1234567890', '0000', 'Truck', '5551234', 3)");
+                    var info = new ClsLocationInfo { TrackerID = "1234567890" };
+                    info.GpsInfo.GPSTime = new DateTime(2024, 1, 5, 10, 0, 0);
+                    info.GpsInfo.Latitude = 22.567162;
+                    info.GpsInfo.Longitude = 114.098502;
+                    info.GpsInfo.Speed = 18.5;
+                    Assert.True(db.Db.saveGpsInfoToLastTable(info));
+
+                    string kml = Get("/?type=1");
+                    Assert.StartsWith("HTTP/1.0 200 OK\r\n", kml);
+                    Assert.Contains("<Placemark><name>Truck</name><description>1234567890 2024-01-05 10:00:00 18.5 km/h</description><Point><coordinates>114.098502,22.567162,0</coordinates></Point></Placemark>", kml);
+                    string json = Get("/?lat=1");
+                    Assert.EndsWith("\r\n\r\n[{\"id\":\"1234567890\",\"name\":\"Truck\",\"lat\":22.567162,\"lng\":114.098502,\"speed\":18.5,\"direction\":0,\"time\":\"2024-01-05 10:00:00\",\"alarm\":0}]", json);
+                }
+                finally { Program.g_DataBase = null; }
+            }
+        }
+
+        [Fact]
+        public void StaticFileIsServedFromWebApp()
+        {
+            string folder = Path.Combine(Application.StartupPath, "WebApp", "htm");
+            bool made = !Directory.Exists(Path.Combine(Application.StartupPath, "WebApp"));
+            string name = "t" + Guid.NewGuid().ToString("N") + ".htm";
+            Directory.CreateDirectory(folder);
+            File.WriteAllText(Path.Combine(folder, name), "<html>MS01</html>");
+            try
+            {
+                Assert.EndsWith("\r\n\r\n<html>MS01</html>", Get("/htm/" + name));
+                Assert.StartsWith("HTTP/1.0 404 Not Found\r\n", Get("/htm/missing.htm"));
+            }
+            finally
+            {
+                File.Delete(Path.Combine(folder, name));
+                if (made) Directory.Delete(Path.Combine(Application.StartupPath, "WebApp"), true);
+            }
+        }
+    }
+}
