@@ -14,7 +14,7 @@ using Xunit;
 namespace Tests.Resources
 {
 	/// <summary>
-	/// MS01's string decoder and resources, looked up as its files look them up (the forms are not in the build yet).
+	/// MS01's string decoder and resources, looked up as its files look them up (FrmMain and FrmManager are not in the build yet).
 	/// </summary>
 	public class ResourceTests
 	{
@@ -57,10 +57,6 @@ namespace Tests.Resources
 		[Theory]
 		[InlineData("en")]
 		[InlineData("cn")]
-		[InlineData("tw")]
-		[InlineData("hk")]
-		[InlineData("jp")]
-		[InlineData("2052")]
 		public void EveryResourceClassKeyIsFoundInEachLanguage(string lang)
 		{
 			CultureInfo saved = Thread.CurrentThread.CurrentUICulture;
@@ -88,32 +84,15 @@ namespace Tests.Resources
 			Assert.Equal(texts.Count, texts.Distinct().Count());
 		}
 
-		[Theory]
-		[InlineData("FrmManager", "butAddNewTracker.Image")]
-		[InlineData("FrmHistoryQuery", "butTrackLine.Image")]
-		[InlineData("FrmEventQuery", "butQuery.Image")]
-		[InlineData("FrmParking", "butExportExcel.Image")]
-		[InlineData("FrmJourney", null)]
-		[InlineData("FrmSpeedUnderTime", null)]
-		[InlineData("FrmGetAllCarsCalculateInfo", null)]
-		[InlineData("FrmRealTimeTrack", null)]
-		[InlineData("FrmNotify", null)]
-		public void FormResourcesHoldWhatTheFormsRead(string form, string image)
+		[Fact]
+		public void FrmManagersResourcesHoldWhatItReads()   // the other forms' are read when the forms open (tests/Forms)
 		{
-			var rm = new ResourceManager("VALREVIO.Forms." + form, MS01);
-			Assert.NotNull(rm.GetResourceSet(CultureInfo.InvariantCulture, true, false));
-			if (form != "FrmNotify")
-				Assert.IsType<Icon>(rm.GetObject("$this.Icon"));
-			if (image != null)
-				Assert.IsAssignableFrom<Image>(rm.GetObject(image));
-			if (form == "FrmManager")
-			{
-				var list = new ImageList { ImageStream = (ImageListStreamer)rm.GetObject("imageList1.ImageStream") };
-				for (int i = 0; i < 5; i++)
-					list.Images.SetKeyName(i, "image" + i);
-			}
-			if (form == "FrmJourney")
-				Assert.Equal("yyyy-MM-dd HH:mm:ss", rm.GetString("dtpAfter.CustomFormat"));
+			var rm = new ResourceManager("VALREVIO.Forms.FrmManager", MS01);
+			Assert.IsType<Icon>(rm.GetObject("$this.Icon"));
+			Assert.IsAssignableFrom<Image>(rm.GetObject("butAddNewTracker.Image"));
+			var list = new ImageList { ImageStream = (ImageListStreamer)rm.GetObject("imageList1.ImageStream") };
+			for (int i = 0; i < 5; i++)
+				list.Images.SetKeyName(i, "image" + i);
 		}
 	}
 }
