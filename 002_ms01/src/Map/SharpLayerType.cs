@@ -1,7 +1,7 @@
 namespace VALREVIO.Map
 {
     /// <summary>
-    /// The kind of a layer of ClsSharpMap's map file.
+    /// The kind of a layer of ClsSharpMap's map.
     /// </summary>
     internal enum SharpLayerType
     {
