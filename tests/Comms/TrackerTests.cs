@@ -80,7 +80,7 @@ namespace Tests.Comms
         [Fact]
         public void TrackerReportsAreStored()
         {
-            using (var db = new CommsDatabase())
+            using (var db = new MS01Database())
             using (var t = new Tracker("7654321", false, false))
             {
                 Program.g_DataBase = db.Db;

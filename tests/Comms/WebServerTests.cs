@@ -65,7 +65,7 @@ namespace Tests.Comms
         [Fact]
         public void LastLocationsComeAsKmlAndJson()
         {
-            using (var db = new CommsDatabase())
+            using (var db = new MS01Database())
             {
                 Program.g_DataBase = db.Db;
                 try

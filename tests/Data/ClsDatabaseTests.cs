@@ -16,7 +16,7 @@ namespace Tests.Data
 	/// </summary>
 	public class ClsDatabaseTests : IDisposable
 	{
-		private readonly string m_Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ms01db-" + Guid.NewGuid())).FullName;
+		private readonly MS01Database m_Database = new MS01Database();
 		private readonly CultureInfo m_Culture = Thread.CurrentThread.CurrentCulture;
 		private readonly ClsDatabase m_Db;
 		private static readonly DateTime Day = new DateTime(2024, 1, 5);
@@ -24,38 +24,17 @@ namespace Tests.Data
 		public ClsDatabaseTests()
 		{
 			Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
-			m_Db = new ClsDatabase(Jet(MakeDatabase("valrevio.db", "valrevio.sql")), Jet(MakeDatabase("baseid.db", "baseid.sql")));
+			m_Db = m_Database.Db;
 			Sql("INSERT INTO tracker_info (tracker_id, tracker_password, tracker_name, sim_number, tracker_type_id) VALUES ('A1', '0000', 'Truck', '5551234', 3), ('B2', '0000', 'Bus', '5559876', 5)");
 		}
 
 		public void Dispose()
 		{
 			Thread.CurrentThread.CurrentCulture = m_Culture;
-			Directory.Delete(m_Folder, true);
+			m_Database.Dispose();
 		}
 
-		private static string Jet(string file) { return "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + file; }
-
-		private string MakeDatabase(string name, string script)
-		{
-			string file = Path.Combine(m_Folder, name);
-			SqlIn(file, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ms01data", script)));
-			return file;
-		}
-
-		private void Sql(string sql, params object[] values) { SqlIn(Path.Combine(m_Folder, "valrevio.db"), sql, values); }
-
-		private static void SqlIn(string file, string sql, params object[] values)
-		{
-			using (var conn = new SqliteConnection("Data Source=" + file))
-			using (var cmd = new SqliteCommand(sql, conn))
-			{
-				conn.Open();
-				for (int i = 0; i < values.Length; i++)
-					cmd.Parameters.Add(new SqliteParameter("@p" + i, values[i]));
-				cmd.ExecuteNonQuery();
-			}
-		}
+		private void Sql(string sql, params object[] values) { m_Database.Sql(sql, values); }
 
 		private static ClsLocationInfo Fix(string id, DateTime time, double speed, double latitude = 22.5)
 		{
@@ -181,7 +160,7 @@ namespace Tests.Data
 			m_Db.saveBaseIDInfoToBaseInfoDatabase(info);
 			Assert.Equal(new object[] { 22.5, 500, false }, new object[] { m_Db.getBaseIDInfo("460-0-1-2").Latitude, m_Db.getBaseIDInfo("460-0-1-2").Accuracy, m_Db.getBaseIDInfo("460-0-1-2").Uploaded });
 
-			SqlIn(Path.Combine(m_Folder, "baseid.db"), "UPDATE TBLBaseIDGSM SET UpdateTime = @p0", DateTime.Now.AddMonths(-2));
+			MS01Database.SqlIn(Path.Combine(m_Database.Folder, "baseid.db"), "UPDATE TBLBaseIDGSM SET UpdateTime = @p0", DateTime.Now.AddMonths(-2));
 			Assert.Null(m_Db.getBaseIDInfo("460-0-1-2"));
 			m_Db.saveBaseIDInfoToBaseInfoDatabase(info);
 			Assert.Equal(23, m_Db.getBaseIDInfo("460-0-1-2").Latitude);
@@ -217,15 +196,15 @@ namespace Tests.Data
 		{
 			History("A1", 50, 60);
 			History("B2", 30);
-			string backup = Path.Combine(m_Folder, "backup.mdb");
+			string backup = Path.Combine(m_Database.Folder, "backup.mdb");
 			File.Create(backup).Dispose();
-			using (var conn = new SqliteConnection("Data Source=" + Path.Combine(m_Folder, "valrevio.db")))   // the template: the main database's TBLHistory
+			using (var conn = new SqliteConnection("Data Source=" + Path.Combine(m_Database.Folder, "valrevio.db")))   // the template: the main database's TBLHistory
 			using (var cmd = new SqliteCommand("SELECT sql FROM sqlite_master WHERE tbl_name = 'TBLHistory' ORDER BY type DESC", conn))
 			{
 				conn.Open();
 				using (var reader = cmd.ExecuteReader())
 					while (reader.Read())
-						SqlIn(backup, reader.GetString(0));
+						MS01Database.SqlIn(backup, reader.GetString(0));
 			}
 			try
 			{

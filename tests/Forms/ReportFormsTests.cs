@@ -21,17 +21,16 @@ namespace Tests.Forms
 	/// </summary>
 	public class ReportFormsTests : IDisposable
 	{
-		private readonly string m_Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "ms01forms-" + Guid.NewGuid())).FullName;
+		private readonly MS01Database m_Database = new MS01Database();
 		private readonly CultureInfo m_UICulture = Thread.CurrentThread.CurrentUICulture;
 		private static readonly DateTime Day = new DateTime(2024, 1, 5);
 
 		public ReportFormsTests()
 		{
-			string db = MakeDatabase("valrevio.db", "valrevio.sql"), baseid = MakeDatabase("baseid.db", "baseid.sql");
-			Program.g_DataBase = new ClsDatabase("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + db, "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + baseid);
+			Program.g_DataBase = m_Database.Db;
 			Program.g_LoginUser = new LoginUser { UserID = "admin", Power = 1 };
-			Sql(db, "INSERT INTO tracker_info (tracker_id, tracker_password, tracker_name, sim_number, tracker_type_id) VALUES ('A1', '0000', 'Truck', '5551234', 3), ('B2', '0000', 'Bus', '5559876', 5)");
-			Sql(db, "INSERT INTO calculate_info (expression, calculate, showtype) VALUES ('Fuel', 'U1*2', 0)");
+			m_Database.Sql("INSERT INTO tracker_info (tracker_id, tracker_password, tracker_name, sim_number, tracker_type_id) VALUES ('A1', '0000', 'Truck', '5551234', 3), ('B2', '0000', 'Bus', '5559876', 5)");
+			m_Database.Sql("INSERT INTO calculate_info (expression, calculate, showtype) VALUES ('Fuel', 'U1*2', 0)");
 			Program.g_UserDefineCalculateList = Program.g_DataBase.getAllCalculateUserDefine();   // FrmGetAllCarsCalculateInfo's Load selects the first
 		}
 
@@ -40,25 +39,7 @@ namespace Tests.Forms
 			Program.g_strLanguage = "en";
 			Program.g_UserDefineCalculateList = new List<ClsCalculateUserDefine>();
 			Thread.CurrentThread.CurrentUICulture = m_UICulture;
-			SqliteConnection.ClearAllPools();
-			Directory.Delete(m_Folder, true);
-		}
-
-		private string MakeDatabase(string name, string script)
-		{
-			string file = Path.Combine(m_Folder, name);
-			Sql(file, File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ms01data", script)));
-			return file;
-		}
-
-		private static void Sql(string file, string sql)
-		{
-			using (var conn = new SqliteConnection("Data Source=" + file))
-			using (var cmd = new SqliteCommand(sql, conn))
-			{
-				conn.Open();
-				cmd.ExecuteNonQuery();
-			}
+			m_Database.Dispose();
 		}
 
 		private static T Field<T>(Form form, string name)
