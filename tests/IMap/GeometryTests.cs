@@ -29,6 +29,7 @@ namespace Tests.IMapTests
 		{
 			Assert.Equal(0, new Line(0, 0, 2, 2).DistanceTo(new Line(0, 2, 2, 0)));
 			Assert.True(new Line(0, 0, 2, 2).DistanceTo(new Line(1.5, 0, 2, 1)) > 0);
+			Assert.True(new Line(0, 0, 2, 2).DistanceTo(new Line(1.4, 0, 1.6, 1)) > 0);   // it straddles the other's line, which stops short of it
 		}
 
 		[Fact]

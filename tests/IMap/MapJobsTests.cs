@@ -109,6 +109,7 @@ namespace Tests.IMapTests
 		private void Drag(int x1, int y1, int x2, int y2)
 		{
 			m_Map.ControlOnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
+			m_Map.ControlOnMouseMove(new MouseEventArgs(MouseButtons.Left, 1, (x1 + x2) / 2, (y1 + y2) / 2, 0));
 			m_Map.ControlOnMouseMove(new MouseEventArgs(MouseButtons.Left, 1, x2, y2, 0));
 			m_Map.ControlOnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, x2, y2, 0));
 		}
@@ -138,6 +139,41 @@ namespace Tests.IMapTests
 			form.Close();
 		}
 
+		/// <summary>The cities in the 200 x 100 map showing (0, 200) x (0, 100), one pixel a unit.</summary>
+		private MapLayer Cities()
+		{
+			MapLayer layer = Load("cities", EnumShapeType.PointShape, Color.Red);
+			layer.Graphics = Graphics.FromImage(new Bitmap(200, 100));
+			m_Map.ZoomToExtent(new MapRectangle(0, 200, 0, 100));
+			return layer;
+		}
+
+		[Fact]
+		public void DraggingUpOrLeftZoomsAndPansLikeDraggingDownOrRight()
+		{
+			MapLayer layer = Cities();
+			m_Map.ZoomIn();
+			Drag(150, 75, 50, 25);
+			AssertExtent(layer.Extent, 50, 150, 25, 75);
+			m_Map.Pan();
+			Drag(120, 60, 100, 50);   // 20 x 10 pixels left and up are 10 x 5 units
+			AssertExtent(layer.Extent, 60, 160, 20, 70);
+		}
+
+		[Fact]
+		public void AClickZoomsByTwoAboutThePointClicked()
+		{
+			MapLayer layer = Cities();
+			m_Map.ZoomIn();
+			m_Map.ControlOnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 40, 20, 0));   // (40, 80)
+			m_Map.ControlOnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, 40, 20, 0));
+			AssertExtent(layer.Extent, -10, 90, 55, 105);
+			m_Map.ZoomOut();
+			m_Map.ControlOnMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 50, 25, 0));   // two pixels a unit now: (15, 92.5)
+			m_Map.ControlOnMouseUp(new MouseEventArgs(MouseButtons.Left, 1, 50, 25, 0));
+			AssertExtent(layer.Extent, -85, 115, 42.5, 142.5);
+		}
+
 		[Fact]
 		public void ConvertsBetweenScreenAndMapCoordinates()
 		{
@@ -154,6 +190,21 @@ namespace Tests.IMapTests
 			Assert.Equal(new[] { 50, 20 }, new[] { x, y });
 			pt = layer.ToMapPoint(50, 20);
 			Assert.Equal(new[] { 15.0, 48.0 }, new[] { pt.X, pt.Y });
+		}
+
+		[Fact]
+		public void TheMapFindsPointsWhereItsLayersDrawThemWhateverTheExtentsShape()
+		{
+			MapLayer layer = Load("cities", EnumShapeType.PointShape, Color.Red);
+			Bitmap bmp = new Bitmap(200, 100);
+			layer.Graphics = Graphics.FromImage(bmp);
+			m_Map.ZoomToExtent(new MapRectangle(113.8, 114.2, 22.4, 22.8));   // a square in the 200 x 100 map
+			m_Map.CtrlRefresh();
+			int x, y;
+			m_Map.FromMapPoint(new MapPoint(114.06, 22.54), out x, out y);   // Futian
+			Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(x, y).ToArgb());
+			MapPoint pt = m_Map.ToMapPoint(x, y);
+			Assert.Equal(new[] { 114.06, 22.54 }, new[] { pt.X, pt.Y }, new Close());
 		}
 	}
 }

@@ -159,6 +159,7 @@ namespace IMap
 		{
 			double xRatio = Convert.ToDouble(this.ClientRectangle.Width)/m_Extent.Width;
 			double yRatio = Convert.ToDouble(this.ClientRectangle.Height)/m_Extent.Height;
+			xRatio = yRatio = Math.Min(xRatio,yRatio);
 
 			x = Convert.ToInt32((pt.X - m_Extent.Left)*xRatio);
 			y = Convert.ToInt32((m_Extent.Top - pt.Y)*yRatio);
@@ -172,6 +173,7 @@ namespace IMap
 		{
 			double xRatio = m_Extent.Width / Convert.ToDouble(this.ClientRectangle.Width);
 			double yRatio = m_Extent.Height / Convert.ToDouble(this.ClientRectangle.Height);
+			xRatio = yRatio = Math.Max(xRatio,yRatio);
 
 			double mapx = m_Extent.Left + x*xRatio;
 			double mapy = m_Extent.Top - y*yRatio;
@@ -318,14 +320,12 @@ namespace IMap
 			{
 				int width = Math.Abs(e.X-m_ZoomLeftTop.X);
 				int height = Math.Abs(e.Y-m_ZoomLeftTop.Y);
-				m_ZoomLeftTop.X = Math.Min(e.X,m_ZoomLeftTop.X);
-				m_ZoomLeftTop.Y = Math.Min(e.Y,m_ZoomLeftTop.Y);
 
 				switch(m_tooltype)
 				{
 					case EnumToolType.ZoomIn:
 					case EnumToolType.ZoomOut:
-						m_ZoomRectangle = new Rectangle(m_ZoomLeftTop,new Size(width,height));
+						m_ZoomRectangle = new Rectangle(Math.Min(e.X,m_ZoomLeftTop.X),Math.Min(e.Y,m_ZoomLeftTop.Y),width,height);
 						this.Refresh();
 						break;
 					case EnumToolType.Pan:
@@ -343,11 +343,25 @@ namespace IMap
 			switch(m_tooltype)
 			{
 				case EnumToolType.ZoomIn:
+					if(e.X==m_ZoomLeftTop.X && e.Y==m_ZoomLeftTop.Y)
+					{
+						CenterAt(ToMapPoint(e.X,e.Y));
+						ZoomIn(2);
+						CtrlRefresh();
+						break;
+					}
 					IMap.Shape.Point pt1 = ToMapPoint(m_ZoomRectangle.Left,m_ZoomRectangle.Bottom), pt2 = ToMapPoint(m_ZoomRectangle.Right,m_ZoomRectangle.Top);
 					ZoomToExtent(new IMap.Shape.Rectangle(pt1.X,pt2.X,pt1.Y,pt2.Y));
 					CtrlRefresh();
 					break;
 				case EnumToolType.ZoomOut:
+					if(e.X==m_ZoomLeftTop.X && e.Y==m_ZoomLeftTop.Y)
+					{
+						CenterAt(ToMapPoint(e.X,e.Y));
+						ZoomOut(2);
+						CtrlRefresh();
+						break;
+					}
 					CenterAt(ToMapPoint(m_ZoomRectangle.X+m_ZoomRectangle.Width/2,m_ZoomRectangle.Y+m_ZoomRectangle.Height/2));
 					ZoomOut(Math.Max(1,this.ClientRectangle.Width/Math.Max(1,m_ZoomRectangle.Width)));
 					CtrlRefresh();

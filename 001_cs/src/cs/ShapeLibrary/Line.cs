@@ -103,7 +103,7 @@ namespace IMap.Shape
 					Point A2=line.Point1;
 					Point B2=line.Point2;
 									
-					if((A1-A2)*(B2-A2)*((B1-A2)*(B2-A2))<=0)
+					if((A1-A2)*(B2-A2)*((B1-A2)*(B2-A2))<=0 && (A2-A1)*(B1-A1)*((B2-A1)*(B1-A1))<=0)
 					{
 						//有交点
 						mindis=0;
