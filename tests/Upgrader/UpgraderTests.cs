@@ -136,6 +136,31 @@ namespace Tests.Upgrader
 		}
 
 		[Fact]
+		public void VersionsCompareAsNumbers()
+		{
+			MakeMainProgram(Path.Combine(m_App, "gpsmanager.exe"), "1.9.0.0");
+			MakeMainProgram(Path.Combine(Directory.CreateDirectory(Path.Combine(m_Release, "files")).FullName, "ms01.exe"), "1.10.0.0");
+			Release("1.10.0.0");
+			Assert.True(RunUpdater("/AutoCheck1.9.0.0").WaitForExit(60000));
+			Assert.Equal("1.10.0.0", File.ReadAllText(Path.Combine(m_App, "started")));   // 1.10 is newer than 1.9
+			File.Delete(Path.Combine(m_App, "started"));
+			File.WriteAllText(Path.Combine(m_Release, "release.txt"), "version 1.9.0.0");
+			Assert.True(RunUpdater("/AutoCheck1.10.0.0").WaitForExit(60000));
+			Assert.False(File.Exists(Path.Combine(m_App, "started")));   // 1.9 is older than the installed 1.10
+		}
+
+		[Fact]
+		public void ChineseLanguageCodeUpgradesToo()
+		{
+			File.WriteAllText(Path.Combine(m_App, "Option.xml"), "<ConfigRoot><Language>cn</Language><MainExeNickname>gpsmanager</MainExeNickname></ConfigRoot>");
+			MakeMainProgram(Path.Combine(m_App, "gpsmanager.exe"), "1.0.0.0");
+			MakeMainProgram(Path.Combine(Directory.CreateDirectory(Path.Combine(m_Release, "files")).FullName, "ms01.exe"), "2.0.0.0");
+			Release("2.0.0.0");
+			Assert.True(RunUpdater("/AutoCheck1.0.0.0").WaitForExit(60000));
+			Assert.Equal("2.0.0.0", File.ReadAllText(Path.Combine(m_App, "started")));
+		}
+
+		[Fact]
 		public void ServerDownIsToldWithoutACrash()
 		{
 			Process updater = RunUpdater("/M1.0.0.0");

@@ -138,7 +138,7 @@ namespace MSOnlineUpgrade
             if (GetUpdateFile())
             {
                 Thread th = new Thread(new ThreadStart(BeginDownLoad));
-                th.CurrentUICulture = new CultureInfo(Program.g_strLanguage);
+                th.CurrentUICulture = ChangLanguage.GetCulture(Program.g_strLanguage);
                 th.Start();
             }
             else
@@ -637,7 +637,7 @@ namespace MSOnlineUpgrade
                 nettfupgradethread.Start();
 
 
-                if (lastversion.CompareTo(m_oldversion) > 0)
+                if (new Version(lastversion).CompareTo(new Version(m_oldversion)) > 0)
                 {
 
                     int indexOfDotExe = ms01filename.IndexOf(".exe");

@@ -235,7 +235,7 @@ namespace VALREVIO.Forms
                 MSUpgradeService.Service1 websource = new MSUpgradeService.Service1();
                 string serverVersion = websource.GetLastSoftwareVersion();
 
-                if (serverVersion.CompareTo(clientVersion) > 0)
+                if (new Version(serverVersion).CompareTo(new Version(clientVersion)) > 0)
                 {
                     if (MessageBox.Show(VALREVIO.Resources.MSUpgradeResources.NewVersionComming + Environment.NewLine + "Current Version:" + clientVersion + Environment.NewLine + "New Version:" + serverVersion + Environment.NewLine + Program.g_strTitleName + VALREVIO.Resources.MSUpgradeResources.ProcessClose, VALREVIO.Resources.MSUpgradeResources.ProgramName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
