@@ -144,7 +144,7 @@ namespace VALREVIO
             g_bolGTVTAlreadyListen = false;
             m_tcpListener?.Close();
             m_udpListener?.Close();
-            foreach (ClsSocketGTVT sk in new ArrayList(g_SocketControlHT.Values))
+            foreach (ClsSocketGTVT sk in new ArrayList(((Hashtable)g_SocketControlHT.Clone()).Values))   // Clone copies under the table's lock (Values copied as a tracker goes offline held nulls)
             {
                 sk.CloseSocket();
             }

@@ -156,6 +156,15 @@ namespace Tests.Comms
         }
 
         [Fact]
+        public void ListenerStopsWhileTrackersGoOffline()
+        {
+            var sk = new ClsSocketGTVT();
+            var online = new Thread(() => { for (int i = 0; i < 300000; i++) { Program.g_SocketControlHT["1"] = sk; Program.g_SocketControlHT.Remove("1"); } });
+            online.Start();
+            while (online.IsAlive) Program.StopGTVTTcpListener();   // as the trackers' offline events remove them
+        }
+
+        [Fact]
         public void CommandFrameCarriesCrc16CcittAndLength()
         {
             Assert.Equal(new byte[] { 0x29, 0xB1 }, new Security.Crc16Ccitt().ComputeChecksumBytes(Encoding.ASCII.GetBytes("123456789")));
