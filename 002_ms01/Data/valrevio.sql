@@ -69,3 +69,5 @@ CREATE TABLE calculate_info (calculate_id INTEGER PRIMARY KEY AUTOINCREMENT, exp
 INSERT INTO permissions VALUES (0, 'User');
 INSERT INTO permissions VALUES (1, 'Administrator');
 INSERT INTO tracker_type (id, gpstype) VALUES (0, 'MT80'), (1, 'VT300'), (2, 'GT30i'), (3, 'GT60'), (4, 'MT80i'), (5, 'MT88'), (6, 'MVT100'), (7, 'MVT600');
+-- the first administrator, so that a new install can log in: admin / admin123 (the password's MD5, as ClsDatabase keeps it)
+INSERT INTO user_info (loginname, usepassword, power) VALUES ('admin', '0192023A7BBD73250516F069DF18B500', 1);

@@ -40,6 +40,7 @@ namespace VALREVIO
             sk.EvnTrackerOnline += s => g_SocketControlHT[s.TrackerID] = s;
             sk.EvnTrackerOffline += s => { if (g_SocketControlHT[s.TrackerID] == s) g_SocketControlHT.Remove(s.TrackerID); };
             sk.EvnTrackerInfoComming += saveTrackerInfo;
+            sk.EvnTransferData += transferData;
         }
 
         /// <summary>Stores a tracker's report in g_DataBase: the history, the last location (unless read from the

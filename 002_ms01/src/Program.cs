@@ -13,7 +13,28 @@ namespace VALREVIO
         /// <summary>The main database (ClsDatabase), opened at the start.</summary>
         public static VALREVIO.Database.ClsDatabase g_DataBase;
         /// <summary>The main window, owner of the windows the others open.</summary>
-        public static System.Windows.Forms.Form g_frmMain;
+        public static Forms.FrmMain g_frmMain;
+        /// <summary>The settings window, created hidden at the start (closing hides it).</summary>
+        public static Forms.FrmManager g_frmManager;
+        /// <summary>The map of the main window.</summary>
+        public static VALREVIO.Map.IMLGMap g_Map;
+        /// <summary>The SMS modem (RT200) and the COM port the trackers' raw data is forwarded to, when open.</summary>
+        public static VALREVIO.SerialPort.ClsRT200Comm g_RT200Comm;
+        public static Galvovo.SerialPort.BasicSerialPort g_transferCOM;
+        /// <summary>The commands' protocol (0 GT/VT, 1 MT88) and way (0 GPRS, 1 SMS) chosen in the main window.</summary>
+        public static int g_intCommandModel = 0;
+        public static int g_intSendCommandWay = 0;
+        /// <summary>The most alarms the main window's alarm list keeps.</summary>
+        public static int g_intAlarmListCount = 500;
+        /// <summary>The windows open for a tracker: its image list, its SMS, GPRS and photo authorisations.</summary>
+        public static System.Collections.Generic.Dictionary<string, Forms.FrmImageList> g_FrmImageListDic = new System.Collections.Generic.Dictionary<string, Forms.FrmImageList>();
+        public static System.Collections.Generic.Dictionary<string, Forms.FrmSMSAuth> g_FrmSMSAuthDic = new System.Collections.Generic.Dictionary<string, Forms.FrmSMSAuth>();
+        public static System.Collections.Generic.Dictionary<string, Forms.FrmGPRSAuth> g_FrmGPRSAuthDic = new System.Collections.Generic.Dictionary<string, Forms.FrmGPRSAuth>();
+        public static System.Collections.Generic.Dictionary<string, Forms.FrmGPRSAuth> g_FrmPhotoAuthDic = new System.Collections.Generic.Dictionary<string, Forms.FrmGPRSAuth>();
+        public static Forms.FrmGPRSAuth g_frmGPRSAuth;
+        public static Forms.FrmGPRSAuth g_frmPhotoAuth;
+        /// <summary>The user-defined alarms by their alarm code.</summary>
+        public static System.Collections.Generic.Dictionary<int, DataStructure.ClsAlarmUserDefine> g_UserDefineAlarmDic = new System.Collections.Generic.Dictionary<int, DataStructure.ClsAlarmUserDefine>();
         /// <summary>The user logged in (Power 0: no deleting or reloading of the history).</summary>
         public static DataStructure.LoginUser g_LoginUser;
         /// <summary>Whether a modal dialog (a file dialog, ...) is open.</summary>

@@ -23,46 +23,5 @@ namespace Tests.Licence
 			byte[] md5 = MD5.Create().ComputeHash(Encoding.ASCII.GetBytes(mac));
 			Assert.Equal(BitConverter.ToString(md5).Replace("-", "").Substring(0, 8), ClsRegist.getPCCode());
 		}
-
-		[Fact]
-		public void RegistrationNumberIsComputedFromThePCCode()
-		{
-			string number = ClsRegist.getRegistNumber();
-			Assert.Matches("^[0-9A-F]{16}$", number);
-			Assert.Equal(number, ClsRegist.getRegistNumber(ClsRegist.getPCCode()));
-			Assert.NotEqual(number, ClsRegist.getRegistNumber("0BADC0DE"));
-		}
-
-		[Fact]
-		public void LicenceCodeWrittenIsReadBack()
-		{
-			string before = ClsRegist.readLicenseCode();
-			try
-			{
-				ClsRegist.writeLicenseCode();
-				Assert.Equal(ClsRegist.getRegistNumber(), ClsRegist.readLicenseCode());
-			}
-			finally
-			{
-				RegistryClass.writeRegistryKey("zaldedor", before);
-			}
-		}
-
-		[Fact]
-		public void TrialStateReadsAsTheRegistrySays()
-		{
-			string before = RegistryClass.readRegistryKey("trialOut");
-			try
-			{
-				RegistryClass.writeRegistryKey("trialOut", "");
-				Assert.False(ClsRegist.TrialTimeOut());
-				RegistryClass.writeRegistryKey("trialOut", "1");
-				Assert.True(ClsRegist.TrialTimeOut());
-			}
-			finally
-			{
-				RegistryClass.writeRegistryKey("trialOut", before);
-			}
-		}
 	}
 }

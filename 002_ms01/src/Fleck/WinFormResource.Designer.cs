@@ -2362,5 +2362,50 @@ namespace VALREVIO.Resources {
                 return ResourceManager.GetString("Vibrate", resourceCulture);
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Don&apos;t ask again.
+        /// </summary>
+        internal static string NoNeedAskAgain {
+            get {
+                return ResourceManager.GetString("NoNeedAskAgain", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Photo Report.
+        /// </summary>
+        internal static string PhotoReport {
+            get {
+                return ResourceManager.GetString("PhotoReport", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Query.
+        /// </summary>
+        internal static string Query {
+            get {
+                return ResourceManager.GetString("Query", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Speed Chart (Bar Chart).
+        /// </summary>
+        internal static string SpeedChart {
+            get {
+                return ResourceManager.GetString("SpeedChart", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Are you sure to minimize to tray?.
+        /// </summary>
+        internal static string SureMinimizeToTray {
+            get {
+                return ResourceManager.GetString("SureMinimizeToTray", resourceCulture);
+            }
+        }
     }
 }

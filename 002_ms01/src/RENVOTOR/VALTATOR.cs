@@ -2,7 +2,6 @@ namespace VALREVIO.Forms
 {
     using DotSpatial.Controls;
     using DotSpatial.Controls.Header;
-    using IrisSkin2;
     using System;
     using System.Drawing.Imaging;
     using System.Management;

@@ -5,7 +5,6 @@ using System.Net;
 using System.Runtime.CompilerServices;
 using System.IO.Ports;
 using System.Data.SqlClient;
-using VALREVIO.Controls;
 using DotSpatial.Controls.Header;
 using DotSpatial.Symbology;
 using DotSpatial.Data;
@@ -1049,11 +1048,11 @@ namespace VALREVIO.Forms
                 disableAllParamPanel();
                 foreach (DataGridViewRow _Row in grvTracker.Rows)
                 {  // 把已有開啟清單調出來
-                    DataGridViewCheckBoxCell _DataGridViewCheckBoxCell = _Row.Cells["chbChoise"] as DataGridViewCheckBoxCell;
+                    DataGridViewCheckBoxCell _DataGridViewCheckBoxCell = _Row.Cells[COL_SELECT] as DataGridViewCheckBoxCell;
                     if (Convert.ToBoolean(_DataGridViewCheckBoxCell.EditedFormattedValue))
                     {
-                        string ID = _Row.Cells["colCarNo"].Value.ToString();
-                        string Tel = _Row.Cells["colTel"].Value.ToString();
+                        string ID = _Row.Cells[COL_DEV_DEVICEID].Value.ToString();
+                        string Tel = Program.g_DataBase.getDeviceInfo(ID).DeviceSIMNO;
                         FrmImageList _FrmImageList;
                         if (!Program.g_FrmImageListDic.ContainsKey(ID))
                         {

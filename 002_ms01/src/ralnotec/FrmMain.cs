@@ -22,9 +22,7 @@ using VALREVIO.Sockets;
 
 using Newtonsoft.Json;
 
-using IrisSkin2;
 
-using VALREVIO.DAO;
 
 namespace VALREVIO.Forms {
     public partial class FrmMain : Form {
@@ -145,7 +143,7 @@ namespace VALREVIO.Forms {
                 if (eventcode == CommadResponseCode.GPRS_ContinuePhoto) {
                     string[] items = data.Split(',');
                     string pkgflag = items[0];
-                    if (pkgflag == CommandType.PackageFirst) {
+                    if (pkgflag == Sockets.CommandType.PackageFirst) {
                         showNewInfoInProcess(imei, WinFormResource.LocationReturned, false, false, "", 0);
                     }
                 }
@@ -329,16 +327,5 @@ namespace VALREVIO.Forms {
         }
 
 
-        #region delegate
-        private delegate void DeleSendCommand(ClsSocketGTVT sk, byte[] command);
-        private delegate void DeleShowText(string text);
-        private delegate void DeleAddAlarmList(ClsAlarmInfo alarminfo);
-        private delegate void DeleBanchSMS(List<SMSStruct> smsList);
-        private delegate void DeleShowProcess(string trackerid, string info, bool enableretry, bool needretryinfo, string retrycmd, int retrytype);
-        private delegate void DeleAddInfo(string info);
-        private delegate void DeleShowAuth(string imei, string data, bool isPhotoAuth);
-        private delegate void DeleShowImageProgress(string imei, string imgname, int total, int currentindex);
-
-        #endregion
     }
 }

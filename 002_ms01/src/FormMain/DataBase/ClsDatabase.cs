@@ -12,7 +12,7 @@ using System.Threading;
 
 namespace VALREVIO.Database
 {
-    class ClsDatabase
+    partial class ClsDatabase
     {
         private const double EARTH_RADIUS = 6378.137;
         public string m_strConnection = "";

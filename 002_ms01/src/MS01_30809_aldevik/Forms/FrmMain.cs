@@ -5,19 +5,16 @@ using System.Text;
 using System.Windows.Forms;
 using DataStructure;
 using DotSpatial.Controls;
-using VALREVIO.Winform.Winform;
 using DotSpatial.Symbology;
 using ESRI = DotSpatial.Data;
 using DotSpatial.Serialization;
 using IMap;
-using VALREVIO.Schema;
 using VALREVIO.Sockets;
 using VALREVIO.Resources;
 using System.Net;
 using System.Net.Sockets;
 using System.Net.NetworkInformation;
 using System.Management;
-using VALREVIO.Global;
 
 namespace VALREVIO.Forms
 {
@@ -118,22 +115,22 @@ namespace VALREVIO.Forms
 
                 foreach (DataGridViewRow dr in grvTracker.Rows)
                 {
-                    if (dr.Cells["TrackerID"].Value.ToString() == deviceinfo.DeviceID)
+                    if (dr.Cells[COL_DEV_DEVICEID].Value.ToString() == deviceinfo.DeviceID)
                     {
                         if (cmd_ok)
                         {
-                            dr.Cells["TrackingState"].Value = WinFormResource.GPRSCmdSending;
-                            dr.Cells["TrackingState"].ToolTipText = WinFormResource.GPRSCmdSending;
-                            dr.Cells["GPRSCmd"].Value = Program.BytesToHexString(command);
-                            DataGridViewDisableButtonCell dgvcell = dr.Cells["GPRSCmdResponse"] as DataGridViewDisableButtonCell;
+                            dr.Cells[COL_COMMAND_RESPONSE].Value = WinFormResource.GPRSCmdSending;
+                            dr.Cells[COL_COMMAND_RESPONSE].ToolTipText = WinFormResource.GPRSCmdSending;
+                            dr.Cells[COL_WORK_INFO].Value = Program.BytesToHexString(command);
+                            DataGridViewDisableButtonCell dgvcell = dr.Cells[COL_SEND_SMS] as DataGridViewDisableButtonCell;
                             dgvcell.Enabled = false;
                         }
                         else
                         {
-                            dr.Cells["TrackingState"].Value = WinFormResource.NotSupportCommand;
-                            dr.Cells["TrackingState"].ToolTipText = WinFormResource.NotSupportCommand;
-                            dr.Cells["GPRSCmd"].Value = Program.BytesToHexString(command);
-                            DataGridViewDisableButtonCell dgvcell = dr.Cells["GPRSCmdResponse"] as DataGridViewDisableButtonCell;
+                            dr.Cells[COL_COMMAND_RESPONSE].Value = WinFormResource.NotSupportCommand;
+                            dr.Cells[COL_COMMAND_RESPONSE].ToolTipText = WinFormResource.NotSupportCommand;
+                            dr.Cells[COL_WORK_INFO].Value = Program.BytesToHexString(command);
+                            DataGridViewDisableButtonCell dgvcell = dr.Cells[COL_SEND_SMS] as DataGridViewDisableButtonCell;
                             dgvcell.Enabled = false;
                         }
                     }
@@ -153,13 +150,13 @@ namespace VALREVIO.Forms
                 {
                     foreach (DataGridViewRow dr in grvTracker.Rows)
                     {
-                        if (dr.Cells["TrackerID"].Value.ToString() == deviceinfo.DeviceID)
+                        if (dr.Cells[COL_DEV_DEVICEID].Value.ToString() == deviceinfo.DeviceID)
                         {
-                            dr.Cells["TrackingState"].Value = WinFormResource.TrackerNotOnline;
-                            dr.Cells["TrackingState"].ToolTipText = WinFormResource.TrackerNotOnline;
-                            dr.Cells["OnlineState"].Value = 0;
-                            dr.Cells["GPRSCmd"].Value = Program.BytesToHexString(command);
-                            DataGridViewDisableButtonCell dgvcell = dr.Cells["GPRSCmdResponse"] as DataGridViewDisableButtonCell;
+                            dr.Cells[COL_COMMAND_RESPONSE].Value = WinFormResource.TrackerNotOnline;
+                            dr.Cells[COL_COMMAND_RESPONSE].ToolTipText = WinFormResource.TrackerNotOnline;
+                            dr.Cells[COL_WORK_TYPE].Value = 0;
+                            dr.Cells[COL_WORK_INFO].Value = Program.BytesToHexString(command);
+                            DataGridViewDisableButtonCell dgvcell = dr.Cells[COL_SEND_SMS] as DataGridViewDisableButtonCell;
                             dgvcell.Enabled = true;
                         }
                     }

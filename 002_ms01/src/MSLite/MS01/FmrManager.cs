@@ -237,7 +237,7 @@ namespace VALREVIO.Forms
         private void IniCOMPortValue()
         {
             this.cmbCOMList.Items.Clear();
-            string[] coms = SerialPort.GetPortNames();
+            string[] coms = System.IO.Ports.SerialPort.GetPortNames();
             for (int i = 0; i < coms.Length; i++)
             {
                 this.cmbCOMList.Items.Add(coms[i]);
@@ -1385,7 +1385,7 @@ namespace VALREVIO.Forms
         {
             if (this.btnOpenCloseTransmissionCOM.Text == WinFormResource.Open)
             {
-                Program.g_strCOMName = this.cmbTransmissionCOM.SelectedItem.ToString();
+                Program.g_strDataTransferCOM = this.cmbTransmissionCOM.SelectedItem.ToString();
 
                 if (!Program.IniTransferCOM())
                 {

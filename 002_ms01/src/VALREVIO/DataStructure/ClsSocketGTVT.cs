@@ -24,6 +24,7 @@ namespace VALREVIO.Sockets
         Track_by_Interval=0x4102,
         Authorization=0x4103,
         Overspeed= 0x4105,
+        Over_Speed=0x4105,
         Movement_Alarm=0x4106,
         GeoFence_Out_Alarm=0x4107,
         GeoFence_In_Alarm=0x4207,

@@ -8,6 +8,9 @@ using Newtonsoft.Json.Linq;
 
 namespace VALREVIO.Map
 {
+    /// <summary>Looks up the address of a position into its location (FrmMain's status panel runs it asynchronously).</summary>
+    public delegate void DeleReverseGeocode(ClsObjGeocode objgeocode);
+
     /// <summary>
     /// The address of a position from Google's reverse-geocoding service, in the language of the current culture.
     /// </summary>

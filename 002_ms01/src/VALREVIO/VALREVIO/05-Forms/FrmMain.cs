@@ -1,32 +1,20 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using IrisSkin2;
 using VALREVIO;
 using System.Data.OleDb;
 using System.Diagnostics;
-using VALREVIO.Common;
 using System.IO;
 using VALREVIO.Map;
 using DataStructure;
-using VALREVIO.NonGPS;
 using VALREVIO.SerialPort;
-using TrackerReceiveClsLib;
-using PhotoReceiveClsLib;
-using GT06_AD;
-using VALREVIO.Port;
-using VALREVIO.Alarm;
-using VALREVIO.Function;
 using VALREVIO.Forms;
-using VALREVIO.Licence;
-using VALREVIO.Forms.LicenceForms;
 using Galvovo;
-using Galvovo.Standard;
 using Galvovo.WebServer;
 
 namespace VALREVIO.Forms
 {
-    public partial class FrmMain : VALREVIO.Forms.FormSkin
+    public partial class FrmMain : Form
     {
 
 
@@ -127,7 +115,7 @@ namespace VALREVIO.Forms
         {
             foreach (DataGridViewRow dr in grvTracker.Rows)
             {
-                DataGridViewCheckBoxCell dgvcb = dr.Cells["IsSelect"] as DataGridViewCheckBoxCell;
+                DataGridViewCheckBoxCell dgvcb = dr.Cells[COL_SELECT] as DataGridViewCheckBoxCell;
                 dgvcb.Value = true;
             }//end of foreach
             grvTracker.RefreshEdit();
@@ -139,7 +127,7 @@ namespace VALREVIO.Forms
         {
             foreach (DataGridViewRow dr in grvTracker.Rows)
             {
-                DataGridViewCheckBoxCell dgvcb = dr.Cells["IsSelect"] as DataGridViewCheckBoxCell;
+                DataGridViewCheckBoxCell dgvcb = dr.Cells[COL_SELECT] as DataGridViewCheckBoxCell;
                 dgvcb.Value = false;
             }//end of foreach
             grvTracker.RefreshEdit();
@@ -167,8 +155,8 @@ namespace VALREVIO.Forms
                 string strName = "";
                 foreach (DataGridViewRow dr in grvTracker.Rows)
                 {
-                    string strID = dr.Cells["ID"].Value.ToString();
-                    DataGridViewCheckBoxCell dgvcb = dr.Cells["IsSelect"] as DataGridViewCheckBoxCell;
+                    string strID = dr.Cells[COL_DEV_DEVICEID].Value.ToString();
+                    DataGridViewCheckBoxCell dgvcb = dr.Cells[COL_SELECT] as DataGridViewCheckBoxCell;
                     if (Convert.ToBoolean(dgvcb.EditedFormattedValue))
                     {
                         if (strName.Length == 0)
@@ -204,8 +192,8 @@ namespace VALREVIO.Forms
                 string[] str = strName.Split('|');
                 foreach (DataGridViewRow dr in grvTracker.Rows)
                 {
-                    string strID = dr.Cells["ID"].Value.ToString();
-                    DataGridViewCheckBoxCell dgvcb = dr.Cells["IsSelect"] as DataGridViewCheckBoxCell;
+                    string strID = dr.Cells[COL_DEV_DEVICEID].Value.ToString();
+                    DataGridViewCheckBoxCell dgvcb = dr.Cells[COL_SELECT] as DataGridViewCheckBoxCell;
                     dgvcb.Value = false;
                     for (int i = 0; i < str.Length; i++)
                     {
@@ -239,11 +227,11 @@ namespace VALREVIO.Forms
                 {
                     if (MessageBox.Show(VALREVIO.Resources.MSUpgradeResources.NewVersionComming + Environment.NewLine + "Current Version:" + clientVersion + Environment.NewLine + "New Version:" + serverVersion + Environment.NewLine + Program.g_strTitleName + VALREVIO.Resources.MSUpgradeResources.ProcessClose, VALREVIO.Resources.MSUpgradeResources.ProgramName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
-                        if (File.Exists(Application.StartupPath + "\\Updater.exe"))
+                        if (File.Exists(Application.StartupPath + "/Updater.exe"))
                         {
                             Process p = new Process();
 
-                            ProcessStartInfo psInfo = new ProcessStartInfo(Application.StartupPath + "\\Updater.exe");
+                            ProcessStartInfo psInfo = new ProcessStartInfo(Application.StartupPath + "/Updater.exe");
                             if (inOldTellUs)
                             {
                                 psInfo.Arguments = " /AutoCheck" + clientVersion;
@@ -450,7 +438,7 @@ namespace VALREVIO.Forms
         {
             if (grvTracker.SelectedRows.Count > 0)
             {
-                string trackerID = grvTracker.SelectedRows[0].Cells["TrackerID"].Value.ToString();
+                string trackerID = grvTracker.SelectedRows[0].Cells[COL_DEV_DEVICEID].Value.ToString();
                 if (Program.g_frmRealtimeHT.Contains(trackerID))
                 {
                     FrmRealTimeTrack frmRealTimeTrack1 = Program.g_frmRealtimeHT[trackerID] as FrmRealTimeTrack;

@@ -10,9 +10,7 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Globalization;
 using DataStructure;
-using VALREVIO.Classes;
 using VALREVIO.Map;
-using VALREVIO.Protocol;
 using VALREVIO.Resources;
 using VALREVIO.Service;
 using MyCryptography;
@@ -78,7 +76,7 @@ namespace VALREVIO.Forms
 		{
 			if (this.grvTracker.SelectedRows.Count > 0)
 			{
-				string trackerid = this.grvTracker.SelectedRows[0].Cells["cols_ID"].Value.ToString();
+				string trackerid = this.grvTracker.SelectedRows[0].Cells[COL_DEV_DEVICEID].Value.ToString();
 				ClsLocationInfo trackerinfo = Program.g_DataBase.getLastTrackerInfo(trackerid);
 				if (trackerinfo != null)
 				{
@@ -288,9 +286,9 @@ namespace VALREVIO.Forms
             {
                 foreach (DataGridViewRow trackerrow in grvTracker.Rows)
                 {
-                    if (trackerrow.Cells["cols_trackerid"].Value.ToString() == alarminfo.TrackerId)
+                    if (trackerrow.Cells[COL_DEV_DEVICEID].Value.ToString() == alarminfo.TrackerId)
                     {
-                        DataGridViewImageButtonCell buttoncell = trackerrow.Cells["cols_AlarmStatus"] as DataGridViewImageButtonCell;
+                        DataGridViewImageButtonCell buttoncell = trackerrow.Cells["colAlarmImageButton"] as DataGridViewImageButtonCell;
                         buttoncell.ToolTipText = Program.getAlarmStringFromAlarmType(alarminfo.DeviceState.Alarm);
                         buttoncell.Enabled = true;
                         break;
@@ -376,20 +374,20 @@ namespace VALREVIO.Forms
             {
                 return;
             }
-            if (deviceGridView.Columns[e.ColumnIndex].Name == "cols_SendCommand")//发送命令操作按钮
+            if (deviceGridView.Columns[e.ColumnIndex].Name == COL_SEND_SMS)//发送命令操作按钮
             {
                 if (e.RowIndex >= 0 && e.ColumnIndex >= 0)//是点击的Cell而非列头
                 {
                     DataGridViewDisableButtonCell buttoncell = deviceGridView[e.ColumnIndex, e.RowIndex] as DataGridViewDisableButtonCell;
-                    DataGridViewCell linkstatecell = deviceGridView["cols_CommunicationState", e.RowIndex];
+                    DataGridViewCell linkstatecell = deviceGridView[COL_WORK_TYPE, e.RowIndex];
                     if (buttoncell.Enabled == true)
                     {
                         if (linkstatecell.Value != null)
                         {
                             int linktype = (int)linkstatecell.Value;
-                            string deviceid = deviceGridView["cols_ID", e.RowIndex].Value.ToString();
+                            string deviceid = deviceGridView[COL_DEV_DEVICEID, e.RowIndex].Value.ToString();
                             string sim = Program.g_DataBase.getDeviceInfo(deviceid).DeviceSIMNO;
-                            string command = deviceGridView["cols_Command", e.RowIndex].Value.ToString();
+                            string command = deviceGridView[COL_WORK_INFO, e.RowIndex].Value.ToString();
                             if (linktype == 1)
                             {
                                 VALREVIO.SerialPort.SMSStruct sms = new VALREVIO.SerialPort.SMSStruct(sim, command);
@@ -399,8 +397,8 @@ namespace VALREVIO.Forms
                             else
                             {
                                 Byte[] commandbyte = Program.HexStringToBytes(command);
-                                deviceGridView["cols_CommandState", e.RowIndex].Value = VALREVIO.Resources.WinFormResource.GPRSCmdSending ;
-                                deviceGridView["cols_CommandState", e.RowIndex].ToolTipText = VALREVIO.Resources.WinFormResource.GPRSCmdSending ;
+                                deviceGridView[COL_COMMAND_RESPONSE, e.RowIndex].Value = VALREVIO.Resources.WinFormResource.GPRSCmdSending ;
+                                deviceGridView[COL_COMMAND_RESPONSE, e.RowIndex].ToolTipText = VALREVIO.Resources.WinFormResource.GPRSCmdSending ;
                                 if (Program.g_SocketControlHT.ContainsKey(deviceid))
                                 {
                                     VALREVIO.Sockets.ClsSocketGTVT sckgtvt = (VALREVIO.Sockets.ClsSocketGTVT)Program.g_SocketControlHT[deviceid];
@@ -408,20 +406,20 @@ namespace VALREVIO.Forms
                                 }
                                 else
                                 {
-                                    deviceGridView["cols_CommandState", e.RowIndex].Value = VALREVIO.Resources.WinFormResource.TrackerNotOnline ;
-                                    deviceGridView["cols_CommandState", e.RowIndex].ToolTipText = VALREVIO.Resources.WinFormResource.TrackerNotOnline;
+                                    deviceGridView[COL_COMMAND_RESPONSE, e.RowIndex].Value = VALREVIO.Resources.WinFormResource.TrackerNotOnline ;
+                                    deviceGridView[COL_COMMAND_RESPONSE, e.RowIndex].ToolTipText = VALREVIO.Resources.WinFormResource.TrackerNotOnline;
                                 }
                             }
                         }
                     }
                 }
             }
-            else if (deviceGridView.Columns[e.ColumnIndex].Name == "cols_AlarmStatus")//取消警报操作按钮
+            else if (deviceGridView.Columns[e.ColumnIndex].Name == "colAlarmImageButton")//取消警报操作按钮
             {
                 if (e.RowIndex >= 0 && e.ColumnIndex >= 0)//是点击的Cell而非列头
                 {
                     DataGridViewImageButtonCell buttoncell = deviceGridView[e.ColumnIndex, e.RowIndex] as DataGridViewImageButtonCell;
-                    string deviceid = deviceGridView["cols_ID", e.RowIndex].Value.ToString();
+                    string deviceid = deviceGridView[COL_DEV_DEVICEID, e.RowIndex].Value.ToString();
                     if (buttoncell.Enabled == true)
                     {
                         Program.g_DataBase.completeAlarm(deviceid);
@@ -440,10 +438,10 @@ namespace VALREVIO.Forms
             List<string> deviceidlist = new List<string>();
             foreach (DataGridViewRow row in grvTracker.Rows)
             {
-                DataGridViewCheckBoxCell cb = row.Cells["cols_SMSSelected"] as DataGridViewCheckBoxCell;
+                DataGridViewCheckBoxCell cb = row.Cells[COL_SELECT] as DataGridViewCheckBoxCell;
                 if (Convert.ToBoolean(cb.EditedFormattedValue))
                 {
-                    deviceidlist.Add(row.Cells["cols_trackerid"].Value.ToString());
+                    deviceidlist.Add(row.Cells[COL_DEV_DEVICEID].Value.ToString());
                 }
             }
             if (deviceidlist.Count > 0)

@@ -674,10 +674,10 @@ namespace VALREVIO.Forms
                     List<string> list = new List<string>();
                     foreach (DataGridViewRow row in grvTracker.Rows)
                     {
-                        DataGridViewCheckBoxCell checkCell = row.Cells["IsChecked"] as DataGridViewCheckBoxCell;
+                        DataGridViewCheckBoxCell checkCell = row.Cells[COL_SELECT] as DataGridViewCheckBoxCell;
                         if (Convert.ToBoolean(checkCell.EditedFormattedValue))
                         {
-                            list.Add(row.Cells["ImeiCol"].Value.ToString());
+                            list.Add(row.Cells[COL_DEV_DEVICEID].Value.ToString());
                         }
                     }
                     if (list.Count > 0)
