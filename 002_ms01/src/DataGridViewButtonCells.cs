@@ -78,15 +78,17 @@ namespace VALREVIO.Forms
 
         protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates elementState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
         {
-            using (SolidBrush back = new SolidBrush(cellStyle.BackColor))
+            if (!enabled)
             {
-                graphics.FillRectangle(back, cellBounds);
+                using (SolidBrush back = new SolidBrush(cellStyle.BackColor))
+                {
+                    graphics.FillRectangle(back, cellBounds);
+                }
+                PaintBorder(graphics, clipBounds, cellBounds, cellStyle, advancedBorderStyle);
+                return;
             }
-            PaintBorder(graphics, clipBounds, cellBounds, cellStyle, advancedBorderStyle);
-            if (enabled)
-            {
-                graphics.DrawImage(VALREVIO.Properties.Resources.caution, Rectangle.Inflate(cellBounds, -2, -2));
-            }
+            base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
+            graphics.DrawImage(VALREVIO.Properties.Resources.caution, Rectangle.Inflate(cellBounds, -3, -3));
         }
     }
 }

@@ -275,11 +275,12 @@ namespace VALREVIO.Forms
             this.Text = Program.g_strTitleName + (Program.g_bolRegistered ? "" : " - " + WinFormResource.Unregistered);
             changeSkin(Program.g_strSkin);
             RefreshDeviceList();
+            gboxCommand.Visible = true;
 
             map1.Dock = DockStyle.Fill;
             map1.Visible = true;
             VALREVIO.Map.MWControl mw = new VALREVIO.Map.MWControl(map1);
-            mw.OpenMap(Path.Combine(Path.Combine(Application.StartupPath, "Maps"), Program.g_strDotSpatialMapFile));
+            mw.OpenMap(Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Maps"), Program.g_strDotSpatialMapFile));
             mw.EvnGeoFence += DrawGeoFenceCallBack;
             mw.EvnCircleGeoFence += DrawCircleGeoFenceCallBack;
             Program.g_Map = mw;
@@ -345,6 +346,33 @@ namespace VALREVIO.Forms
             }
         }
 
+        /// <summary>
+        /// A tracker's report, once stored: in the info list; an alarm in the alarm list (with its sound and button when
+        /// it is an emergency); on the map as the options say; in the device's real-time tracking window.
+        /// </summary>
+        public bool trackerInfoComming(ClsLocationInfo info, bool fromFlash)
+        {
+            if (InvokeRequired)
+            {
+                return (bool)Invoke(new VALREVIO.Sockets.DeleTrackerInfoComming(trackerInfoComming), info, fromFlash);
+            }
+            bool alarm = info.DeviceState.Alarm != EnumAlarm.NoAlarm;
+            addInfoReport(string.Format(alarm ? WinFormResource.ReceivedAlarmFrom : WinFormResource.ReceviedDataFrom, info.TrackerID, info.GpsInfo.GPSTime.ToLocalTime(), DateTime.Now));
+            if (alarm)
+            {
+                addNewAlarmToAlarmList(Program.getAlarmInfo(info));
+            }
+            if (Program.g_bolShowDeviceOnMapWhenDataComming || (alarm && Program.g_bolShowDeviceOnMapWhenAlarmComming))
+            {
+                Program.g_Map.showDeviceInMap(info, Program.g_DataBase.getDeviceInfo(info.TrackerID));
+            }
+            foreach (FrmRealTimeTrack realtime in new System.Collections.ArrayList(Program.g_frmRealtimeHT.Values))
+            {
+                realtime.DataComming(info);
+            }
+            return true;
+        }
+
         public void GPRSPortListeningChanged(bool listening)
         {
             lblGPRSPort.Text = listening ? WinFormResource.Listening + " " + Program.g_intGTVTListeningPort : WinFormResource.Stop;
@@ -390,7 +418,7 @@ namespace VALREVIO.Forms
         private void changeSkin(string skin)
         {
             skinEngine1.Active = skin != "NoSkin";
-            skinEngine1.SkinFile = skinEngine1.Active ? Path.Combine(Path.Combine(Application.StartupPath, "Skins"), skin + ".ssk") : null;
+            skinEngine1.SkinFile = skinEngine1.Active ? Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Skins"), skin + ".ssk") : null;
             if (Program.g_strSkin != skin)
             {
                 Program.g_strSkin = skin;

@@ -9,7 +9,7 @@ namespace VALREVIO
     static partial class Program
     {
         /// <summary>The alarm sound (Sound/alarm.wav beside the program), played over and over while an emergency alarm waits.</summary>
-        static SoundPlayer m_alarmPlayer = new SoundPlayer(Path.Combine(Path.Combine(Application.StartupPath, "Sound"), "alarm.wav"));
+        static SoundPlayer m_alarmPlayer = new SoundPlayer(Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Sound"), "alarm.wav"));
         public static bool g_bolAlarmPlaying = false;
 
         public static void PlayAlarm()

@@ -41,6 +41,34 @@ namespace VALREVIO
             sk.EvnTrackerOffline += s => { if (g_SocketControlHT[s.TrackerID] == s) g_SocketControlHT.Remove(s.TrackerID); };
             sk.EvnTrackerInfoComming += saveTrackerInfo;
             sk.EvnTransferData += transferData;
+            if (g_frmMain != null)
+            {
+                sk.EvnTrackerInfoComming += g_frmMain.trackerInfoComming;
+                sk.EvnCommandResponse += g_frmMain.gprsCommandResponse;
+                sk.EvnCommandTimeout += g_frmMain.gprsCommandTimeout;
+                sk.EvnResponseInterval += g_frmMain.responseInverval;
+                sk.EvnResponseSMSCall += g_frmMain.responseSMSCall;
+                sk.EvnResponseSNIMEI += g_frmMain.responseSNIMEI;
+                sk.EvnUploadProcess += g_frmMain.uploadProcess;
+                sk.EvnMT88ReportComming += g_frmMain.responseMT88Report;
+                sk.EvnGotImagesNames += g_frmMain.gotImagesNames;
+                sk.EvnImageUploaded += g_frmMain.gotImage;
+                sk.EvnImageDeleted += g_frmMain.imageDeleted;
+            }
+        }
+
+        /// <summary>The alarm a tracker's report carries.</summary>
+        public static DataStructure.ClsAlarmInfo getAlarmInfo(DataStructure.ClsLocationInfo info)
+        {
+            DataStructure.ClsAlarmInfo alarm = new DataStructure.ClsAlarmInfo();
+            alarm.TrackerId = info.TrackerID;
+            alarm.GPSInfo = info.GpsInfo;
+            alarm.DeviceState = info.DeviceState;
+            alarm.BaseID = info.BaseID;
+            alarm.GSMSignal = info.GSMSignal;
+            alarm.Journey = info.Journey;
+            alarm.RunTime = info.RunTime;
+            return alarm;
         }
 
         /// <summary>Stores a tracker's report in g_DataBase: the history, the last location (unless read from the
@@ -52,15 +80,7 @@ namespace VALREVIO
             if (!fromFlash) g_DataBase.saveGpsInfoToLastTable(info);
             if (info.DeviceState.Alarm != DataStructure.EnumAlarm.NoAlarm)
             {
-                DataStructure.ClsAlarmInfo alarm = new DataStructure.ClsAlarmInfo();
-                alarm.TrackerId = info.TrackerID;
-                alarm.GPSInfo = info.GpsInfo;
-                alarm.DeviceState = info.DeviceState;
-                alarm.BaseID = info.BaseID;
-                alarm.GSMSignal = info.GSMSignal;
-                alarm.Journey = info.Journey;
-                alarm.RunTime = info.RunTime;
-                g_DataBase.saveAlarmInfoToTable(alarm);
+                g_DataBase.saveAlarmInfoToTable(getAlarmInfo(info));
             }
             return true;
         }

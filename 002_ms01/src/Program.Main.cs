@@ -25,7 +25,7 @@ namespace VALREVIO
             Application.EnableVisualStyles();
             LoadModuleValueFromXML();
             Thread.CurrentThread.CurrentUICulture = WinClass.ChangLanguage.GetCulture(g_strLanguage);
-            string data = Path.Combine(Application.StartupPath, "Data");
+            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Data");
             g_DataBase = new Database.ClsDatabase("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(data, "valrevio.db"),
                 "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Path.Combine(data, "baseid.db"));
             if (!CheckLicence() || !Login())

@@ -192,7 +192,7 @@ namespace VALREVIO
         /// it (in Google Earth). Written each time, so it follows the port.</summary>
         public static void createOrOpenNetworkLinkKML()
         {
-            string file = Path.Combine(Application.StartupPath, "NetworkLink.kml");
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NetworkLink.kml");
             File.WriteAllText(file, "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\r\n<kml xmlns=\"http://www.opengis.net/kml/2.2\"><NetworkLink><name>"
                 + SecurityElement.Escape(g_strTitleName) + "</name><Link><href>http://127.0.0.1:" + g_intWebServerPort
                 + "/?type=1</href><refreshMode>onInterval</refreshMode><refreshInterval>10</refreshInterval></Link></NetworkLink></kml>");

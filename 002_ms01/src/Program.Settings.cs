@@ -36,7 +36,7 @@ namespace VALREVIO
 
         static string OptionFile
         {
-            get { return Path.Combine(Application.StartupPath, "Option.xml"); }
+            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Option.xml"); }
         }
 
         /// <summary>Reads Option.xml into the settings; a missing file or key keeps the default.</summary>

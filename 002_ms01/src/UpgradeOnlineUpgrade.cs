@@ -31,7 +31,7 @@ namespace VALREVIO.Forms
                     {
                         using (WebClient client = new WebClient())
                         {
-                            client.DownloadFile(uri[i], Path.Combine(Application.StartupPath, "Updater.exe"));
+                            client.DownloadFile(uri[i], Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Updater.exe"));
                         }
                     }
                 }

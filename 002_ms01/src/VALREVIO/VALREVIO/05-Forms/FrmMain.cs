@@ -145,7 +145,7 @@ namespace VALREVIO.Forms
             SaveFileDialog saveF = new SaveFileDialog();
             saveF.Filter = VALREVIO.Resources.WinFormResource.SelectionFile + "(*.txt) |*.txt";
             saveF.Title = VALREVIO.Resources.WinFormResource.SaveSelectionFile;
-            saveF.InitialDirectory = Application.StartupPath + "\\Selection";
+            saveF.InitialDirectory = Application.StartupPath + "/Selection";
             saveF.ShowDialog();
             grvTracker.RefreshEdit();
             if (saveF.FileName != "")
@@ -182,7 +182,7 @@ namespace VALREVIO.Forms
             OpenFileDialog openF = new OpenFileDialog();
             openF.Filter = VALREVIO.Resources.WinFormResource.SelectionFile + "(*.txt) |*.txt";
             openF.Title = VALREVIO.Resources.WinFormResource.LoadSelectionFile;
-            openF.InitialDirectory = Application.StartupPath + "\\Selection";
+            openF.InitialDirectory = Application.StartupPath + "/Selection";
             openF.ShowDialog();
             if (openF.FileName != "")
             {
