@@ -285,7 +285,7 @@ namespace VALREVIO.Forms
             mw.EvnCircleGeoFence += DrawCircleGeoFenceCallBack;
             Program.g_Map = mw;
 
-            if (Program.g_bolGTVTAlreadyListen)
+            if (Program.g_bolGTVTAutoListen)
             {
                 Program.BeginStartGTVTTcpListening();
             }

@@ -116,10 +116,20 @@ namespace VALREVIO
         public static void BeginStartGTVTTcpListening()
         {
             m_tcpListener = new Socket(AddressFamily.InterNetwork, SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp);
-            m_tcpListener.Bind(new IPEndPoint(IPAddress.Any, g_intGTVTListeningPort));
-            m_tcpListener.Listen(100);
             m_udpListener = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, System.Net.Sockets.ProtocolType.Udp);
-            m_udpListener.Bind(new IPEndPoint(IPAddress.Any, g_intGTVTListeningPort));
+            try
+            {
+                m_tcpListener.Bind(new IPEndPoint(IPAddress.Any, g_intGTVTListeningPort));
+                m_tcpListener.Listen(100);
+                m_udpListener.Bind(new IPEndPoint(IPAddress.Any, g_intGTVTListeningPort));
+            }
+            catch (SocketException)   // the port in use: refused, not listening
+            {
+                m_tcpListener.Close();
+                m_udpListener.Close();
+                MessageBoxShow(Resources.WinFormResource.OpenPortFailed, g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             g_bolGTVTAlreadyListen = true;
             string culture = Thread.CurrentThread.CurrentUICulture.Name;
             Socket tcp = m_tcpListener, udp = m_udpListener;

@@ -10,10 +10,10 @@ namespace VALREVIO
         /// <summary>The open real-time tracking windows (FrmRealTimeTrack) by tracker ID.</summary>
         public static System.Collections.Hashtable g_frmRealtimeHT = new System.Collections.Hashtable();
 
-        /// <summary>The alarm's text as it is shown: its name, words apart.</summary>
+        /// <summary>The alarm's text as it is shown: its text in AlarmResource, else its name, words apart.</summary>
         public static string getAlarmStringFromAlarmType(DataStructure.EnumAlarm alarm)
         {
-            return alarm.ToString().Replace('_', ' ');
+            return VALREVIO.Resources.AlarmResource.ResourceManager.GetString(alarm.ToString()) ?? alarm.ToString().Replace('_', ' ');
         }
     }
 }

@@ -33,6 +33,8 @@ namespace VALREVIO
         public static string g_strDataTransferCOM = "COM2";
         public static int g_intDataTransferBaudRate = 9600;
         public static int g_intWebServerPort = 8080;
+        /// <summary>Whether the tracker listener starts with the program (g_bolGTVTAlreadyListen: whether it listens now).</summary>
+        public static bool g_bolGTVTAutoListen = false;
 
         static string OptionFile
         {
@@ -59,7 +61,7 @@ namespace VALREVIO
             g_bolRemoveDeviceFromMap = Convert.ToBoolean(config.Read("RemoveDeviceFromMap", g_bolRemoveDeviceFromMap.ToString()));
             g_intRemoveDeviceFromMapTimer = Convert.ToInt32(config.Read("RemoveDeviceFromMapTimer", g_intRemoveDeviceFromMapTimer.ToString()));
             g_intGTVTListeningPort = Convert.ToInt32(config.Read("GTVTListeningPort", g_intGTVTListeningPort.ToString()));
-            g_bolGTVTAlreadyListen = Convert.ToBoolean(config.Read("GTVTAutoListen", g_bolGTVTAlreadyListen.ToString()));
+            g_bolGTVTAutoListen = Convert.ToBoolean(config.Read("GTVTAutoListen", g_bolGTVTAutoListen.ToString()));
             g_bolAutoOpenCOMPort = Convert.ToBoolean(config.Read("AutoOpenCOMPort", g_bolAutoOpenCOMPort.ToString()));
             g_strCOMName = config.Read("COMName", g_strCOMName);
             g_bolDataTransferByCOM = Convert.ToBoolean(config.Read("DataTransferByCOM", g_bolDataTransferByCOM.ToString()));
@@ -88,7 +90,7 @@ namespace VALREVIO
             config.Write("RemoveDeviceFromMap", g_bolRemoveDeviceFromMap.ToString());
             config.Write("RemoveDeviceFromMapTimer", g_intRemoveDeviceFromMapTimer.ToString());
             config.Write("GTVTListeningPort", g_intGTVTListeningPort.ToString());
-            config.Write("GTVTAutoListen", g_bolGTVTAlreadyListen.ToString());
+            config.Write("GTVTAutoListen", g_bolGTVTAutoListen.ToString());
             config.Write("AutoOpenCOMPort", g_bolAutoOpenCOMPort.ToString());
             config.Write("COMName", g_strCOMName);
             config.Write("DataTransferByCOM", g_bolDataTransferByCOM.ToString());

@@ -1,9 +1,12 @@
 // Stand-in for the .NET Framework's System.IO.Ports.SerialPort, written for this project and compiled into MS01 (as the
 // Jet stand-in is): Mono's SerialPort throws NotImplementedException when ReceivedBytesThreshold is set and never raises
 // DataReceived. This one is Mono's port (System.dll, aliased MonoSystem) with those two: while the port is open a
-// thread watches BytesToRead and raises DataReceived when ReceivedBytesThreshold bytes are waiting.
+// thread watches BytesToRead and raises DataReceived when ReceivedBytesThreshold bytes are waiting; and GetPortNames,
+// which on Mono lists only /dev/ttyS*, ttyUSB* and ttyACM*, also lists the ports named COM<n> in the working directory
+// (Mono opens a port name such as "COM7" there: the RT200 modem stand-in's link, or another pseudo-terminal's).
 // A pseudo-terminal opened as a port also needs the modem-line shim of stubs/RT200Modem (LD_PRELOAD).
 extern alias MonoSystem;
+using System.Collections.Generic;
 using System.Reflection;
 using System.Threading;
 
@@ -15,6 +18,18 @@ namespace System.IO.Ports
         Thread m_watcher;
 
         public event SerialDataReceivedEventHandler DataReceived;
+
+        public static new string[] GetPortNames()
+        {
+            List<string> names = new List<string>(MonoSystem::System.IO.Ports.SerialPort.GetPortNames());
+            foreach (string path in Directory.GetFileSystemEntries(Directory.GetCurrentDirectory(), "COM*"))
+            {
+                string name = Path.GetFileName(path);
+                int index;
+                if (int.TryParse(name.Substring(3), out index)) names.Add(name);
+            }
+            return names.ToArray();
+        }
 
         public new int ReceivedBytesThreshold
         {

@@ -17,6 +17,7 @@ namespace VALREVIO.Forms
         public FrmManager()
         {
             InitializeComponent();
+            fitGrids();
         }
 
         #endregion
@@ -191,7 +192,7 @@ namespace VALREVIO.Forms
                 this.butStartStopListeningPort.Text = WinFormResource.Start;
             }
             IniIPAddressList(this.lstIntranetIP);
-            this.chkAutoTCP.Checked = Program.g_bolGTVTAlreadyListen;
+            this.chkAutoTCP.Checked = Program.g_bolGTVTAutoListen;
 
             #endregion
 
@@ -237,6 +238,8 @@ namespace VALREVIO.Forms
         private void IniCOMPortValue()
         {
             this.cmbCOMList.Items.Clear();
+            this.cmbTransmissionCOM.Items.Clear();
+            this.cmbTransmissionBaudRate.Items.Clear();
             string[] coms = System.IO.Ports.SerialPort.GetPortNames();
             for (int i = 0; i < coms.Length; i++)
             {
@@ -331,8 +334,7 @@ namespace VALREVIO.Forms
 
         private void grvTrackerInfo_DefaultValuesNeeded(object sender, DataGridViewRowEventArgs e)
         {
-            e.Row.Cells["trackertypeidDataGridViewTextBoxColumn"].Value = "GT55";
-            e.Row.Cells["emergencyDataGridViewCheckBoxColumn"].Value = 0;
+            e.Row.Cells["trackertypeidDataGridViewTextBoxColumn"].Value = (int)DataStructure.EnumDeviceType.MT80;
             e.Row.Cells["simnumberDataGridViewTextBoxColumn"].Value = "";
         }
 
@@ -508,7 +510,7 @@ namespace VALREVIO.Forms
         private void grvTrackerInfo_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             DataGridView dgv = sender as DataGridView;
-            if (dgv.IsCurrentCellDirty)
+            if (dgv.IsCurrentCellDirty || dgv.IsCurrentCellInEditMode)
             {
                 DataGridViewCell dgvc = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 if (e.ColumnIndex == 0)
@@ -622,6 +624,7 @@ namespace VALREVIO.Forms
 
         private void butAddNewTracker_Click(object sender, EventArgs e)
         {
+            addTableRow(this.grvTrackerInfo, grvTrackerInfo_DefaultValuesNeeded);
             this.grvTrackerInfo.CurrentCell = this.grvTrackerInfo.Rows[this.grvTrackerInfo.Rows.Count - 1].Cells[0];
             this.grvTrackerInfo.BeginEdit(false);
         }
@@ -636,7 +639,7 @@ namespace VALREVIO.Forms
                     {
                         foreach (DataGridViewRow dgvr in this.grvTrackerInfo.SelectedRows)
                         {
-                            this.grvTrackerInfo.Rows.Remove(dgvr);
+                            this.tracker_infoBindingSource.Remove(dgvr.DataBoundItem);
                         }
                         UpdateTrackerInfo();
                     }
@@ -696,7 +699,7 @@ namespace VALREVIO.Forms
         private void butAcceptGPRSSettings_Click(object sender, EventArgs e)
         {
             Program.g_intGTVTListeningPort = Convert.ToInt32(this.updListeningPort.Value);
-            Program.g_bolGTVTAlreadyListen = this.chkAutoTCP.Checked;
+            Program.g_bolGTVTAutoListen = this.chkAutoTCP.Checked;
             Program.SaveModuleValueToXML();
             Program.MessageBoxShow(WinFormResource.SettingsSaved, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
@@ -853,6 +856,7 @@ namespace VALREVIO.Forms
 
         private void butAddLoginUser_Click(object sender, EventArgs e)
         {
+            addTableRow(this.grvLoginUser, grvLoginUser_DefaultValuesNeeded);
             this.grvLoginUser.CurrentCell = this.grvLoginUser.Rows[this.grvLoginUser.Rows.Count - 1].Cells[0];
             this.grvLoginUser.BeginEdit(false);
         }
@@ -867,7 +871,7 @@ namespace VALREVIO.Forms
                     {
                         foreach (DataGridViewRow dgvr in this.grvLoginUser.SelectedRows)
                         {
-                            this.grvLoginUser.Rows.Remove(dgvr);
+                            this.user_infoBindingSource.Remove(dgvr.DataBoundItem);
                         }
                         UpdateLoginUserInfo();
                     }
@@ -917,7 +921,7 @@ namespace VALREVIO.Forms
         private void grvLoginUser_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             DataGridView dgv = sender as DataGridView;
-            if (dgv.IsCurrentCellDirty)
+            if (dgv.IsCurrentCellDirty || dgv.IsCurrentCellInEditMode)
             {
                 DataGridViewCell dgvc = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
                 if (e.ColumnIndex == 0)
@@ -1105,6 +1109,7 @@ namespace VALREVIO.Forms
 
         private void btnAddStateDefine_Click(object sender, EventArgs e)
         {
+            addTableRow(this.grvState, null);
             this.grvState.CurrentCell = this.grvState.Rows[this.grvState.Rows.Count - 1].Cells[0];
             this.grvState.BeginEdit(false);
         }
@@ -1119,7 +1124,7 @@ namespace VALREVIO.Forms
                     {
                         foreach (DataGridViewRow dgvr in this.grvAlarmDefine.SelectedRows)
                         {
-                            this.grvAlarmDefine.Rows.Remove(dgvr);
+                            this.alarmexpdefineBindingSource.Remove(dgvr.DataBoundItem);
                         }
                         UpdateAlarmDefineInfo();
                     }
@@ -1146,7 +1151,7 @@ namespace VALREVIO.Forms
                     {
                         foreach (DataGridViewRow dgvr in this.grvState.SelectedRows)
                         {
-                            this.grvState.Rows.Remove(dgvr);
+                            this.stateexpdefineBindingSource.Remove(dgvr.DataBoundItem);
                         }
                         UpdateStateDefineInfo();
                     }
@@ -1247,7 +1252,7 @@ namespace VALREVIO.Forms
                     {
                         foreach (DataGridViewRow dgvr in this.grvCalculateDefine.SelectedRows)
                         {
-                            this.grvCalculateDefine.Rows.Remove(dgvr);
+                            this.calculateinfoBindingSource.Remove(dgvr.DataBoundItem);
                         }
                         UpdateCalculateInfo();
                     }
@@ -1282,7 +1287,7 @@ namespace VALREVIO.Forms
                 try
                 {
                     t1=t1.Replace(" ","");
-                    ExpressionCalculator.Expressions.Calculate(t1).ToString();
+                    ExpressionCalculator.Expressions.Calculate(Program.getRealCalculateString(t1, new DataStructure.ClsDeviceState())).ToString();
                 }
                 catch (Exception ex)
                 {
@@ -1313,12 +1318,14 @@ namespace VALREVIO.Forms
 
         private void btnAddCalDefine_Click(object sender, EventArgs e)
         {
+            addTableRow(this.grvCalculateDefine, null);
             this.grvCalculateDefine.CurrentCell = this.grvCalculateDefine.Rows[this.grvCalculateDefine.Rows.Count - 1].Cells[0];
             this.grvCalculateDefine.BeginEdit(false);
         }
 
         private void btnAddAlarmDefine_Click(object sender, EventArgs e)
         {
+            addTableRow(this.grvAlarmDefine, null);
             this.grvAlarmDefine.CurrentCell = this.grvAlarmDefine.Rows[this.grvAlarmDefine.Rows.Count - 1].Cells[0];
             this.grvAlarmDefine.BeginEdit(false);
         }
@@ -1355,7 +1362,7 @@ namespace VALREVIO.Forms
         private void grvState_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             DataGridView dgv = sender as DataGridView;
-            if (dgv.IsCurrentCellDirty)
+            if (dgv.IsCurrentCellDirty || dgv.IsCurrentCellInEditMode)
             {
                 DataGridViewCell dgvc = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
             }
@@ -1385,7 +1392,7 @@ namespace VALREVIO.Forms
         {
             if (this.btnOpenCloseTransmissionCOM.Text == WinFormResource.Open)
             {
-                Program.g_strDataTransferCOM = this.cmbTransmissionCOM.SelectedItem.ToString();
+                Program.g_strDataTransferCOM = this.cmbTransmissionCOM.Text;
 
                 if (!Program.IniTransferCOM())
                 {
