@@ -304,8 +304,19 @@ namespace VALREVIO.Forms
             }
         }
 
+        /// <summary>Closing the window takes it to the tray as the settings say (asking first unless told not to);
+        /// closing it from the tray, or declining the tray, ends the program once the user is sure.</summary>
         private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason == CloseReason.UserClosing && this.Visible)
+            {
+                mnuTrayIcon_Click(sender, e);
+                if (!this.Visible)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+            }
             if (e.CloseReason == CloseReason.UserClosing && Program.MessageBoxShow(WinFormResource.SureExit, Program.g_strTitleName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
             {
                 e.Cancel = true;

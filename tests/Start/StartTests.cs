@@ -35,32 +35,6 @@ namespace Tests.Start
 			m_Database.Dispose();
 		}
 
-		/// <summary>Answers each modal window as it opens: a message box is read and closed, any other is handed to the answer.</summary>
-		private static List<string> Answer(Action<Form> answer, Func<bool> run, out bool result)
-		{
-			List<string> messages = new List<string>();
-			HashSet<Form> answered = new HashSet<Form>();
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
-			timer.Tick += (s, e) =>
-			{
-				if (Application.OpenForms.Count == 0) return;
-				Form top = Application.OpenForms[Application.OpenForms.Count - 1];
-				if (!top.Visible || !top.Modal || !answered.Add(top)) return;
-				FieldInfo text = top.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-				if (text != null)
-				{
-					messages.Add((string)text.GetValue(top));
-					top.Close();
-				}
-				else
-					top.BeginInvoke(answer, top);   // after this tick: the answer may open a message box of its own
-			};
-			timer.Start();
-			try { result = run(); }
-			finally { timer.Dispose(); }
-			return messages;
-		}
-
 		[Fact]
 		public void StartsToTheMainWindowWithTheSavedUserAndListens()
 		{
@@ -104,7 +78,7 @@ namespace Tests.Start
 		{
 			int shown = 0;
 			bool loggedIn;
-			List<string> messages = Answer(form =>
+			List<string> messages = Dialogs.Answer(form =>
 			{
 				FrmLogin login = (FrmLogin)form;
 				login.txtUserName.Text = "admin";
@@ -117,7 +91,7 @@ namespace Tests.Start
 			Assert.Equal(new[] { VALREVIO.Resources.WinFormResource.UserNamePWDWrong, VALREVIO.Resources.WinFormResource.UserNamePWDWrong, VALREVIO.Resources.WinFormResource.TooManyErrPWDClose }, messages);
 
 			shown = 0;
-			Answer(form =>
+			Dialogs.Answer(form =>
 			{
 				FrmLogin login = (FrmLogin)form;
 				login.txtUserName.Text = "admin";
@@ -134,7 +108,7 @@ namespace Tests.Start
 			RegistryClass.writeRegistryKey("trialOut", "1");
 			string pcCode = null;
 			bool started;
-			List<string> messages = Answer(form =>
+			List<string> messages = Dialogs.Answer(form =>
 			{
 				FrmRegistration registration = (FrmRegistration)form;
 				pcCode = registration.txtPCCode.Text;
@@ -152,7 +126,7 @@ namespace Tests.Start
 		{
 			Program.g_LoginUser = Program.g_DataBase.checkLoginUserNamePassword("admin", "admin123");
 			bool changed;
-			List<string> messages = Answer(form =>
+			List<string> messages = Dialogs.Answer(form =>
 			{
 				FrmChangePassword change = (FrmChangePassword)form;
 				change.txtOldPassword.Text = "admin123";

@@ -248,7 +248,7 @@ namespace VALREVIO.Forms
                 }
                 else
                 {
-                    if (inOldTellUs)
+                    if (!inOldTellUs)
                     {
                         MessageBox.Show(VALREVIO.Resources.MSUpgradeResources.YouHaveNewestVersion, VALREVIO.Resources.MSUpgradeResources.ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }//end of if

@@ -1,0 +1,237 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DataStructure;
+using GPSTracker;
+using VALREVIO;
+using VALREVIO.Forms;
+using Xunit;
+
+namespace Tests.Main
+{
+	/// <summary>
+	/// MS01's main window as the start opens it (FrmMain over a fresh database with two devices, listening on a port of
+	/// its own), driven through its controls; the trackers are the tracker stand-in over loopback.
+	/// </summary>
+	[Collection("Tracker listener")]
+	public class MainWindowTests : IDisposable
+	{
+		readonly MS01Database m_Database = new MS01Database();
+		readonly FrmMain m_Main;
+		readonly int m_Port = FreePort();
+		readonly List<Tracker> m_Trackers = new List<Tracker>();
+
+		public MainWindowTests()
+		{
+			m_Database.Sql("INSERT INTO tracker_info (tracker_id, tracker_password, tracker_name, sim_number, tracker_type_id) VALUES ('1234567890', '000000', 'Truck', '5551234', 3), ('5678901234', '000000', 'Bus', '5559876', 5)");
+			Program.g_DataBase = m_Database.Db;
+			Program.g_LoginUser = Program.g_DataBase.checkLoginUserNamePassword("admin", "admin123");
+			Program.g_intGTVTListeningPort = m_Port;
+			Program.g_bolGTVTAlreadyListen = true;
+			Program.g_bolNotOnlineUpgrade = true;
+			Program.g_intWebServerPort = FreePort();
+			Program.g_frmManager = new FrmManager();
+			Program.g_frmMain = m_Main = new FrmMain();
+			m_Main.Show();
+		}
+
+		public void Dispose()
+		{
+			foreach (Tracker t in m_Trackers) t.Dispose();
+			Program.StopGTVTTcpListener();
+			Program.StopAlarm();
+			Field<Galvovo.WebServer.ClsWebServer>("m_webServer").Stop();
+			m_Main.Dispose();
+			Program.g_frmManager.Dispose();
+			Program.g_frmMain = null;
+			Program.g_frmRealtimeHT.Clear();
+			m_Database.Dispose();
+		}
+
+		static int FreePort()
+		{
+			TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+			l.Start();
+			int port = ((IPEndPoint)l.LocalEndpoint).Port;
+			l.Stop();
+			return port;
+		}
+
+		T Field<T>(string name)
+		{
+			return (T)typeof(FrmMain).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(m_Main);
+		}
+
+		/// <summary>Raises a control's event as Windows Forms does (OnDoubleClick, OnKeyUp, ...).</summary>
+		static void Raise(Control control, string on, EventArgs e)
+		{
+			control.GetType().GetMethod(on, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { e.GetType() }, null).Invoke(control, new object[] { e });
+		}
+
+		/// <summary>Waits for the window's thread to show what the trackers sent, pumping its messages meanwhile.</summary>
+		static void WaitFor(Func<bool> done, int seconds = 15)
+		{
+			DateTime until = DateTime.Now.AddSeconds(seconds);
+			while (!done() && DateTime.Now < until)
+			{
+				Application.DoEvents();
+				Thread.Sleep(20);
+			}
+			Assert.True(done());
+		}
+
+		Tracker Online(string id)
+		{
+			Tracker t = new Tracker(id, false, false);
+			m_Trackers.Add(t);
+			t.Connect("127.0.0.1", m_Port);
+			t.Login();
+			WaitFor(() => Program.g_SocketControlHT.ContainsKey(id));
+			return t;
+		}
+
+		DataGridViewRow Row(string id)
+		{
+			return Field<DataGridView>("grvTracker").Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[FrmMain.COL_DEV_DEVICEID].Value == id);
+		}
+
+		void Select(string id)
+		{
+			Field<DataGridView>("grvTracker").CurrentCell = Row(id).Cells[FrmMain.COL_DEV_DEVICEID];
+		}
+
+		[Fact]
+		public void DeviceListShowsStateSelectsAndKeepsASelection()
+		{
+			Online("1234567890");
+			Field<ToolStripButton>("butRefreshList").PerformClick();
+			Assert.Equal(VALREVIO.Resources.WinFormResource.Online, Row("1234567890").Cells[FrmMain.COL_COMMAND_RESPONSE].Value);
+			Assert.Equal(VALREVIO.Resources.WinFormResource.Offline, Row("5678901234").Cells[FrmMain.COL_COMMAND_RESPONSE].Value);
+			Field<ToolStripButton>("butSelectAll").PerformClick();
+			Assert.True((bool)Row("5678901234").Cells[FrmMain.COL_SELECT].Value && (bool)Row("1234567890").Cells[FrmMain.COL_SELECT].Value);
+			Field<ToolStripButton>("butDisSelectAll").PerformClick();
+			Row("5678901234").Cells[FrmMain.COL_SELECT].Value = true;
+
+			string file = Path.Combine(m_Database.Folder, "bus.txt");
+			bool ok;
+			Action<Form> saveAs = dialog =>
+			{
+				ComboBox name = Descendants(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown);
+				name.Text = file;
+				((Button)dialog.AcceptButton).PerformClick();
+			};
+			Dialogs.Answer(saveAs, () => { Field<ToolStripButton>("butSaveSelection").PerformClick(); return true; }, out ok);
+			Assert.Equal("5678901234", File.ReadAllText(file));
+			Field<ToolStripButton>("butSelectAll").PerformClick();
+			Dialogs.Answer(saveAs, () => { Field<ToolStripButton>("butLoadSelection").PerformClick(); return true; }, out ok);
+			Assert.False((bool)Row("1234567890").Cells[FrmMain.COL_SELECT].Value);
+			Assert.True((bool)Row("5678901234").Cells[FrmMain.COL_SELECT].Value);
+		}
+
+
+		static T Get<T>(object o, string name)
+		{
+			return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
+		}
+
+		/// <summary>Whether the map of the window draws a point at the position (a device's marker, a located point).</summary>
+		static bool MapShows(DotSpatial.Controls.Map map, double latitude, double longitude)
+		{
+			return map.MapFrame.DrawingLayers.Where(l => l.DataSet != null).SelectMany(l => l.DataSet.Features)
+				.Any(f => f.BasicGeometry.Coordinates.Any(c => Math.Abs(c.Y - latitude) < 1e-5 && Math.Abs(c.X - longitude) < 1e-5));
+		}
+
+		void Command(bool mt88, bool gprs, string command)
+		{
+			Field<RadioButton>(mt88 ? "radMVT" : "radGTVT").Checked = true;
+			Field<RadioButton>(gprs ? "radSendByGPRS" : "radSendBySMS").Checked = true;
+			Field<ComboBox>("cmbCommandList").SelectedItem = command;
+		}
+
+		List<string> Send()
+		{
+			bool ok;
+			return Dialogs.Answer(f => { }, () => { Field<Button>("butSendCommand").PerformClick(); return true; }, out ok);
+		}
+
+		[Fact]
+		public void DoubleClickedDeviceIsShownOnTheMapWithItsStatusAndAddress()
+		{
+			string data = Path.Combine(m_Database.Folder, "places"), url = "http://127.0.0.1:" + FreePort() + "/";
+			File.WriteAllLines(data, new[] { "place 22.567 114.098 Luohu, Shenzhen" });
+			using (GoogleMapsServer.Server server = new GoogleMapsServer.Server(data, url))
+			{
+				server.Start();
+				VALREVIO.Map.ClsGoogleReverseGeocode.ServiceUrl = url + "maps/api/geocode/json";
+				Tracker t = Online("1234567890");
+				t.SendPosition();
+				WaitFor(() => Program.g_DataBase.getLastTrackerInfo("1234567890") != null);
+				Select("1234567890");
+				Raise(Field<DataGridView>("grvTracker"), "OnDoubleClick", EventArgs.Empty);
+				Assert.Equal("1234567890", Field<TextBox>("txtDeviceID").Text);
+				Assert.Equal("Truck", Field<TextBox>("txtDeviceName").Text);
+				Assert.Equal("22.5671620", Field<TextBox>("txtLatitude").Text);
+				Assert.Equal("114.0985020", Field<TextBox>("txtLongitude").Text);
+				Assert.Equal(VALREVIO.Resources.Direction.East, Field<TextBox>("txtDirection").Text);
+				Assert.Equal("43981", Field<TextBox>("txtJourney").Text);
+				Assert.True(MapShows(Field<DotSpatial.Controls.Map>("map1"), 22.567162, 114.098502));
+				WaitFor(() => Field<TextBox>("txtLocation").Text == "Luohu, Shenzhen");
+			}
+			Select("5678901234");   // no position yet
+			bool ok;
+			List<string> messages = Dialogs.Answer(f => { }, () => { Raise(Field<DataGridView>("grvTracker"), "OnDoubleClick", EventArgs.Empty); return true; }, out ok);
+			Assert.Equal(new[] { VALREVIO.Resources.WinFormResource.DeviceHasNoLocation }, messages);
+		}
+
+		[Fact]
+		public void CommandsGoOutByGprsAndSmsAndAFailedOneIsResent()
+		{
+			Tracker t = Online("1234567890");
+			Row("1234567890").Cells[FrmMain.COL_SELECT].Value = true;
+			Command(false, true, VALREVIO.Resources.CommandExpression.SetGPRSInterval);
+			Field<TextBox>("txtParam1").Text = "";
+			Assert.Equal(new[] { VALREVIO.Resources.WinFormResource.ParamError }, Send());
+			Field<TextBox>("txtParam1").Text = "30";
+			Send();
+			WaitFor(() => t.Received.Contains("4102 001E"));
+			WaitFor(() => ((string)Row("1234567890").Cells[FrmMain.COL_COMMAND_RESPONSE].Value).EndsWith(VALREVIO.Resources.WinFormResource.GRPSCmdOK));
+
+			t.Silent.Add("4101");
+			((VALREVIO.Sockets.ClsSocketGTVT)Program.g_SocketControlHT["1234567890"]).m_timCommandTimeout.Interval = 2000;
+			Command(false, true, VALREVIO.Resources.CommandExpression.TrackOnDemand);
+			Send();
+			WaitFor(() => (string)Row("1234567890").Cells[FrmMain.COL_COMMAND_RESPONSE].Value == VALREVIO.Resources.WinFormResource.GPRSCmdTimeout, 40);
+			t.Silent.Clear();
+			DataGridView grid = Field<DataGridView>("grvTracker");
+			Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(grid.Columns[FrmMain.COL_SEND_SMS].Index, Row("1234567890").Index));
+			WaitFor(() => t.Received.Count(r => r.StartsWith("4101")) >= 2, 30);
+
+			using (RT200Modem.Modem modem = new RT200Modem.Modem(Environment.CurrentDirectory, 60))
+			{
+				Program.g_strCOMName = "COM60";
+				Assert.True(Program.IniRT200Comm());
+				Command(false, false, VALREVIO.Resources.CommandExpression.TrackOnDemand);
+				Send();
+				WaitFor(() => modem.Sent.Count == 1);
+				Assert.StartsWith("5551234#", modem.Sent[0]);
+				WaitFor(() => (string)Row("1234567890").Cells[FrmMain.COL_COMMAND_RESPONSE].Value == VALREVIO.Resources.WinFormResource.SendSMSSuccess);
+				Program.g_RT200Comm.CloseCOMPort();
+			}
+		}
+
+		static IEnumerable<Control> Descendants(Control c)
+		{
+			foreach (Control child in c.Controls)
+			{
+				yield return child;
+				foreach (Control d in Descendants(child)) yield return d;
+			}
+		}
+	}
+}
