@@ -280,7 +280,7 @@ namespace VALREVIO.Forms
             map1.Dock = DockStyle.Fill;
             map1.Visible = true;
             VALREVIO.Map.MWControl mw = new VALREVIO.Map.MWControl(map1);
-            mw.OpenMap(Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Maps"), Program.g_strDotSpatialMapFile));
+            mw.OpenMap(Application.StartupPath + "\\Maps\\" + Program.g_strDotSpatialMapFile);
             mw.EvnGeoFence += DrawGeoFenceCallBack;
             mw.EvnCircleGeoFence += DrawCircleGeoFenceCallBack;
             Program.g_Map = mw;

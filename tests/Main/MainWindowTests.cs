@@ -36,6 +36,9 @@ namespace Tests.Main
 			Program.g_bolGTVTAlreadyListen = true;
 			Program.g_bolNotOnlineUpgrade = true;
 			Program.g_intWebServerPort = FreePort();
+			// the windows open StartupPath\Maps\<g_strDotSpatialMapFile>; StartupPath is the test host's folder here
+			Program.g_strDotSpatialMapFile = string.Concat(Enumerable.Repeat("..\\", Application.StartupPath.Split('/').Length))
+				+ AppDomain.CurrentDomain.BaseDirectory.Trim('/') + "\\Maps\\map.shp";
 			Program.g_frmManager = new FrmManager();
 			Program.g_frmMain = m_Main = new FrmMain();
 			m_Main.Show();
@@ -51,6 +54,7 @@ namespace Tests.Main
 			Program.g_frmManager.Dispose();
 			Program.g_frmMain = null;
 			Program.g_frmRealtimeHT.Clear();
+			Program.g_strDotSpatialMapFile = "map.shp";
 			m_Database.Dispose();
 		}
 
@@ -98,7 +102,8 @@ namespace Tests.Main
 
 		DataGridViewRow Row(string id)
 		{
-			return Field<DataGridView>("grvTracker").Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[FrmMain.COL_DEV_DEVICEID].Value == id);
+			DataGridView grid = Field<DataGridView>("grvTracker");
+			return Enumerable.Range(0, grid.Rows.Count).Select(i => grid.Rows[i]).First(r => (string)r.Cells[FrmMain.COL_DEV_DEVICEID].Value == id);
 		}
 
 		void Select(string id)
@@ -223,6 +228,109 @@ namespace Tests.Main
 				WaitFor(() => (string)Row("1234567890").Cells[FrmMain.COL_COMMAND_RESPONSE].Value == VALREVIO.Resources.WinFormResource.SendSMSSuccess);
 				Program.g_RT200Comm.CloseCOMPort();
 			}
+		}
+
+
+		/// <summary>A drag on the map with the left button, from one pixel to another.</summary>
+		void Drag(int x1, int y1, int x2, int y2)
+		{
+			DotSpatial.Controls.Map map = Field<DotSpatial.Controls.Map>("map1");
+			Raise(map, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
+			Raise(map, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, x2, y2, 0));
+		}
+
+		[Fact]
+		public void GeoFencesDrawnOnTheMapGoOutAsTheGeoFenceCommand()
+		{
+			Tracker gtvt = Online("1234567890");
+			Row("1234567890").Cells[FrmMain.COL_SELECT].Value = true;
+			Command(false, true, VALREVIO.Resources.CommandExpression.SetGeoFence);
+			Field<ToolStripButton>("butDrawGeoFenceOnMap").PerformClick();
+			Drag(100, 200, 300, 50);
+			Assert.Equal("E", Field<ComboBox>("cmbLowerLeftEW").Text);
+			Assert.NotEqual("", Field<TextBox>("txtUpperRightY").Text);
+			Send();
+			WaitFor(() => gtvt.Received.Any(r => r.StartsWith("4107 ")));
+
+			Tracker mt88 = new Tracker("5678901234", true, false);
+			m_Trackers.Add(mt88);
+			mt88.Connect("127.0.0.1", m_Port);
+			mt88.SendPosition();
+			WaitFor(() => Program.g_SocketControlHT.ContainsKey("5678901234"));
+			Row("1234567890").Cells[FrmMain.COL_SELECT].Value = false;
+			Row("5678901234").Cells[FrmMain.COL_SELECT].Value = true;
+			Command(true, true, VALREVIO.Resources.CommandExpression.SetGeoFence);
+			Field<ToolStripButton>("butMT88DrawGeoFence").PerformClick();
+			Drag(200, 150, 260, 150);
+			decimal latitude = Field<NumericUpDown>("numCenterY").Value;
+			Assert.True(Field<NumericUpDown>("numRadius").Value > 0);
+			Send();
+			WaitFor(() => mt88.Received.Any(r => r.Contains(latitude.ToString("00.000000", System.Globalization.CultureInfo.InvariantCulture))));
+		}
+
+		[Fact]
+		public void AlarmIsListedSoundedShownAndCleared()
+		{
+			Tracker t = Online("1234567890");
+			t.Latitude = 22.6; t.Longitude = 114.1;
+			t.SendAlarm((int)EnumAlarm.SOSButton_Pressed_Input1_Active);
+			DataGridView alarms = Field<DataGridView>("grvAlarm");
+			WaitFor(() => alarms.Rows.Count == 1);
+			Assert.Equal("1234567890", alarms.Rows[0].Cells[0].Value);
+			Assert.Contains(Field<ListBox>("lstReport").Items.Cast<string>(), i => i.Contains("Received Alarm from Tracker ID #1234567890#"));
+			Assert.True(Program.g_bolAlarmPlaying);
+			Assert.True(MapShows(Field<DotSpatial.Controls.Map>("map1"), 22.6, 114.1));
+			DataGridViewImageButtonCell button = (DataGridViewImageButtonCell)Row("1234567890").Cells["colAlarmImageButton"];
+			Assert.True(button.Enabled);
+
+			alarms.Rows[0].Selected = true;
+
+			Field<ToolStripMenuItem>("mnuShowAlarmOnMap").PerformClick();
+			Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is FrmAlarmMap);
+			DataGridView grid = Field<DataGridView>("grvTracker");
+			Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(button.ColumnIndex, Row("1234567890").Index));
+			Assert.False(button.Enabled);
+			Assert.False(Program.g_bolAlarmPlaying);
+			Assert.False(Program.g_DataBase.hasEmergencyForAllTracker());
+
+			Program.g_bolNoVoice = true;   // the option: no sound
+			t.SendAlarm((int)EnumAlarm.SOSButton_Pressed_Input1_Active);
+			WaitFor(() => alarms.Rows.Count == 2);
+			Program.g_bolNoVoice = false;
+			Assert.False(Program.g_bolAlarmPlaying);
+		}
+
+		[Fact]
+		public void MapGoesToTheLatitudeAndLongitudeEntered()
+		{
+			Field<NumericUpDown>("updLatiDegree").Value = 22;
+			Field<NumericUpDown>("updLatiMinute").Value = 30;
+			Field<NumericUpDown>("updLongiDegree").Value = 114;
+			Field<ToolStripComboBox>("cmbEW").SelectedIndex = 0;
+			Field<ToolStripComboBox>("cmbNS").SelectedIndex = 1;
+			Field<ToolStripButton>("butLocation").PerformClick();
+			DotSpatial.Controls.Map map = Field<DotSpatial.Controls.Map>("map1");
+			Assert.True(MapShows(map, -22.5, 114));
+			DotSpatial.Data.Extent view = map.ViewExtents;
+			Assert.Equal(-22.5, (view.MinY + view.MaxY) / 2, 3);
+			Field<ToolStripButton>("butRefreshMap").PerformClick();
+		}
+
+		[Fact]
+		public void RealTimeTrackingFollowsTheTrackersNewPositions()
+		{
+			Tracker t = Online("1234567890");
+			Select("1234567890");
+			Field<ToolStripMenuItem>("mnuRealtimeTracking").PerformClick();
+			WaitFor(() => Program.g_frmRealtimeHT.Contains("1234567890"));
+			FrmRealTimeTrack window = (FrmRealTimeTrack)Program.g_frmRealtimeHT["1234567890"];
+			t.Latitude = 22.61; t.Longitude = 114.2;
+			t.SendPosition();
+			t.Latitude = 22.62;
+			t.SendPosition();
+			DotSpatial.Controls.Map map = Get<DotSpatial.Controls.Map>(window, "map1");
+			WaitFor(() => MapShows(map, 22.62, 114.2) && MapShows(map, 22.61, 114.2));
+			window.Close();
 		}
 
 		static IEnumerable<Control> Descendants(Control c)

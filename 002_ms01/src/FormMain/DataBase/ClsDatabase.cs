@@ -999,6 +999,7 @@ namespace VALREVIO.Database
             trackerid = trackerid.Replace("'", "''");
             string sql = "UPDATE " + Program.TABLE_ALARM + " SET Completed=True WHERE TrackerID='" + trackerid + "'";
             RunNonQuerySQL(sql);
+            RunNonQuerySQL("UPDATE " + Program.TABLE_LASTLOCATION + " SET Alarm=0 WHERE TrackerID='" + trackerid + "'");
         }
 
         public bool hasEmergencyForAllTracker()
