@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -7,7 +8,7 @@ namespace Tests
 {
 	static class Dialogs
 	{
-		/// <summary>Answers each modal window as it opens: a message box is read and closed, any other is handed to the answer.</summary>
+		/// <summary>Answers each modal window as it opens: a message box is read and answered Yes or closed, any other is handed to the answer.</summary>
 		public static List<string> Answer(Action<Form> answer, Func<bool> run, out bool result)
 		{
 			List<string> messages = new List<string>();
@@ -22,7 +23,8 @@ namespace Tests
 				if (text != null)
 				{
 					messages.Add((string)text.GetValue(top));
-					top.Close();
+					Button yes = top.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes);
+					if (yes != null) yes.PerformClick(); else top.Close();
 				}
 				else
 					top.BeginInvoke(answer, top);   // after this tick: the answer may open a message box of its own

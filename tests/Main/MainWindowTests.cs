@@ -333,6 +333,114 @@ namespace Tests.Main
 			window.Close();
 		}
 
+
+		[Fact]
+		public void PicturesImageListsAuthorisationsAndIncomingSmsOpenTheirWindows()
+		{
+			Tracker t = new Tracker("5678901234", true, false);
+			m_Trackers.Add(t);
+			t.Connect("127.0.0.1", m_Port);
+			t.SendPosition();
+			WaitFor(() => Program.g_SocketControlHT.ContainsKey("5678901234"));
+			using (MemoryStream jpeg = new MemoryStream())
+			{
+				new System.Drawing.Bitmap(8, 8).Save(jpeg, System.Drawing.Imaging.ImageFormat.Jpeg);
+				t.Picture = jpeg.ToArray();
+			}
+			t.SendPicture("D03", "240105103000_1_0.jpg", 0);
+			WaitFor(() => Application.OpenForms.OfType<FrmImage>().Any());
+			Assert.Equal(1L, Convert.ToInt64(m_Database.Sql("SELECT COUNT(*) FROM TBLImageOp")));
+
+			t.Picture = System.Text.Encoding.ASCII.GetBytes("a.jpg,b.jpg");
+			t.SendPicture("D00", "0", 0);
+			WaitFor(() => Program.g_FrmImageListDic.ContainsKey("5678901234"));
+			FrmImageList list = Program.g_FrmImageListDic["5678901234"];
+			DataGridView names = Get<DataGridView>(list, "grvImageList");
+			Assert.Equal(new[] { "a.jpg", "b.jpg" }, Enumerable.Range(0, names.Rows.Count).Select(i => (string)names.Rows[i].Cells[0].Value));
+			names.Rows[1].Selected = true;
+			Get<Button>(list, "butDeletePhoto").PerformClick();
+			WaitFor(() => t.Received.Any(r => r.StartsWith("D02,") && r.Contains("b.jpg")));
+
+			Command(true, true, VALREVIO.Resources.CommandExpression.SetEventFlagforGPRS);
+			Assert.True(Program.g_frmGPRSAuth.Visible);
+			Command(true, true, VALREVIO.Resources.CommandExpression.SetPhotoEventFlag);
+			Assert.True(Program.g_frmPhotoAuth.Visible);
+
+			Program.SMSComming(new VALREVIO.SerialPort.SMSStruct("13800138000", "Lat:22.5 Lon:114.1"));
+			Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is FrmNotify);
+			Assert.Contains(Field<ListBox>("lstReport").Items.Cast<string>(), i => i.EndsWith("13800138000: Lat:22.5 Lon:114.1"));
+		}
+
+		[Fact]
+		public void TrayTakesTheWindowAndAPasswordBringsItBack()
+		{
+			Program.g_bolTrayIconNoNeedAskAgain = false;
+			bool ok;
+			Dialogs.Answer(f => ((Button)f.AcceptButton).PerformClick(), () => { Field<ToolStripMenuItem>("mnuTrayIcon").PerformClick(); return true; }, out ok);
+			Assert.False(m_Main.Visible);
+			Assert.True(Field<NotifyIcon>("notifyIcon1").Visible);
+
+			Program.g_bolTrayIconReopenNeedPassword = true;
+			string password = "wrong";
+			Action<Form> answer = f => { ((FrmReopenMainWindow)f).txtPassword.Text = password; ((Button)f.AcceptButton).PerformClick(); };
+			List<string> messages = Dialogs.Answer(answer, () => { Field<ToolStripMenuItem>("mnuOpenSystem").PerformClick(); return true; }, out ok);
+			Assert.Equal(new[] { VALREVIO.Resources.WinFormResource.PasswordWrong }, messages);
+			Assert.False(m_Main.Visible);
+			password = "admin123";
+			Dialogs.Answer(answer, () => { Field<ToolStripMenuItem>("mnuOpenSystem").PerformClick(); return true; }, out ok);
+			Program.g_bolTrayIconReopenNeedPassword = false;
+			Assert.True(m_Main.Visible);
+
+			Program.g_bolTrayIconNoNeedAskAgain = true;   // closing the window goes to the tray without asking
+			m_Main.Close();
+			Program.g_bolTrayIconNoNeedAskAgain = false;
+			Assert.False(m_Main.Visible);
+			Assert.False(m_Main.IsDisposed);
+		}
+
+		[Fact]
+		public void OnlineUpgradeAsksForANewerVersionAndSaysWhenTheVersionIsTheNewest()
+		{
+			string release = Directory.CreateDirectory(Path.Combine(m_Database.Folder, "release")).FullName;
+			string version = typeof(FrmMain).Assembly.GetName().Version.ToString();
+			using (UpgradeServer.Server server = new UpgradeServer.Server(release))   // where the service's URL points without a setting
+			{
+				bool ok;
+				File.WriteAllText(Path.Combine(release, "release.txt"), "version " + version);
+				server.Start();
+				List<string> messages = Dialogs.Answer(f => { }, () => { Field<ToolStripMenuItem>("mnuOnlineUpgrade").PerformClick(); return true; }, out ok);
+				Assert.Equal(new[] { VALREVIO.Resources.MSUpgradeResources.YouHaveNewestVersion }, messages);
+				File.WriteAllText(Path.Combine(release, "release.txt"), "version " + new Version(version.Replace(".0.0.0", ".10.0.0")));
+				messages = Dialogs.Answer(f => { }, () => { Field<ToolStripMenuItem>("mnuOnlineUpgrade").PerformClick(); return true; }, out ok);
+				Assert.StartsWith(VALREVIO.Resources.MSUpgradeResources.NewVersionComming, messages.Single());
+			}
+		}
+
+		[Fact]
+		public void ViewAndManagerMenusOpenTheirWindows()
+		{
+			m_Database.Sql("INSERT INTO calculate_info (expression, calculate, showtype) VALUES ('Fuel', 'U1*2', 0)");
+			Program.g_UserDefineCalculateList = Program.g_DataBase.getAllCalculateUserDefine();
+			var menus = new Dictionary<string, Type>
+			{
+				{ "mnuViewHistoryTrack", typeof(FrmHistoryQuery) }, { "mnuEventQuery", typeof(FrmEventQuery) }, { "mnuSpeedChart", typeof(FrmSpeedChart) },
+				{ "mnuSpeedLineChart", typeof(FrmSpeedUnderTime) }, { "mnuParkingReport", typeof(FrmParking) }, { "mnuJourneyReport", typeof(FrmJourney) },
+				{ "mnuUserDefineReport", typeof(FrmCalculateUnderTime) }, { "mnuPhotoReport", typeof(FrmImageReport) }
+			};
+			foreach (var menu in menus)
+			{
+				Field<ToolStripMenuItem>(menu.Key).PerformClick();
+				Assert.Contains(Application.OpenForms.Cast<Form>(), f => f.GetType() == menu.Value && f.Visible);
+			}
+			foreach (var page in new[] { "mnuDeviceManager:pagDevice", "mnuLoginUserManager:pagLoginUser", "mnuCommunicationManager:pagCommunication", "mnuUserDefine:pagUserDefine", "mnuOptionManager:pagOption" })
+			{
+				Field<ToolStripMenuItem>(page.Split(':')[0]).PerformClick();
+				Assert.True(Program.g_frmManager.Visible);
+				Assert.Equal(page.Split(':')[1], Program.g_frmManager.tabManager.SelectedTab.Name);
+			}
+			Program.g_UserDefineCalculateList = new List<ClsCalculateUserDefine>();
+		}
+
 		static IEnumerable<Control> Descendants(Control c)
 		{
 			foreach (Control child in c.Controls)
