@@ -389,6 +389,11 @@ namespace VALREVIO.Forms
             lblGPRSPort.Text = listening ? WinFormResource.Listening + " " + Program.g_intGTVTListeningPort : WinFormResource.Stop;
         }
 
+        public void COMPortStatusChanged(bool open)
+        {
+            lblCOMPort.Text = open ? Program.g_strCOMName : WinFormResource.Closed;
+        }
+
         /// <summary>Shows the settings window at one of its pages.</summary>
         public void ShowFrmManager(TabPage page)
         {

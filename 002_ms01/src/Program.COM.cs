@@ -22,6 +22,7 @@ namespace VALREVIO
                 g_RT200Comm.SendSMSResponse += g_frmMain.sendSMSResponse;
                 g_RT200Comm.SendSMSTimeout += g_frmMain.sendSMSTimeout;
                 g_RT200Comm.BanchSMSBegin += g_frmMain.invokeBanchSMS;
+                g_RT200Comm.EvnPortStatusChanged += g_frmMain.COMPortStatusChanged;
             }
             return openCOMPort(g_RT200Comm, g_strCOMName);
         }
