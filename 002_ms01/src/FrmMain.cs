@@ -280,7 +280,7 @@ namespace VALREVIO.Forms
             map1.Dock = DockStyle.Fill;
             map1.Visible = true;
             VALREVIO.Map.MWControl mw = new VALREVIO.Map.MWControl(map1);
-            mw.OpenMap(Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Maps"), Program.g_strDotSpatialMapFile));
+            mw.OpenMap(Application.StartupPath + "\\Maps\\" + Program.g_strDotSpatialMapFile);
             mw.EvnGeoFence += DrawGeoFenceCallBack;
             mw.EvnCircleGeoFence += DrawCircleGeoFenceCallBack;
             Program.g_Map = mw;
@@ -304,8 +304,19 @@ namespace VALREVIO.Forms
             }
         }
 
+        /// <summary>Closing the window takes it to the tray as the settings say (asking first unless told not to);
+        /// closing it from the tray, or declining the tray, ends the program once the user is sure.</summary>
         private void FrmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (e.CloseReason == CloseReason.UserClosing && this.Visible)
+            {
+                mnuTrayIcon_Click(sender, e);
+                if (!this.Visible)
+                {
+                    e.Cancel = true;
+                    return;
+                }
+            }
             if (e.CloseReason == CloseReason.UserClosing && Program.MessageBoxShow(WinFormResource.SureExit, Program.g_strTitleName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
             {
                 e.Cancel = true;
@@ -376,6 +387,11 @@ namespace VALREVIO.Forms
         public void GPRSPortListeningChanged(bool listening)
         {
             lblGPRSPort.Text = listening ? WinFormResource.Listening + " " + Program.g_intGTVTListeningPort : WinFormResource.Stop;
+        }
+
+        public void COMPortStatusChanged(bool open)
+        {
+            lblCOMPort.Text = open ? Program.g_strCOMName : WinFormResource.Closed;
         }
 
         /// <summary>Shows the settings window at one of its pages.</summary>
