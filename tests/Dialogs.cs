@@ -23,7 +23,7 @@ namespace Tests
 				if (text != null)
 				{
 					messages.Add((string)text.GetValue(top));
-					Button yes = top.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes);
+					Button yes = top.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes || b.Text == "Yes");   // Mono's Yes button has no DialogResult
 					if (yes != null) yes.PerformClick(); else top.Close();
 				}
 				else

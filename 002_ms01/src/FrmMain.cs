@@ -285,7 +285,7 @@ namespace VALREVIO.Forms
             mw.EvnCircleGeoFence += DrawCircleGeoFenceCallBack;
             Program.g_Map = mw;
 
-            if (Program.g_bolGTVTAutoListen)
+            if (Program.g_bolGTVTAlreadyListen)
             {
                 Program.BeginStartGTVTTcpListening();
             }

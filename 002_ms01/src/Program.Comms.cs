@@ -125,6 +125,7 @@ namespace VALREVIO
             }
             catch (SocketException)   // the port in use: refused, not listening
             {
+                g_bolGTVTAlreadyListen = false;
                 m_tcpListener.Close();
                 m_udpListener.Close();
                 MessageBoxShow(Resources.WinFormResource.OpenPortFailed, g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Error);

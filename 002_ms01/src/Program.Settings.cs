@@ -61,7 +61,7 @@ namespace VALREVIO
             g_bolRemoveDeviceFromMap = Convert.ToBoolean(config.Read("RemoveDeviceFromMap", g_bolRemoveDeviceFromMap.ToString()));
             g_intRemoveDeviceFromMapTimer = Convert.ToInt32(config.Read("RemoveDeviceFromMapTimer", g_intRemoveDeviceFromMapTimer.ToString()));
             g_intGTVTListeningPort = Convert.ToInt32(config.Read("GTVTListeningPort", g_intGTVTListeningPort.ToString()));
-            g_bolGTVTAutoListen = Convert.ToBoolean(config.Read("GTVTAutoListen", g_bolGTVTAutoListen.ToString()));
+            g_bolGTVTAlreadyListen = g_bolGTVTAutoListen = Convert.ToBoolean(config.Read("GTVTAutoListen", g_bolGTVTAutoListen.ToString()));   // the main window starts listening
             g_bolAutoOpenCOMPort = Convert.ToBoolean(config.Read("AutoOpenCOMPort", g_bolAutoOpenCOMPort.ToString()));
             g_strCOMName = config.Read("COMName", g_strCOMName);
             g_bolDataTransferByCOM = Convert.ToBoolean(config.Read("DataTransferByCOM", g_bolDataTransferByCOM.ToString()));

@@ -624,7 +624,7 @@ namespace VALREVIO.Forms
 
         private void butAddNewTracker_Click(object sender, EventArgs e)
         {
-            addTableRow(this.grvTrackerInfo, grvTrackerInfo_DefaultValuesNeeded);
+            addTableRow(this.grvTrackerInfo, this.valrevioDataSet.tracker_info, grvTrackerInfo_DefaultValuesNeeded);
             this.grvTrackerInfo.CurrentCell = this.grvTrackerInfo.Rows[this.grvTrackerInfo.Rows.Count - 1].Cells[0];
             this.grvTrackerInfo.BeginEdit(false);
         }
@@ -856,7 +856,7 @@ namespace VALREVIO.Forms
 
         private void butAddLoginUser_Click(object sender, EventArgs e)
         {
-            addTableRow(this.grvLoginUser, grvLoginUser_DefaultValuesNeeded);
+            addTableRow(this.grvLoginUser, this.valrevioDataSet.user_info, grvLoginUser_DefaultValuesNeeded);
             this.grvLoginUser.CurrentCell = this.grvLoginUser.Rows[this.grvLoginUser.Rows.Count - 1].Cells[0];
             this.grvLoginUser.BeginEdit(false);
         }
@@ -1109,7 +1109,7 @@ namespace VALREVIO.Forms
 
         private void btnAddStateDefine_Click(object sender, EventArgs e)
         {
-            addTableRow(this.grvState, null);
+            addTableRow(this.grvState, this.valrevioDataSet.state_exp_define, null);
             this.grvState.CurrentCell = this.grvState.Rows[this.grvState.Rows.Count - 1].Cells[0];
             this.grvState.BeginEdit(false);
         }
@@ -1318,14 +1318,14 @@ namespace VALREVIO.Forms
 
         private void btnAddCalDefine_Click(object sender, EventArgs e)
         {
-            addTableRow(this.grvCalculateDefine, null);
+            addTableRow(this.grvCalculateDefine, this.valrevioDataSet.calculate_info, null);
             this.grvCalculateDefine.CurrentCell = this.grvCalculateDefine.Rows[this.grvCalculateDefine.Rows.Count - 1].Cells[0];
             this.grvCalculateDefine.BeginEdit(false);
         }
 
         private void btnAddAlarmDefine_Click(object sender, EventArgs e)
         {
-            addTableRow(this.grvAlarmDefine, null);
+            addTableRow(this.grvAlarmDefine, this.valrevioDataSet.alarm_exp_define, null);
             this.grvAlarmDefine.CurrentCell = this.grvAlarmDefine.Rows[this.grvAlarmDefine.Rows.Count - 1].Cells[0];
             this.grvAlarmDefine.BeginEdit(false);
         }

@@ -12,6 +12,8 @@ namespace VALREVIO.Map
     /// The shape map (DotSpatial): devices through DeviceControl, history and replay through HistoryControl,
     /// panning and geo-fences through Extention. A geo-fence tool draws with a drag on the map (a rectangle from
     /// corner to corner, a circle from its centre to its rim) and hands its coordinates to the geo-fence events.
+    /// With the option "remove idle trackers from the map" a device is taken off the map once it has not been shown
+    /// anew (its data coming) for the option's minutes.
     /// </summary>
     internal class MWControl : IMLGMap
     {
@@ -25,6 +27,7 @@ namespace VALREVIO.Map
         private Coordinate _fenceStart;
         private MapPolygonLayer _fenceLayer;
         private MapPointLayer _locateMarker;
+        private readonly Dictionary<string, DateTime> _shown = new Dictionary<string, DateTime>();
 
         public MWControl(DotSpatial.Controls.Map map)
         {
@@ -33,6 +36,23 @@ namespace VALREVIO.Map
             _history = new HistoryControl(map);
             _map.MouseDown += _map_MouseDown;
             _map.MouseUp += _map_MouseUp;
+            Timer removeIdle = new Timer { Interval = 10000 };
+            removeIdle.Tick += delegate { removeIdleDevices(DateTime.Now); };
+            removeIdle.Start();
+            _map.Disposed += delegate { removeIdle.Dispose(); };
+        }
+
+        /// <summary>Takes off the map the devices last shown the option's minutes or more before the time, when the option is set.</summary>
+        internal void removeIdleDevices(DateTime now)
+        {
+            foreach (string id in new List<string>(_shown.Keys))
+            {
+                if (Program.g_bolRemoveDeviceFromMap && now - _shown[id] >= TimeSpan.FromMinutes(Program.g_intRemoveDeviceFromMapTimer))
+                {
+                    _device.ErasureExistTrackerMarker(id);
+                    _shown.Remove(id);
+                }
+            }
         }
 
         /// <summary>Opens the map file (a shapefile) as the base layer; the view shows all of it.</summary>
@@ -83,6 +103,7 @@ namespace VALREVIO.Map
         public void showDeviceInMap(ClsLocationInfo trackerinfo, ClsDeviceInfo ClsDeviceInfo)
         {
             _device.ShowDevicesInMap(trackerinfo, ClsDeviceInfo);
+            _shown[trackerinfo.TrackerID] = DateTime.Now;
         }
 
         public void invokeShowAlarmInMap(List<ClsAlarmInfo> alarmInfoArray, List<ClsDeviceInfo> deviceinfoArray)
