@@ -142,8 +142,8 @@ namespace VALREVIO.Forms
             if (grvDistance.SelectedRows.Count > 0)
             {
                 var selectrow = grvDistance.SelectedRows[0];
-                var bt = Convert.ToDateTime(selectrow.Cells["StartTime"].Value).ToUniversalTime();
-                var et = Convert.ToDateTime(selectrow.Cells["EndTime"].Value).ToUniversalTime();
+                var bt = Convert.ToDateTime(selectrow.Cells["colStartTime"].Value).ToUniversalTime();
+                var et = Convert.ToDateTime(selectrow.Cells["colStopTime"].Value).ToUniversalTime();
                 var onedaylist = Program.g_DataBase.getHistoryTrackerInfo(_trackerid, "", bt, et, true);
                 showTrackLineInNewForm(onedaylist);
             }

@@ -46,7 +46,7 @@ namespace System.Data.OleDb
     internal sealed partial class OleDbCommand
     {
         private static readonly Regex CreateTable = new Regex(@"^\s*CREATE\s+TABLE\s+(?<table>\[[^\]]+\]|\S+?)\s*\((?<columns>.*)\)[\s;]*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-        private static readonly Regex InsertInto = new Regex(@"^\s*INSERT\s+(INTO\s+)?(?<table>\[[^\]]+\]|\S+?)\s*\((?<columns>[^)]*)\)\s*VALUES\s*\((?<values>.*)\)[\s;]*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
+        private static readonly Regex InsertInto = new Regex(@"^\s*INSERT\s+(INTO\s+)?(?<table>\[[^\]]+\]|\S+?)\s*\((?<columns>(?:\[[^\]]*\]|[^)\[])*)\)\s*VALUES\s*\((?<values>.*)\)[\s;]*$", RegexOptions.IgnoreCase | RegexOptions.Singleline);
         // A column definition's name (its type, with any "(n, m)", is skipped); a name in a column list; a value.
         private static readonly Regex ColumnDefinition = new Regex(@"(?:^|,)\s*(?:\[(?<name>[^\]]+)\]|(?<name>[^\s,\[]+))(?:[^,(]|\([^)]*\))*");
         private static readonly Regex ColumnName = new Regex(@"\[(?<name>[^\]]+)\]|(?<name>[^\s,\[\]]+)");

@@ -353,7 +353,7 @@ namespace VALREVIO.Forms
                     {
                         try
                         {
-                            System.IO.File.Copy(Application.StartupPath + "\\history.mdb",
+                            System.IO.File.Copy(Application.StartupPath + "/history.mdb",
                                 frm.BackupFileName, true);
                             this.lblExpression.Text = WinFormResource.BackupNow;
                             DeleBackupDB dele = new DeleBackupDB(this.backupDB);

@@ -591,7 +591,7 @@ namespace VALREVIO.Forms
             {
                 if (saveImage != null)
                 {
-                    saveImage.Save(saveDialog.FileName);
+                    saveImage.Save(saveDialog.FileName, System.Drawing.Imaging.ImageFormat.Jpeg);
                 }
                 else
                 {

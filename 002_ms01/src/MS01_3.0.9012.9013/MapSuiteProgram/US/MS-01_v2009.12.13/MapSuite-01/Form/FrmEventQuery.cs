@@ -552,17 +552,17 @@ namespace VALREVIO.Forms
                     DataStructure.ClsAlarmInfo alarm = new DataStructure.ClsAlarmInfo();
                     alarm.DeviceState = new DataStructure.ClsDeviceState();
 
-                    alarm.TrackerId = dgr.Cells["TrackerID"].Value.ToString();
-                    alarm.DeviceState.Alarm = Program.getAlarmTypeFromAlarmString(dgr.Cells["Alarm"].Value.ToString());
+                    alarm.TrackerId = dgr.Cells["colTrackerID"].Value.ToString();
+                    alarm.DeviceState.Alarm = Program.getAlarmTypeFromAlarmString(dgr.Cells["colAlarmType"].Value.ToString());
                     alarm.GPSInfo = new DataStructure.ClsGPSInfo();
-                    alarm.GPSInfo.GPSTime = Convert.ToDateTime(dgr.Cells["GPSTime"].Value).ToUniversalTime();
-                    alarm.GPSInfo.ReceivedTime = Convert.ToDateTime(dgr.Cells["ReceivedTime"].Value).ToUniversalTime();
-                    alarm.GPSInfo.GPSValid = Program.getValidFromString(dgr.Cells["Valid"].Value.ToString());
-                    alarm.Location = dgr.Cells["Location"].Value.ToString();
-                    alarm.GPSInfo.Latitude = Convert.ToDouble(dgr.Cells["Latitude"].Value);
-                    alarm.GPSInfo.Longitude = Convert.ToDouble(dgr.Cells["Longitude"].Value);
-                    alarm.GPSInfo.Speed = Convert.ToDouble(dgr.Cells["Speed"].Value);
-                    alarm.TrackerName = dgr.Cells["Name"].Value.ToString();
+                    alarm.GPSInfo.GPSTime = Convert.ToDateTime(dgr.Cells["colGPSTime"].Value).ToUniversalTime();
+                    alarm.GPSInfo.ReceivedTime = Convert.ToDateTime(dgr.Cells["colReceivedTime"].Value).ToUniversalTime();
+                    alarm.GPSInfo.GPSValid = Program.getValidFromString(dgr.Cells["colGPSValid"].Value.ToString());
+                    alarm.Location = dgr.Cells["colLocation"].Value.ToString();
+                    alarm.GPSInfo.Latitude = Convert.ToDouble(dgr.Cells["colLatitude"].Value);
+                    alarm.GPSInfo.Longitude = Convert.ToDouble(dgr.Cells["colLongitude"].Value);
+                    alarm.GPSInfo.Speed = Convert.ToDouble(dgr.Cells["colSpeed"].Value);
+                    alarm.TrackerName = dgr.Cells["colName"].Value.ToString();
                     alarm.BaseID = dgr.Cells["colBaseID"].Value.ToString();
 
                     alarmAL.Add(alarm);
