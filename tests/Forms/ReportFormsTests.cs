@@ -259,6 +259,7 @@ namespace Tests.Forms
 			{
 				form.Show();
 				Query(form, "A1");
+				Assert.Equal("2024-01-05 00:00:00", Field<DateTimePicker>(form, "dtpAfter").Text);   // the dates shown as chosen
 				Assert.Equal("1/2", Field<ToolStripTextBox>(form, "txtPage").Text);
 				Field<ToolStripButton>(form, "btnNext").PerformClick();
 				Assert.Equal("2/2", Field<ToolStripTextBox>(form, "txtPage").Text);
