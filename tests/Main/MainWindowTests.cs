@@ -217,6 +217,9 @@ namespace Tests.Main
 			Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(grid.Columns[FrmMain.COL_SEND_SMS].Index, Row("1234567890").Index));
 			WaitFor(() => t.Received.Count(r => r.StartsWith("4101")) >= 2, 30);
 
+			Raise(Field<TabControl>("tabStatusAlarmReport"), "OnKeyUp", new KeyEventArgs(Keys.Control | Keys.H));   // Ctrl+H: a command's text
+			Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is FrmChangeCommandText);
+
 			using (RT200Modem.Modem modem = new RT200Modem.Modem(Environment.CurrentDirectory, 60))
 			{
 				Program.g_strCOMName = "COM60";

@@ -488,15 +488,15 @@ namespace VALREVIO.Forms
 
         private void tabStatusAlarmReport_KeyUp(object sender, KeyEventArgs e)
         {
-            if(e.Modifiers == Keys.Control && e.KeyValue == 70) //ctrl+f open link
+            if(e.Modifiers == Keys.Control && e.KeyCode == Keys.F) //ctrl+f open link
             {
                 Program.createOrOpenNetworkLinkKML();
             }//end of if
-            if (e.Modifiers == Keys.Control && e.KeyValue == 71) //ctrl+g
+            if (e.Modifiers == Keys.Control && e.KeyCode == Keys.G) //ctrl+g
             {
             }//end of if
 
-            if (e.Modifiers == Keys.Control && e.KeyValue == 72) //ctrl+h
+            if (e.Modifiers == Keys.Control && e.KeyCode == Keys.H) //ctrl+h
             {
                 FrmChangeCommandText frm = new FrmChangeCommandText();
                 frm.Show();
