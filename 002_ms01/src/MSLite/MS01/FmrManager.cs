@@ -1362,7 +1362,7 @@ namespace VALREVIO.Forms
         private void grvState_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             DataGridView dgv = sender as DataGridView;
-            if (dgv.IsCurrentCellDirty || dgv.IsCurrentCellInEditMode)
+            if (dgv.IsCurrentCellDirty)
             {
                 DataGridViewCell dgvc = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
             }
