@@ -272,7 +272,6 @@ namespace VALREVIO.Forms
         private void FrmMain_Load(object sender, EventArgs e)
         {
             WinClass.ChangLanguage.SetLang(Program.g_strLanguage, this, typeof(FrmMain));
-            this.Text = Program.g_strTitleName + (Program.g_bolRegistered ? "" : " - " + WinFormResource.Unregistered);
             changeSkin(Program.g_strSkin);
             RefreshDeviceList();
             gboxCommand.Visible = true;
@@ -294,10 +293,15 @@ namespace VALREVIO.Forms
             {
                 Program.IniRT200Comm();
             }
+            if (Program.g_bolDataTransferByCOM)
+            {
+                Program.IniTransferCOM();
+            }
             m_webServer = new Galvovo.WebServer.ClsWebServer(Program.g_intWebServerPort);
             m_webServer.EvnGeoFence += DrawGeoFenceCallBack;
             m_webServer.EvnCircleGeoFence += DrawCircleGeoFenceCallBack;
             m_webServer.Start();
+            this.Text = Program.g_strTitleName + (Program.g_bolRegistered ? "" : " - " + WinFormResource.Unregistered);   // last: the window is named once it is ready
             if (Program.g_bolSupportOnlineUpgrade && !Program.g_bolNotOnlineUpgrade)
             {
                 OnlineUpgrade(true);
