@@ -40,14 +40,20 @@ namespace VALREVIO.Forms
                 base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);
                 return;
             }
+            paintEmpty(graphics, clipBounds, cellBounds, cellStyle, advancedBorderStyle);
+            Rectangle button = Rectangle.Inflate(cellBounds, -2, -2);
+            ButtonRenderer.DrawButton(graphics, button, PushButtonState.Disabled);
+            TextRenderer.DrawText(graphics, formattedValue as string, cellStyle.Font, button, SystemColors.GrayText);
+        }
+
+        /// <summary>The cell's background and border only.</summary>
+        protected void paintEmpty(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle)
+        {
             using (SolidBrush back = new SolidBrush(cellStyle.BackColor))
             {
                 graphics.FillRectangle(back, cellBounds);
             }
             PaintBorder(graphics, clipBounds, cellBounds, cellStyle, advancedBorderStyle);
-            Rectangle button = Rectangle.Inflate(cellBounds, -2, -2);
-            ButtonRenderer.DrawButton(graphics, button, PushButtonState.Disabled);
-            TextRenderer.DrawText(graphics, formattedValue as string, cellStyle.Font, button, SystemColors.GrayText);
         }
     }
 
@@ -59,32 +65,18 @@ namespace VALREVIO.Forms
         }
     }
 
-    public class DataGridViewImageButtonCell : DataGridViewButtonCell
+    public class DataGridViewImageButtonCell : DataGridViewDisableButtonCell
     {
-        private bool enabled = false;
-
-        public bool Enabled
+        public DataGridViewImageButtonCell()
         {
-            get { return enabled; }
-            set { enabled = value; }
-        }
-
-        public override object Clone()
-        {
-            DataGridViewImageButtonCell cell = (DataGridViewImageButtonCell)base.Clone();
-            cell.Enabled = this.Enabled;
-            return cell;
+            this.Enabled = false;
         }
 
         protected override void Paint(Graphics graphics, Rectangle clipBounds, Rectangle cellBounds, int rowIndex, DataGridViewElementStates elementState, object value, object formattedValue, string errorText, DataGridViewCellStyle cellStyle, DataGridViewAdvancedBorderStyle advancedBorderStyle, DataGridViewPaintParts paintParts)
         {
-            if (!enabled)
+            if (!Enabled)
             {
-                using (SolidBrush back = new SolidBrush(cellStyle.BackColor))
-                {
-                    graphics.FillRectangle(back, cellBounds);
-                }
-                PaintBorder(graphics, clipBounds, cellBounds, cellStyle, advancedBorderStyle);
+                paintEmpty(graphics, clipBounds, cellBounds, cellStyle, advancedBorderStyle);
                 return;
             }
             base.Paint(graphics, clipBounds, cellBounds, rowIndex, elementState, value, formattedValue, errorText, cellStyle, advancedBorderStyle, paintParts);

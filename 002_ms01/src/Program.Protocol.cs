@@ -219,7 +219,7 @@ namespace VALREVIO
 
         public static byte[] HexStringToBytes(string hex)
         {
-            return Enumerable.Range(0, hex.Length / 2).Select(i => Convert.ToByte(hex.Substring(i * 2, 2), 16)).ToArray();
+            return ClsGTVTGPRSTransCommand.HexStringToBytes(hex);
         }
     }
 }

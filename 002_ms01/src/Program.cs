@@ -62,7 +62,7 @@ namespace VALREVIO
         public static string MD5(string strSource, int Code)
         {
             byte[] md5Data = System.Security.Cryptography.MD5.Create().ComputeHash(System.Text.Encoding.ASCII.GetBytes(strSource));
-            string result = BitConverter.ToString(md5Data).Replace("-", "");
+            string result = BytesToHexString(md5Data);
             return Code == 16 ? result.Substring(8, 16) : result;
         }
 

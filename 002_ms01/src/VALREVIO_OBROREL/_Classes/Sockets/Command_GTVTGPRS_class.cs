@@ -286,7 +286,7 @@ EnumButtonAlarms input5)
             return getServerToTerminalCommand(id, EnumGTVTGPRSCommand.Call_for_SMS, new byte[] { Convert.ToByte(callforsms) });
         }
 
-        static byte[] HexStringToBytes(string HexString)
+        internal static byte[] HexStringToBytes(string HexString)
         {
             if (HexString.Length % 2 == 1) HexString = "0" + HexString;
 
