@@ -33,7 +33,7 @@ namespace GPSTracker
                     case "log":
                         for (int i = 0; i < int.Parse(p[1]); i++) t.StoredLog.Add(t.PositionText(DateTime.UtcNow.AddMinutes(-i)));
                         t.SendStoredLog(); break;
-                    case "photo": t.Picture = File.ReadAllBytes(p[1]); t.SendPicture("D03", "", 0); break;
+                    case "photo": t.Pictures[Path.GetFileName(p[1])] = t.Picture = File.ReadAllBytes(p[1]); t.SendPicture("D03", "", 0); break;
                     case "silent": t.Silent.Add(p[1]); break;
                 }
             }

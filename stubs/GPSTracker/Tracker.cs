@@ -26,12 +26,24 @@ namespace GPSTracker
         public int Mileage = 43981;
         public List<string> StoredLog = new List<string>();
         public byte[] Picture = new byte[0];
+        /// <summary>MT88: the pictures it holds by name (listed by GetAllPictureName, sent by D00, deleted by D02), the GPRS and
+        /// photo event flags (hex, event c as bit c % 8 of byte c / 8) and the authorised numbers by index ("+phone,event").</summary>
+        public readonly Dictionary<string, byte[]> Pictures = new Dictionary<string, byte[]>();
+        public string GprsFlags = "02000000000000000000", PhotoFlags = "00000000000000000000";
+        public readonly Dictionary<string, string> Phones = new Dictionary<string, string>();
         public int ChunkSize = 64;
+
+        /// <summary>The MT88 event codes MS01 reads for its alarm numbers (the GT/VT frames' alarm byte).</summary>
+        static readonly Dictionary<int, string> Mt88Alarms = new Dictionary<int, string> {
+            { 1, "FF03" }, { 2, "FF07" }, { 3, "FF08" }, { 4, "F30303" }, { 5, "FF05" }, { 9, "FF03FF40" }, { 10, "FF07FF40" },
+            { 11, "FF08FF40" }, { 12, "FF04" }, { 13, "FF05FF40" }, { 17, "FF41" }, { 18, "FF42" }, { 19, "FF44" }, { 22, "FF20FF40" },
+            { 23, "FF20" }, { 24, "FF47" }, { 25, "FF47FF40" }, { 26, "FF48" }, { 27, "FF48FF40" }, { 28, "FF49FF40" }, { 29, "FF49" },
+            { 30, "FF48REV" }, { 32, "FF52REV" }, { 36, "FF54" }, { 39, "FF51" }, { 79, "FF55" } };
 
         Socket m_socket;
         EndPoint m_server;
         Thread m_reader;
-        string m_photoName = "";
+        string m_photoName = "", m_photoCommand = "D03";
         char m_flag = 'A';
 
         public Tracker(string id, bool mt88, bool udp)
@@ -141,7 +153,8 @@ namespace GPSTracker
 
         public void SendAlarm(int alarm)
         {
-            if (Mt88) { Send(Mt88Frame("AAA", Encoding.ASCII.GetBytes(Mt88Report(alarm.ToString())))); return; }
+            string code;
+            if (Mt88) { Send(Mt88Frame("AAA", Encoding.ASCII.GetBytes(Mt88Report(Mt88Alarms.TryGetValue(alarm, out code) ? code : alarm.ToString())))); return; }
             byte[] text = Encoding.ASCII.GetBytes(PositionText(DateTime.UtcNow));
             byte[] data = new byte[text.Length + 1];
             data[0] = (byte)alarm;
@@ -167,17 +180,21 @@ namespace GPSTracker
             Send(Frame(0x9016, data));
         }
 
-        /// <summary>Sends the picture in chunks from index on, stopping after each eighth chunk for the server's acknowledgement.</summary>
+        /// <summary>Sends in chunks from index on, stopping after each eighth chunk for the server's acknowledgement: with D03 the
+        /// picture, with D00 the picture held under the name, or with no name the names of those held.</summary>
         public void SendPicture(string command, string name, int index)
         {
-            int sum = (Picture.Length + ChunkSize - 1) / ChunkSize;
+            byte[] content = Picture;
+            if (command == "D00" && (name.Length == 0 || !Pictures.TryGetValue(name, out content)))
+                content = Encoding.ASCII.GetBytes(name.Length == 0 ? string.Join(",", Pictures.Keys) : "");
+            int sum = (content.Length + ChunkSize - 1) / ChunkSize;
             for (int i = index; i < sum; i++)
             {
-                int n = Math.Min(ChunkSize, Picture.Length - i * ChunkSize);
+                int n = Math.Min(ChunkSize, content.Length - i * ChunkSize);
                 byte[] head = Encoding.ASCII.GetBytes((command == "D00" ? name + "," : "") + sum + "," + i + ",");
                 byte[] data = new byte[head.Length + n];
                 head.CopyTo(data, 0);
-                Array.Copy(Picture, i * ChunkSize, data, head.Length, n);
+                Array.Copy(content, i * ChunkSize, data, head.Length, n);
                 Send(Mt88Frame(command, data));
                 Thread.Sleep(100);
                 if (i % 8 == 7) return;
@@ -279,15 +296,36 @@ namespace GPSTracker
         void AnswerMt88(string cmd, string data)
         {
             int colon = data.LastIndexOf(':');
-            if ((cmd == "D00" || cmd == "D03") && colon >= 0)
+            string index = data.Split(',')[0], phone;
+            switch (cmd)
             {
-                if (cmd == "D00") m_photoName = data.Substring(0, colon);
-                SendPicture(cmd, m_photoName, int.Parse(data.Substring(colon + 1)));
+                case "A00": case "A70": case "A71": case "A99": case "D07": break;   // the server's answers
+                case "D00": case "D03": case "D04": case "D05":                      // a transfer from a package on, or again
+                    if (colon < 0) break;
+                    if (cmd == "D00" || cmd == "D03") { m_photoCommand = cmd; m_photoName = data.Substring(0, colon); }
+                    SendPicture(m_photoCommand, m_photoName, int.Parse(data.Substring(colon + 1)));
+                    break;
+                case "D02":
+                    foreach (string name in data.Split('|')) Pictures.Remove(name);
+                    Reply(cmd, data); break;
+                case "DelAllPicture": Pictures.Clear(); Reply(cmd, "OK"); break;
+                case "GetAllPictureName":                                             // the packages of names to come, then their transfer
+                    Reply(cmd, (string.Join(",", Pictures.Keys).Length + ChunkSize - 1) / ChunkSize + ",0");
+                    SendPicture("D00", "", 0); break;
+                case "EventFlagforGPRS": GprsFlags = data; Reply(cmd, "OK"); break;
+                case "PhotoEventFlag": PhotoFlags = data; Reply(cmd, "OK"); break;
+                case "GetEventFlagforGPRS": Reply(cmd, GprsFlags); break;
+                case "GetPhotoEventFlag": Reply(cmd, PhotoFlags); break;
+                case "AuthorizedPhoneAndFlag": Phones[index] = data.Substring(index.Length + 1); Reply(cmd, "OK"); break;
+                case "GetAuthedPhoneAndFlag": Reply(cmd, index + "," + (Phones.TryGetValue(index, out phone) ? phone : "")); break;
+                case "ReadFirmwareandSN": Reply(cmd, "V1.0,SN" + ID); break;
+                default: Reply(cmd, "OK"); break;                                    // a setting: done
             }
-            else if (cmd == "D04" || cmd == "D05")
-            {
-                SendPicture("D03", m_photoName, int.Parse(data.Substring(colon + 1)));
-            }
+        }
+
+        void Reply(string cmd, string data)
+        {
+            Send(Mt88Frame(cmd, Encoding.ASCII.GetBytes(data)));
         }
 
         public void Dispose()

@@ -354,12 +354,20 @@ namespace Tests.Main
 			WaitFor(() => Application.OpenForms.OfType<FrmImage>().Any());
 			Assert.Equal(1L, Convert.ToInt64(m_Database.Sql("SELECT COUNT(*) FROM TBLImageOp")));
 
-			t.Picture = System.Text.Encoding.ASCII.GetBytes("a.jpg,b.jpg");
-			t.SendPicture("D00", "0", 0);
-			WaitFor(() => Program.g_FrmImageListDic.ContainsKey("5678901234"));
+			t.Pictures["a.jpg"] = t.Picture;
+			t.Pictures["b.jpg"] = t.Picture;
+			Row("5678901234").Cells[FrmMain.COL_SELECT].Value = true;
+			Command(true, true, VALREVIO.Resources.CommandExpression.GetAllPictureName);
+			Send();
+			WaitFor(() => Program.g_FrmImageListDic.ContainsKey("5678901234") && Get<DataGridView>(Program.g_FrmImageListDic["5678901234"], "grvImageList").Rows.Count == 2);
 			FrmImageList list = Program.g_FrmImageListDic["5678901234"];
 			DataGridView names = Get<DataGridView>(list, "grvImageList");
 			Assert.Equal(new[] { "a.jpg", "b.jpg" }, Enumerable.Range(0, names.Rows.Count).Select(i => (string)names.Rows[i].Cells[0].Value));
+			names.CurrentCell = names.Rows[0].Cells[0];
+			Get<Button>(list, "butGetPhoto").PerformClick();   // the picture ends shown and stored, the list stays
+			WaitFor(() => Application.OpenForms.OfType<FrmImage>().Count() == 2, 30);
+			Assert.Equal("a.jpg", m_Database.Sql("SELECT IMGNAME FROM TBLImageOp WHERE IMGNAME <> ''"));
+			Assert.Equal(2, names.Rows.Count);
 			names.Rows[1].Selected = true;
 			Get<Button>(list, "butDeletePhoto").PerformClick();
 			WaitFor(() => t.Received.Any(r => r.StartsWith("D02,") && r.Contains("b.jpg")));
@@ -372,6 +380,25 @@ namespace Tests.Main
 			Program.SMSComming(new VALREVIO.SerialPort.SMSStruct("13800138000", "Lat:22.5 Lon:114.1"));
 			Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is FrmNotify);
 			Assert.Contains(Field<ListBox>("lstReport").Items.Cast<string>(), i => i.EndsWith("13800138000: Lat:22.5 Lon:114.1"));
+		}
+
+		[Fact]
+		public void Mt88CommandsAreAnsweredAndReadsShown()
+		{
+			Tracker t = new Tracker("5678901234", true, false);
+			m_Trackers.Add(t);
+			t.Connect("127.0.0.1", m_Port);
+			t.SendPosition();
+			WaitFor(() => Program.g_SocketControlHT.ContainsKey("5678901234"));
+			Row("5678901234").Cells[FrmMain.COL_SELECT].Value = true;
+			Command(true, true, VALREVIO.Resources.CommandExpression.SetIntervalCounter);
+			Field<TextBox>("txtParam1").Text = "10";
+			Send();
+			WaitFor(() => (string)Row("5678901234").Cells[FrmMain.COL_COMMAND_RESPONSE].Value == VALREVIO.Resources.CommandExpression.SetIntervalCounter + VALREVIO.Resources.CommandExpression.SetOK);
+			Command(true, true, VALREVIO.Resources.CommandExpression.GetEventFlagforGPRS);
+			Send();
+			WaitFor(() => Program.g_FrmGPRSAuthDic.ContainsKey("5678901234"));
+			Assert.Equal(t.GprsFlags, Program.g_FrmGPRSAuthDic["5678901234"].getAuthHexString());
 		}
 
 		[Fact]

@@ -767,6 +767,10 @@ namespace VALREVIO.Sockets
                     if (index == 0)
                     {
                         m_picturecommandinfo = new ClsPictureCommandInfo(m_strVehicleID, command);
+                        if (command == ClsMT88GPRSTransCommand.GetPhoto)
+                        {
+                            m_picturecommandinfo.ImageName = ss[0];
+                        }
                     }
 
                     if (index < sum || sum == 0)
@@ -813,8 +817,8 @@ namespace VALREVIO.Sockets
                             if (sum == 0 || index == (sum - 1))
                             {
                                 m_intPictureRegetTimes = 0;
-                                if (command == ClsMT88GPRSTransCommand.AutoPhoto)
-                                {
+                                if (command == ClsMT88GPRSTransCommand.AutoPhoto || m_picturecommandinfo.ImageName.Length > 0)
+                                {   // a picture: sent by the tracker itself, or asked for by its name (D00 name:0); unnamed D00 packages carry the names
                                     if (EvnImageUploaded != null)
                                     {
                                         EvnImageUploaded(m_picturecommandinfo, m_strVehicleID, m_strTrackerName);
