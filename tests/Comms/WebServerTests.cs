@@ -57,9 +57,9 @@ namespace Tests.Comms
             m_server.EvnGeoFence += (a, b, c, d) => fence = new[] { a, b, c, d };
             m_server.EvnCircleGeoFence += (a, b, r) => circle = new[] { a, b, r };
             Assert.StartsWith("HTTP/1.0 200 OK\r\n", Get("/?lng1=114.05&lng2=114.15&lat1=22.5&lat2=22.6"));
-            Assert.Equal(new[] { 114.05, 114.15, 22.5, 22.6 }, fence);   // as ClsClient passes them: lng1, lng2, lat1, lat2
+            Assert.Equal(new[] { 114.05, 22.5, 114.15, 22.6 }, fence);   // as the map raises them and FrmMain reads them: lng1, lat1, lng2, lat2
             Assert.EndsWith("\r\n\r\nCircleGeoFence", Get("/?lng=114.1&lat=22.55&radius=800"));
-            Assert.Equal(new[] { 114.1, 22.55, 800 }, circle);
+            Assert.Equal(new[] { 22.55, 114.1, 800 }, circle);   // the centre's lat, lng
         }
 
         [Fact]
@@ -81,8 +81,13 @@ namespace Tests.Comms
                     string kml = Get("/?type=1");
                     Assert.StartsWith("HTTP/1.0 200 OK\r\n", kml);
                     Assert.Contains("<Placemark><name>Truck</name><description>1234567890 2024-01-05 10:00:00 18.5 km/h</description><Point><coordinates>114.098502,22.567162,0</coordinates></Point></Placemark>", kml);
-                    string json = Get("/?lat=1");
-                    Assert.EndsWith("\r\n\r\n[{\"id\":\"1234567890\",\"name\":\"Truck\",\"lat\":22.567162,\"lng\":114.098502,\"speed\":18.5,\"direction\":0,\"time\":\"2024-01-05 10:00:00\",\"alarm\":0}]", json);
+                    var request = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + m_port + "/?lat=1");
+                    request.ReadWriteTimeout = 5000;   // the reply ends with its Content-Length, not with the kept connection
+                    using (var response = request.GetResponse())
+                    {
+                        Assert.Equal("text/json; charset=UTF-8", response.ContentType);
+                        Assert.Equal("[{\"id\":\"1234567890\",\"name\":\"Truck\",\"lat\":22.567162,\"lng\":114.098502,\"speed\":18.5,\"direction\":0,\"time\":\"2024-01-05 10:00:00\",\"alarm\":0}]", new StreamReader(response.GetResponseStream()).ReadToEnd());
+                    }
                 }
                 finally { Program.g_DataBase = null; }
             }

@@ -36,13 +36,13 @@ namespace Tests.Upgrader
 			Directory.Delete(m_App, true);
 		}
 
-		/// <summary>A main program of the given file version that leaves "started" beside itself.</summary>
+		/// <summary>A main program of the given file version that leaves "started" beside itself (and with an argument keeps running).</summary>
 		private static void MakeMainProgram(string path, string version)
 		{
 			CompilerParameters options = new CompilerParameters { GenerateExecutable = true, OutputAssembly = path };
 			CompilerResults results = new CSharpCodeProvider().CompileAssemblyFromSource(options,
 				(version == null ? "" : "[assembly: System.Reflection.AssemblyFileVersion(\"" + version + "\")]") +
-				"class P { static void Main() { System.IO.File.WriteAllText(System.AppDomain.CurrentDomain.BaseDirectory + \"/started\", \"" + version + "\"); } }");
+				"class P { static void Main(string[] a) { System.IO.File.WriteAllText(System.AppDomain.CurrentDomain.BaseDirectory + \"/started\", \"" + version + "\"); if (a.Length > 0) System.Threading.Thread.Sleep(60000); } }");
 			Assert.Empty(results.Errors);
 		}
 
@@ -111,6 +111,26 @@ namespace Tests.Upgrader
 			Assert.Equal("CASCADE", Sql(database, "SELECT on_update FROM pragma_foreign_key_list('gps_info_history')"));
 			Assert.Equal("12345678901234", Sql(database, "SELECT tracker_id FROM alarm_info"));
 			Assert.Equal("truck", Sql(database, "SELECT tracker_name FROM tracker_info WHERE note IS NULL"));
+		}
+
+		[Fact]
+		public void RunningMainProgramIsClosedForTheUpgrade()
+		{
+			MakeMainProgram(Path.Combine(m_App, "gpsmanager.exe"), "1.0.0.0");
+			MakeMainProgram(Path.Combine(Directory.CreateDirectory(Path.Combine(m_Release, "files")).FullName, "ms01.exe"), "2.0.0.0");
+			Release("2.0.0.0");
+			Process main = Process.Start(new ProcessStartInfo("mono", "gpsmanager.exe run") { WorkingDirectory = m_App, UseShellExecute = false });   // as MS01 runs here: a mono process
+			try
+			{
+				for (int i = 0; i < 100 && !File.Exists(Path.Combine(m_App, "started")); i++) Thread.Sleep(100);
+				Assert.True(RunUpdater("/AutoCheck1.0.0.0").WaitForExit(60000));
+				Assert.True(main.WaitForExit(5000));   // the old one ended
+				Assert.Equal("2.0.0.0", File.ReadAllText(Path.Combine(m_App, "started")));
+			}
+			finally
+			{
+				if (!main.HasExited) main.Kill();
+			}
 		}
 
 		[Fact]

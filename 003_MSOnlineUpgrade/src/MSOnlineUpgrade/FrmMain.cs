@@ -644,7 +644,7 @@ namespace MSOnlineUpgrade
 
                     if (indexOfDotExe != -1)
                         ms01filename = ms01filename.Substring(0, indexOfDotExe);
-                    Process[] cls01 = Process.GetProcessesByName(ms01filename);
+                    Process[] cls01 = Array.FindAll(Process.GetProcesses(), p => runsMainProgram(p, ms01filename));
                     Process[] cls01vs = Process.GetProcessesByName(ms01filename + ".vshost");
                     if (cls01.Length > 0 || (cls01vs.Length > 0))
                     {
@@ -710,6 +710,23 @@ namespace MSOnlineUpgrade
             }
         }
         #endregion
+
+        /// <summary>
+        /// 进程是否运行主程序：按进程名；Mono下每个程序都是mono进程，按其命令行所运行的exe
+        /// </summary>
+        private static Boolean runsMainProgram(Process p, String name)
+        {
+            try
+            {
+                String cmdline = "/proc/" + p.Id + "/cmdline";
+                return String.Compare(p.ProcessName, name, true) == 0 || (p.ProcessName.StartsWith("mono") && File.Exists(cmdline)
+                    && Array.Exists(File.ReadAllText(cmdline).Split('\0'), arg => String.Compare(Path.GetFileName(arg), name + ".exe", true) == 0));
+            }
+            catch (SystemException)   // 进程已结束
+            {
+                return false;
+            }
+        }
 
         private void timClose_Tick(object sender, EventArgs e)
         {

@@ -38,10 +38,10 @@ namespace Galvovo.WebServer
                 double lat2 = Convert.ToDouble(QueryString(rinfo.ParamsName, rinfo.ParamsValue, "lat2"));
                 if(EvnGeoFence!=null)
                 {
-                    EvnGeoFence(lng1, lng2, lat1, lat2);
+                    EvnGeoFence(lng1, lat1, lng2, lat2);
                 }
                 string strResponse ="GeoFence";
-                SendData(AddHeader("200 OK", "Content-Type: text/json; charset=UTF-8", strResponse.Length, strDatTim));
+                SendData(AddHeader("200 OK", "text/json; charset=UTF-8", strResponse.Length, strDatTim));
                 SendData(strResponse);
             }
             //圆形围栏
@@ -52,10 +52,10 @@ namespace Galvovo.WebServer
                 int radius = Convert.ToInt32(QueryString(rinfo.ParamsName, rinfo.ParamsValue, "radius"));
                 if (EvnCircleGeoFence != null)
                 {
-                    EvnCircleGeoFence(lng, lat, radius);
+                    EvnCircleGeoFence(lat, lng, radius);
                 }
                 string strResponse = "CircleGeoFence";
-                SendData(AddHeader("200 OK", "Content-Type: text/json; charset=UTF-8", strResponse.Length, strDatTim));
+                SendData(AddHeader("200 OK", "text/json; charset=UTF-8", strResponse.Length, strDatTim));
                 SendData(strResponse);
             }
             //获取车辆位置信息
@@ -65,7 +65,7 @@ namespace Galvovo.WebServer
                 int len = Encoding.UTF8.GetBytes(strResponse).Length;
                 if (Convert.ToInt16(QueryString(rinfo.ParamsName, rinfo.ParamsValue, "type")) == 1)
                 {
-                    SendUTF8Data(AddHeader("200 OK", "Content-Type: text/xml; charset=UTF-8", len, strDatTim));
+                    SendUTF8Data(AddHeader("200 OK", "text/xml; charset=UTF-8", len, strDatTim));
                     SendUTF8Data(strResponse);
                 }
             }
@@ -76,7 +76,7 @@ namespace Galvovo.WebServer
                 int len = Encoding.UTF8.GetBytes(strResponse).Length;
                 if (Convert.ToInt16(QueryString(rinfo.ParamsName, rinfo.ParamsValue, "lat")) == 1)
                 {
-                    SendUTF8Data(AddHeader("200 OK", "Content-Type: text/json; charset=UTF-8", len, strDatTim));
+                    SendUTF8Data(AddHeader("200 OK", "text/json; charset=UTF-8", len, strDatTim));
                     SendUTF8Data(strResponse);
                 }
             }

@@ -301,6 +301,7 @@ namespace Galvovo.WebServer
           break;
         case "200":
           strResult = "HTTP/1.0 200 OK\r\nServer: lw.Dev HTTP Server\r\n";
+          strResult += "Content-Type: " + MimeType + "\r\nContent-Length: " + FileSize.ToString() + "\r\n";
           strResult += "Accept-Ranges: bytes\r\n";
           strResult += "Cache-Control: max-age=3600,must-revalidate\r\n";
           strResult += "Expires: " + DateTime.Now.ToString("R") + "\r\n";
