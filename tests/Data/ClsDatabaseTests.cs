@@ -145,7 +145,7 @@ namespace Tests.Data
 
 			var journey = m_Db.getDistanceInfo("A1", Day, Day.AddDays(1)).First();
 			Assert.Equal(new[] { Day.AddHours(10), Day.AddMinutes(620) }, new[] { journey.Startime, journey.EndTime });
-			Assert.Equal(new[] { "22.5,114.25", "22.52,114.25", "35", "1.1132" }, new[] { journey.StartLatLng, journey.EndLatLng, journey.AverageSpeed, journey.Distance });
+			Assert.Equal(new[] { "22.5,114.25", "22.52,114.25", "60", "1.1132" }, new[] { journey.StartLatLng, journey.EndLatLng, journey.AverageSpeed, journey.Distance });
 
 			var values = m_Db.allCalculateList(Day, Day.AddDays(1), "U1*2+U2/2", new[] { "A1" });
 			Assert.Equal(new object[] { 6, 26.5, Day.AddMinutes(650), 22.55 }, new object[] { values.Count, values[0].Value, values[0].Time, values[0].Latitude });

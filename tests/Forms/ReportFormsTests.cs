@@ -235,18 +235,20 @@ namespace Tests.Forms
 		{
 			double[] speeds = { 30, 40, 50, 0, 60, 60, 0, 0 };   // 10:00 .. 10:35, a fix each 5 minutes: trips 10:00 - 10:15 and 10:20 - 10:30
 			double[] latitudes = { 22.5, 22.51, 22.52, 22.52, 22.53, 22.54, 22.54, 22.54 };
+			Fix("A1", -10, 20, 22.49, 114.25);   // a first trip of 2 minutes (09:50 - 09:52): too short
+			Fix("A1", -8, 0, 22.49, 114.25);
 			for (int i = 0; i < speeds.Length; i++)
 				Fix("A1", 5 * i, speeds[i], latitudes[i], 114.25);
 			using (FrmJourney form = new FrmJourney())
 			{
 				form.Show();
 				Query(form, "A1");
-				Assert.Equal(new[] { "0H15M0S 2024-01-05 10:00:00 22.5,114.25 2024-01-05 10:15:00 22.52,114.25 30 2.2264", "0H10M0S 2024-01-05 10:20:00 22.53,114.25 2024-01-05 10:30:00 22.54,114.25 30 1.1132" },
+				Assert.Equal(new[] { "0H15M0S 2024-01-05 10:00:00 22.5,114.25 2024-01-05 10:15:00 22.52,114.25 40 2.2264", "0H10M0S 2024-01-05 10:20:00 22.53,114.25 2024-01-05 10:30:00 22.54,114.25 60 1.1132" },
 					Rows(form, "grvDistance").Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))));
 				FrmHistoryTrackLine replay = OpenedOnTheTestMap<FrmHistoryTrackLine>(() => DoubleClick(form, "grvDistance"));
 				Assert.Equal(new[] { 15, 10, 5, 0 }, replay.TrackInfoAL.Select(f => f.GpsInfo.GPSTime.Minute));
 				Query(form, "A1", "butExportToExcel", dialog => Choose(dialog, m_Export + ".xls"));
-				Assert.Equal(new[] { "0H10M0S", "2024-01-05 10:20:00", "22.53,114.25", "2024-01-05 10:30:00", "22.54,114.25", "30", "1.1132" }, Cells(Sheet(m_Export + ".xls").GetRow(2)));
+				Assert.Equal(new[] { "0H10M0S", "2024-01-05 10:20:00", "22.53,114.25", "2024-01-05 10:30:00", "22.54,114.25", "60", "1.1132" }, Cells(Sheet(m_Export + ".xls").GetRow(2)));
 			}
 		}
 

@@ -1546,7 +1546,7 @@ namespace VALREVIO.Database
                             Sleep = Sleep + myreader[3].ToString() + ",";
                             starttude = starttude + Convert.ToString(myreader[1]) + "," + Convert.ToString(myreader[2]) + "|";
                             averagetext = averagetext + (total / average).ToString() + ",";
-                            total = 0;
+                            total = Convert.ToInt16(myreader[4]);
                             average = 1;
                             distancetext = distancetext + distance.ToString() + ",";
                             distance = 0;
@@ -1621,7 +1621,7 @@ namespace VALREVIO.Database
 
         private void RemoveJourneyTooShort(List<DataStructure.ClsJourneyInfo> distanceList)
         {
-            for (int i = distanceList.Count - 1; i > 0; i--)
+            for (int i = distanceList.Count - 1; i >= 0; i--)
             {
                 TimeSpan p = distanceList[i].EndTime - distanceList[i].Startime;
                 if (p.TotalMinutes < 3)
