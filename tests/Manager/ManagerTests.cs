@@ -260,11 +260,16 @@ namespace Tests.Manager
 			Assert.Equal(new[] { "Door" }, Program.g_UserDefineStateList.Select(d => d.Expression));
 
 			pages.SelectedTab = Field<TabPage>("pagADCalculate");
-			Add(calculations, "btnAddCalDefine", "Fuel", "U1*2+U2", "0");
+			Add(calculations, "btnAddCalDefine", "Fuel", "U1*2+U2");
+			Assert.Equal(new[] { WinFormResource.SureSaveAllChanges, WinFormResource.UpdateError }, Click(Field<ToolStripButton>("btnSaveCalDefine")));   // no Display yet
+			calculations.CurrentCell = calculations.Rows[0].Cells[2];
+			calculations.BeginEdit(false);
+			((ComboBox)calculations.EditingControl).SelectedIndex = 1;   // Display chosen, then Save clicked
+			Assert.Equal(new[] { WinFormResource.SureSaveAllChanges }, Click(Field<ToolStripButton>("btnSaveCalDefine")));
 			Add(calculations, "btnAddCalDefine", "Load", "(U3-1", "1");
 			Leave(calculations, 0);
 			Assert.NotEqual("", calculations.Rows[1].ErrorText);   // the malformed expression refused with the calculator's message
-			Assert.Equal(new[] { "Fuel U1*2+U2" }, Program.g_UserDefineCalculateList.Select(c => c.Expression + " " + c.Calculate));
+			Assert.Equal(new[] { "Fuel U1*2+U2 1" }, Program.g_UserDefineCalculateList.Select(c => c.Expression + " " + c.Calculate + " " + c.ShowType));
 		}
 	}
 }

@@ -40,7 +40,7 @@ namespace VALREVIO.Forms
                 {
                     int left = m_currentRow[grid];
                     m_currentRow[grid] = grid.CurrentCell == null ? -1 : grid.CurrentCell.RowIndex;
-                    if (left >= 0 && left != m_currentRow[grid])
+                    if (left >= 0 && m_currentRow[grid] >= 0 && left != m_currentRow[grid])
                     {
                         BeginInvoke((MethodInvoker)delegate { validateRow(grid, left); });
                     }

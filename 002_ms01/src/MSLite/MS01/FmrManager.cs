@@ -1233,6 +1233,7 @@ namespace VALREVIO.Forms
             if (Program.MessageBoxShow(WinFormResource.SureSaveAllChanges, Program.g_strTitleName, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
                 this.Validate();
+                this.grvCalculateDefine.EndEdit();
                 this.calculateinfoBindingSource.EndEdit();
                 UpdateCalculateInfo();
             }
