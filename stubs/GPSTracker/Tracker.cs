@@ -186,7 +186,7 @@ namespace GPSTracker
         {
             byte[] content = Picture;
             if (command == "D00" && (name.Length == 0 || !Pictures.TryGetValue(name, out content)))
-                content = Encoding.ASCII.GetBytes(name.Length == 0 ? string.Join(",", Pictures.Keys) : "");
+                content = Encoding.ASCII.GetBytes(name.Length == 0 ? Names : "");
             int sum = (content.Length + ChunkSize - 1) / ChunkSize;
             for (int i = index; i < sum; i++)
             {
@@ -310,7 +310,7 @@ namespace GPSTracker
                     Reply(cmd, data); break;
                 case "DelAllPicture": Pictures.Clear(); Reply(cmd, "OK"); break;
                 case "GetAllPictureName":                                             // the packages of names to come, then their transfer
-                    Reply(cmd, (string.Join(",", Pictures.Keys).Length + ChunkSize - 1) / ChunkSize + ",0");
+                    Reply(cmd, (Names.Length + ChunkSize - 1) / ChunkSize + ",0");
                     SendPicture("D00", "", 0); break;
                 case "EventFlagforGPRS": GprsFlags = data; Reply(cmd, "OK"); break;
                 case "PhotoEventFlag": PhotoFlags = data; Reply(cmd, "OK"); break;
@@ -321,6 +321,12 @@ namespace GPSTracker
                 case "ReadFirmwareandSN": Reply(cmd, "V1.0,SN" + ID); break;
                 default: Reply(cmd, "OK"); break;                                    // a setting: done
             }
+        }
+
+        /// <summary>The names of the pictures held, as GetAllPictureName sends them.</summary>
+        string Names
+        {
+            get { return string.Join(",", Pictures.Keys); }
         }
 
         void Reply(string cmd, string data)

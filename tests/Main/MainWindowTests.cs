@@ -90,12 +90,13 @@ namespace Tests.Main
 			Assert.True(done());
 		}
 
-		Tracker Online(string id)
+		/// <summary>A tracker online: a GT/VT one logged in, an MT88 one known by its first report.</summary>
+		Tracker Online(string id, bool mt88 = false)
 		{
-			Tracker t = new Tracker(id, false, false);
+			Tracker t = new Tracker(id, mt88, false);
 			m_Trackers.Add(t);
 			t.Connect("127.0.0.1", m_Port);
-			t.Login();
+			if (mt88) t.SendPosition(); else t.Login();
 			WaitFor(() => Program.g_SocketControlHT.ContainsKey(id));
 			return t;
 		}
@@ -255,11 +256,7 @@ namespace Tests.Main
 			Send();
 			WaitFor(() => gtvt.Received.Any(r => r.StartsWith("4107 ")));
 
-			Tracker mt88 = new Tracker("5678901234", true, false);
-			m_Trackers.Add(mt88);
-			mt88.Connect("127.0.0.1", m_Port);
-			mt88.SendPosition();
-			WaitFor(() => Program.g_SocketControlHT.ContainsKey("5678901234"));
+			Tracker mt88 = Online("5678901234", true);
 			Row("1234567890").Cells[FrmMain.COL_SELECT].Value = false;
 			Row("5678901234").Cells[FrmMain.COL_SELECT].Value = true;
 			Command(true, true, VALREVIO.Resources.CommandExpression.SetGeoFence);
@@ -340,11 +337,7 @@ namespace Tests.Main
 		[Fact]
 		public void PicturesImageListsAuthorisationsAndIncomingSmsOpenTheirWindows()
 		{
-			Tracker t = new Tracker("5678901234", true, false);
-			m_Trackers.Add(t);
-			t.Connect("127.0.0.1", m_Port);
-			t.SendPosition();
-			WaitFor(() => Program.g_SocketControlHT.ContainsKey("5678901234"));
+			Tracker t = Online("5678901234", true);
 			using (MemoryStream jpeg = new MemoryStream())
 			{
 				new System.Drawing.Bitmap(8, 8).Save(jpeg, System.Drawing.Imaging.ImageFormat.Jpeg);
@@ -385,11 +378,7 @@ namespace Tests.Main
 		[Fact]
 		public void Mt88CommandsAreAnsweredAndReadsShown()
 		{
-			Tracker t = new Tracker("5678901234", true, false);
-			m_Trackers.Add(t);
-			t.Connect("127.0.0.1", m_Port);
-			t.SendPosition();
-			WaitFor(() => Program.g_SocketControlHT.ContainsKey("5678901234"));
+			Tracker t = Online("5678901234", true);
 			Row("5678901234").Cells[FrmMain.COL_SELECT].Value = true;
 			Command(true, true, VALREVIO.Resources.CommandExpression.SetIntervalCounter);
 			Field<TextBox>("txtParam1").Text = "10";
