@@ -104,7 +104,9 @@ namespace Tests.Comms
             try
             {
                 Assert.EndsWith("\r\n\r\n<html>MS01</html>", Get("/htm/" + name));
-                Assert.StartsWith("HTTP/1.0 404 Not Found\r\n", Get("/htm/missing.htm"));
+                string missing = Get("/htm/missing.htm");
+                Assert.StartsWith("HTTP/1.0 404 Not Found\r\n", missing);
+                Assert.EndsWith("Content-Length: 23\r\n\r\n<h1>404 Not Found.</h1>", missing);   // the header ends, the body's length given
             }
             finally
             {

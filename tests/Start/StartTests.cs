@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
@@ -36,7 +37,7 @@ namespace Tests.Start
 		}
 
 		[Fact]
-		public void StartsToTheMainWindowWithTheSavedUserAndListens()
+		public void StartsToTheMainWindowWithTheSavedUserListensAndServesItsPage()
 		{
 			string app = Directory.CreateDirectory(Path.Combine(m_Database.Folder, "app")).FullName;
 			string build = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../002_ms01/bin/Debug/net48"));
@@ -65,6 +66,12 @@ namespace Tests.Start
 				using (TcpClient tracker = new TcpClient())
 				{
 					tracker.Connect("127.0.0.1", port);
+				}
+				HttpWebRequest request = (HttpWebRequest)WebRequest.Create("http://127.0.0.1:" + (port + 1) + "/");
+				request.Timeout = request.ReadWriteTimeout = 5000;
+				using (StreamReader page = new StreamReader(request.GetResponse().GetResponseStream()))
+				{
+					Assert.Equal(File.ReadAllText(Path.Combine(app, "WebApp", "htm", "jsdemo.aspx")), page.ReadToEnd());
 				}
 			}
 			finally

@@ -312,10 +312,7 @@ namespace Galvovo.WebServer
           strResult = strResult + "Date: " + DateTime.Now.ToString("R") + "\r\n";
           strResult += "Via: sjw\r\nConnection: Keep-Alive\r\n";
           strResult = strResult + "Content-Type: " + MimeType + "\r\n";
-          if (FileSize > 0)
-          {
-            strResult = strResult + "Content-Length: " + FileSize.ToString();
-          }
+          strResult = strResult + "Content-Length: " + "<h1>404 Not Found.</h1>".Length + "\r\n\r\n";
           strResult += "<h1>404 Not Found.</h1>";
           break;
       }
