@@ -453,7 +453,7 @@ namespace IMap
 						table.Columns.Append(tabledesc.get_FieldName(j),DataTypeEnum.adInteger,4);
 						break;
 					case ESRI.MapObjects2.Core.FieldTypeConstants.miFieldTypeUnknown:
-						break;
+						continue;
 					case ESRI.MapObjects2.Core.FieldTypeConstants.miFieldTypeLine:
 						table.Columns.Append(tabledesc.get_FieldName(j),DataTypeEnum.adLongVarBinary,0);
 						break;
@@ -471,13 +471,13 @@ namespace IMap
 						table.Columns[tabledesc.get_FieldName(j)].Attributes = ADOX.ColumnAttributesEnum.adColNullable;
 						break;
 					case ESRI.MapObjects2.Core.FieldTypeConstants.miFieldTypeLong:
-						break;
+						continue;
 					case ESRI.MapObjects2.Core.FieldTypeConstants.miFieldTypeSingle:
-						break;
+						continue;
 					case ESRI.MapObjects2.Core.FieldTypeConstants.miFieldTypeSmallint:
-						break;
+						continue;
 					case ESRI.MapObjects2.Core.FieldTypeConstants.miFieldTypeText:
-						break;
+						continue;
 				}
 				a2 += ",["+tabledesc.get_FieldName(j)+"]";			
 			}
@@ -517,7 +517,7 @@ namespace IMap
 					}
 					for(Int16 j=0;j<tabledesc.FieldCount;j++)
 					{
-						if (tabledesc.get_FieldType(j)!=ESRI.MapObjects2.Core.FieldTypeConstants.miFieldTypeUnknown)
+						if (dataset.Tables[LayerName].Columns.Contains(tabledesc.get_FieldName(j)))
 							rows[tabledesc.get_FieldName(j)]=recordset.Fields.Item(tabledesc.get_FieldName(j)).Value;
 					}
 					dataset.Tables[LayerName].Rows.Add(rows);
