@@ -35,7 +35,13 @@ namespace IMap.Map
         public MapLayer this[int index]
         {
             get { return (MapLayer)al[index]; }
-            set { al[index] = value; }
+            set
+            {
+                Module.g_IMapControl.Controls.Remove((MapLayer)al[index]);
+                al[index] = value;
+                Module.g_IMapControl.Controls.Add(value);
+                Module.g_IMapControl.Controls.SetChildIndex(value, index);
+            }
         }
 
         public int Count { get { return al.Count; } }
