@@ -100,7 +100,7 @@ namespace IMap.Shape
 
             Double dis;
 
-            if (x > Math.Min(x1, x2) && x < Math.Max(x1, x2))
+            if ((x2 != x1 && x > Math.Min(x1, x2) && x < Math.Max(x1, x2)) || (x2 == x1 && y0 > Math.Min(y1, y2) && y0 < Math.Max(y1, y2)))
             {
                 if (x2 != x1)
                 {
@@ -117,7 +117,7 @@ namespace IMap.Shape
             }
             else
             {
-                if (Math.Abs(x1 - x) > Math.Abs(x2 - x))
+                if (x2 != x1 ? Math.Abs(x1 - x) > Math.Abs(x2 - x) : Math.Abs(y1 - y0) > Math.Abs(y2 - y0))
                     dis = DistanceTo(ShapeLine.Point2);
                 else
                     dis = DistanceTo(ShapeLine.Point1);
@@ -285,7 +285,8 @@ namespace IMap.Shape
             System.IO.BinaryWriter bw = new System.IO.BinaryWriter(ms);
             bw.Write(m_x);
             bw.Write(m_y);
-            bw.Close();
+            bw.Flush();
+            ms.Position = 0;
             return ms;
         }
 
