@@ -82,6 +82,7 @@ namespace IMap.Shape
         public void Add(Point pt)
         {
             m_ptAL.Add(pt);
+            m_Extent = null;
         }
 
         /// <summary>
@@ -101,6 +102,7 @@ namespace IMap.Shape
         public void Remove(int index)
         {
             m_ptAL.RemoveAt(index);
+            m_Extent = null;
         }
         /// <summary>
         /// 移除输入的点操作。
@@ -109,6 +111,7 @@ namespace IMap.Shape
         public void Remove(Point pt)
         {
             m_ptAL.Remove(pt);
+            m_Extent = null;
         }
         /// <summary>
         /// 点集合内容的清空。
@@ -116,6 +119,7 @@ namespace IMap.Shape
         public void Clear()
         {
             m_ptAL.Clear();
+            m_Extent = null;
         }
         /// <summary>
         /// 通过索引返回和设置一个某个点对象。
@@ -129,6 +133,7 @@ namespace IMap.Shape
             set
             {
                 m_ptAL[index] = value;
+                m_Extent = null;
             }
         }
         #endregion
