@@ -296,7 +296,8 @@ namespace IMap.Shape
                     bw.Write(m_Parts[i][j].Y);
                 }
             }
-            bw.Close();
+            bw.Flush();
+            ms.Position = 0;
             return ms;
         }
 
