@@ -62,6 +62,15 @@ namespace IMap.Shape
                 }
             }
 
+            for (int i = 0; i < polygon.Parts.Count; i++)
+            {
+                for (int j = 0; j < polygon.Parts[i].Count; j++)
+                {
+                    if (this.IsPointIn(polygon.Parts[i][j]))
+                        return 0d;
+                }
+            }
+
 
             double minDis = Module.Infinity;
             //begin line by line calculation
@@ -108,6 +117,17 @@ namespace IMap.Shape
             {
                 if (this.IsPointIn(RectPointArray[i]))
                     return 0d;
+            }
+
+            for (int i = 0; i < m_Parts.Count; i++)
+            {
+                for (int j = 0; j < m_Parts[i].Count; j++)
+                {
+                    Point p = m_Parts[i][j];
+                    if (p.X >= Math.Min(rect.Left, rect.Right) && p.X <= Math.Max(rect.Left, rect.Right) &&
+                        p.Y >= Math.Min(rect.Top, rect.Bottom) && p.Y <= Math.Max(rect.Top, rect.Bottom))
+                        return 0d;
+                }
             }
 
             Line[] lineArray = new Line[4];
