@@ -206,11 +206,13 @@ namespace IMap.Map
 			if(m_FileName.Length > 0 && m_LayerName.Length >0)
 			{
 				string connstr="Provider=Microsoft.Jet.OLEDB.4.0;OLE DB Services=-4;Data Source="+ m_FileName +";User ID=Admin;Password=;Jet OLEDB:Database Password=";
-				System.Data.OleDb.OleDbConnection conn=new System.Data.OleDb.OleDbConnection(connstr);
-				conn.Open();
-				System.Data.OleDb.OleDbDataAdapter dataadt=new System.Data.OleDb.OleDbDataAdapter("SELECT * FROM ["+m_LayerName.Replace("]","")+"]",conn);
-				m_Recordset=new DataSet();
-				dataadt.Fill(m_Recordset,m_LayerName);
+				using(System.Data.OleDb.OleDbConnection conn=new System.Data.OleDb.OleDbConnection(connstr))
+				{
+					conn.Open();
+					System.Data.OleDb.OleDbDataAdapter dataadt=new System.Data.OleDb.OleDbDataAdapter("SELECT * FROM ["+m_LayerName.Replace("]","")+"]",conn);
+					m_Recordset=new DataSet();
+					dataadt.Fill(m_Recordset,m_LayerName);
+				}
 
 				if(m_ShapeType==EnumShapeType.PointShape)
 				{
@@ -333,7 +335,7 @@ namespace IMap.Map
 		{
 			double rx=m_CurExtent.Width/Convert.ToDouble(m_ClientRectangle.Width);
 			double ry=m_CurExtent.Height/Convert.ToDouble(m_ClientRectangle.Height);
-			double r=Math.Min(rx,ry);
+			double r=Math.Max(rx,ry);
 			double ex=m_CurExtent.Left + x* r;
 			double ey=m_CurExtent.Top -y*r;
 
