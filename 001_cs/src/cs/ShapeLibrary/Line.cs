@@ -89,7 +89,7 @@ namespace IMap.Shape
 			
 			if(m1==m2)
 			{
-				mindis=m_point1.DistanceTo(line);
+				mindis=Math.Min(Math.Min(m_point1.DistanceTo(line),m_point2.DistanceTo(line)),Math.Min(line.Point1.DistanceTo(this),line.Point2.DistanceTo(this)));
 			}
 			else
 			{
@@ -111,10 +111,10 @@ namespace IMap.Shape
 					else
 					{
 						double[] distance= new double[4];
-						distance[0]=m_point1.DistanceTo(line.Point1);
-						distance[1]=m_point1.DistanceTo(line.Point2);
-						distance[2]=m_point2.DistanceTo(line.Point1);
-						distance[3]=m_point2.DistanceTo(line.Point2);
+						distance[0]=m_point1.DistanceTo(line);
+						distance[1]=m_point2.DistanceTo(line);
+						distance[2]=line.Point1.DistanceTo(this);
+						distance[3]=line.Point2.DistanceTo(this);
 						for(int i=0;i< 4;i++)
 						{
 							mindis=Math.Min(mindis,distance[i]);
@@ -124,10 +124,10 @@ namespace IMap.Shape
 				else
 				{
 					double[] distance= new double[4];
-					distance[0]=m_point1.DistanceTo(line.Point1);
-					distance[1]=m_point1.DistanceTo(line.Point2);
-					distance[2]=m_point2.DistanceTo(line.Point1);
-					distance[3]=m_point2.DistanceTo(line.Point2);
+					distance[0]=m_point1.DistanceTo(line);
+					distance[1]=m_point2.DistanceTo(line);
+					distance[2]=line.Point1.DistanceTo(this);
+					distance[3]=line.Point2.DistanceTo(this);
 					for(int i=0;i< 4;i++)
 					{
 						mindis=Math.Min(mindis,distance[i]);
