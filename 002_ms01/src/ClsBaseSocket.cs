@@ -119,7 +119,7 @@ namespace SocketTransPackage
 				this.m_strRemoteEndPoint = this.m_socket.RemoteEndPoint.ToString();
 				this.m_strLocalEndPoint = this.m_socket.LocalEndPoint.ToString();
 			}
-			while (this.m_socket.Connected)
+			while (this.m_socket?.Connected == true)
 			{
 				try
 				{
@@ -159,11 +159,12 @@ namespace SocketTransPackage
 			{
 				lock (this)
 				{
+					Socket socket = this.m_socket;
 					if (this.m_deviceProtocolType == ProtocolType.Tcp)
 					{
-						if (this.m_socket.Connected)
+						if (socket != null && socket.Connected)
 						{
-							this.m_socket.Send(bytes);
+							socket.Send(bytes);
 							result = true;
 						}
 						else
