@@ -59,8 +59,8 @@ namespace VALREVIO.Map
                 string strLng = htmlEleDivMapCenterLngLng.GetAttribute("value");
                 if (!(strLat.Equals("1000", StringComparison.OrdinalIgnoreCase) && strLng.Equals("1000", StringComparison.OrdinalIgnoreCase)))
                 {
-                    double d_lat = Convert.ToDouble(strLat.Length > 0 ? strLat : "0");//0 is null
-                    double d_lng = Convert.ToDouble(strLng.Length > 0 ? strLng : "0");//0 is null
+                    double d_lat = Convert.ToDouble(strLat.Length > 0 ? strLat : "0", System.Globalization.CultureInfo.InvariantCulture);//0 is null
+                    double d_lng = Convert.ToDouble(strLng.Length > 0 ? strLng : "0", System.Globalization.CultureInfo.InvariantCulture);//0 is null
                     strLat = d_lat.ToString("f6");
                     strLng = d_lng.ToString("f6");
                     string strZoom = "";
@@ -480,7 +480,7 @@ namespace VALREVIO.Map
             string speeds = "";
             if (trackinfoal != null)
             {
-                for (int i = trackinfoal.Count - 1; i > 0; i--)
+                for (int i = trackinfoal.Count - 1; i >= 0; i--)
                 {
                     if (i == trackinfoal.Count - 1)
                     {
@@ -547,7 +547,7 @@ namespace VALREVIO.Map
             string speeds = "";
             if (trackinfoal != null)
             {
-                for (int i = trackinfoal.Count - 1; i > 0; i--)
+                for (int i = trackinfoal.Count - 1; i >= 0; i--)
                 {
                     if (i == trackinfoal.Count - 1)
                     {
