@@ -550,7 +550,7 @@ namespace VALREVIO.Database
         public Dictionary<string, DataStructure.ClsLocationInfo> getAllLocationDictionary()
         {
             Dictionary<string, DataStructure.ClsLocationInfo> dictionary = new Dictionary<string, DataStructure.ClsLocationInfo>();
-            String sql = "SELECT * from " + Program.TABLE_LASTLOCATION;
+            String sql = "SELECT A.*,B.tracker_name,B.tracker_type_id from " + Program.TABLE_LASTLOCATION + " A LEFT JOIN " + Program.TABLE_DEVICE + " B ON A.TrackerID = B.tracker_id";
             OleDbDataReader dr = getReaderBySQL(sql);
             try
             {
@@ -1021,7 +1021,10 @@ namespace VALREVIO.Database
             trackername = trackername.Replace("'", "''");
             if (trackername.Length > 0)
             {
-                trackerid = getDeviceInfoByName(trackername).DeviceID;
+                DataStructure.ClsDeviceInfo device = getDeviceInfoByName(trackername);
+                if (device == null)
+                    return;
+                trackerid = device.DeviceID;
             }
             string sql = "DELETE FROM " + Program.TABLE_LOCATIONHISTORY + " WHERE 1=1";
             if (trackerid.Length > 0)
@@ -1670,13 +1673,13 @@ namespace VALREVIO.Database
                 num = Convert.ToInt16(dataOleDbCommand.ExecuteScalar());
                 if (num > 0)
                 {
-                    string updatecomand = "UPDATE " + Program.TABLE_DEVICETVALIDCONFIG + " SET DeviceType=74";
+                    string updatecomand = "UPDATE " + Program.TABLE_DEVICETVALIDCONFIG + " SET DeviceType=74 WHERE DeviceID='" + DeviceID.Replace("'", "''") + "'";
                     OleDbCommand myOleDbCommand = new OleDbCommand(updatecomand, conn);
                     rows = myOleDbCommand.ExecuteNonQuery();
                 }
                 else
                 {
-                    string insertCommand = "INSERT INTO " + Program.TABLE_DEVICETVALIDCONFIG + "(DeviceType) VALUES (74)";
+                    string insertCommand = "INSERT INTO " + Program.TABLE_DEVICETVALIDCONFIG + "(DeviceID,DeviceType) VALUES ('" + DeviceID.Replace("'", "''") + "',74)";
                     OleDbCommand myOleDbCommand = new OleDbCommand(insertCommand, conn);
                     rows = myOleDbCommand.ExecuteNonQuery();
                 }
@@ -1701,13 +1704,13 @@ namespace VALREVIO.Database
                 num = Convert.ToInt16(dataOleDbCommand.ExecuteScalar());
                 if (num > 0)
                 {
-                    string updatecomand = "UPDATE " + Program.TABLE_TENSY7PURCONFIG + " SET Configs=''";
+                    string updatecomand = "UPDATE " + Program.TABLE_TENSY7PURCONFIG + " SET Configs='' WHERE DeviceID='" + DeviceID.Replace("'", "''") + "'";
                     OleDbCommand myOleDbCommand = new OleDbCommand(updatecomand, conn);
                     rows = myOleDbCommand.ExecuteNonQuery();
                 }
                 else
                 {
-                    string insertCommand = "INSERT INTO " + Program.TABLE_TENSY7PURCONFIG + "(Configs) VALUES ('')";
+                    string insertCommand = "INSERT INTO " + Program.TABLE_TENSY7PURCONFIG + "(DeviceID,Configs) VALUES ('" + DeviceID.Replace("'", "''") + "','')";
                     OleDbCommand myOleDbCommand = new OleDbCommand(insertCommand, conn);
                     rows = myOleDbCommand.ExecuteNonQuery();
                 }
@@ -1732,13 +1735,13 @@ namespace VALREVIO.Database
                 num = Convert.ToInt16(dataOleDbCommand.ExecuteScalar());
                 if (num > 0)
                 {
-                    string updatecomand = "UPDATE " + Program.TABLE_DEVICECONFIG + " SET DeviceType=70";
+                    string updatecomand = "UPDATE " + Program.TABLE_DEVICECONFIG + " SET DeviceType=70 WHERE DeviceID='" + DeviceID.Replace("'", "''") + "'";
                     OleDbCommand myOleDbCommand = new OleDbCommand(updatecomand, conn);
                     rows = myOleDbCommand.ExecuteNonQuery();
                 }
                 else
                 {
-                    string insertCommand = "INSERT INTO " + Program.TABLE_DEVICECONFIG + "(DeviceType) VALUES (70)";
+                    string insertCommand = "INSERT INTO " + Program.TABLE_DEVICECONFIG + "(DeviceID,DeviceType) VALUES ('" + DeviceID.Replace("'", "''") + "',70)";
                     OleDbCommand myOleDbCommand = new OleDbCommand(insertCommand, conn);
                     rows = myOleDbCommand.ExecuteNonQuery();
                 }
@@ -1754,8 +1757,8 @@ namespace VALREVIO.Database
         public int changePhoneNumber(string DeviceID, string OldPhone, string NewPhone)
         {
             int rows = 0;
-            string sql = "UPDATE " + Program.TABLE_DEVICECONFIG + " SET PhoneNumber1='" + NewPhone
-                + "' WHERE DeviceID='" + DeviceID + "' AND PhoneNumber1='" + OldPhone + "'";
+            string sql = "UPDATE " + Program.TABLE_DEVICECONFIG + " SET PhoneNumber1='" + NewPhone.Replace("'", "''")
+                + "' WHERE DeviceID='" + DeviceID.Replace("'", "''") + "' AND PhoneNumber1='" + OldPhone.Replace("'", "''") + "'";
             OleDbConnection conn = getConnection();
             OleDbCommand cmd = new OleDbCommand(sql, conn);
             try
@@ -1774,7 +1777,7 @@ namespace VALREVIO.Database
         {
             OleDbConnection conn = getConnection();
             string strimgtime = imgtime.ToString("G");
-            string sql = "INSERT INTO " + Program.TABLE_IMAGEOP + "(SIM_NO,IMGNAME,IMGTYPE,IMGTIME,IMGDATA) VALUES ('" + sn_imei_id + "','" + imgname + "','" + imgtype + "','" + strimgtime + "',@imgdata)";
+            string sql = "INSERT INTO " + Program.TABLE_IMAGEOP + "(SIM_NO,IMGNAME,IMGTYPE,IMGTIME,IMGDATA) VALUES ('" + sn_imei_id.Replace("'", "''") + "','" + imgname.Replace("'", "''") + "','" + imgtype + "','" + strimgtime + "',@imgdata)";
             OleDbCommand cmd = new OleDbCommand(sql, conn);
             OleDbParameter p = new OleDbParameter("@imgdata", OleDbType.Binary);
             p.Value = imgdata;
@@ -1789,6 +1792,7 @@ namespace VALREVIO.Database
             catch (Exception e)
             {
                 Debug.WriteLine(e.Message);
+                return false;
             }
             finally
             {
@@ -2035,7 +2039,7 @@ namespace VALREVIO.Database
         //图片列表相关操作
         public bool saveImageList(string trackerid, string imgname, DateTime GPSDateTime, double latitude, double longitude)
         {
-            string sql = "INSERT INTO " + Program.TABLE_IMAGELIST + "(TrackerID,FileName,GPSTime,Latitude,Longitude) VALUES ('" + trackerid + "','" + imgname + "','" + GPSDateTime.ToString("G") + "'," + latitude + "," + longitude + ")";
+            string sql = "INSERT INTO " + Program.TABLE_IMAGELIST + "(TrackerID,FileName,GPSTime,Latitude,Longitude) VALUES ('" + trackerid.Replace("'", "''") + "','" + imgname.Replace("'", "''") + "','" + GPSDateTime.ToString("G") + "'," + latitude + "," + longitude + ")";
             int rows = RunNonQuerySQL(sql);
             if (rows > 0)
                 return true;
@@ -2071,16 +2075,16 @@ namespace VALREVIO.Database
 
         public void delImageList(string trackerid, string[] filename)
         {
-            string sql = "DELETE FROM " + Program.TABLE_IMAGELIST + " WHERE TrackerID='" + trackerid + "' AND FileName IN (";
+            string sql = "DELETE FROM " + Program.TABLE_IMAGELIST + " WHERE TrackerID='" + trackerid.Replace("'", "''") + "' AND FileName IN (";
             for (int i = 0; i < filename.Length; i++)
             {
                 if (i == 0)
                 {
-                    sql = sql + "'" + filename[i] + "'";
+                    sql = sql + "'" + filename[i].Replace("'", "''") + "'";
                 }
                 else
                 {
-                    sql = sql + ",'" + filename[i] + "'";
+                    sql = sql + ",'" + filename[i].Replace("'", "''") + "'";
                 }
             }
             sql = sql + ")";
