@@ -188,7 +188,11 @@ namespace Galvovo.HTTPPage
                 myHttpWebRequest.AllowAutoRedirect=false;
                 HttpWebResponse myHttpWebResponse = (HttpWebResponse)myHttpWebRequest.GetResponse();
                 m_cookiecontainer = myHttpWebRequest.CookieContainer;
-                System.Drawing.Bitmap backp = new System.Drawing.Bitmap(myHttpWebResponse.GetResponseStream());
+                System.Drawing.Bitmap backp;
+                using (System.Drawing.Bitmap srcbmp = new System.Drawing.Bitmap(myHttpWebResponse.GetResponseStream()))
+                {
+                    backp = new System.Drawing.Bitmap(srcbmp);
+                }
                 myHttpWebResponse.Close();
                 return backp;
             }
@@ -318,14 +322,15 @@ namespace Galvovo.HTTPPage
             }
             //去除多余字符
             strpage = Encoding.UTF8.GetString(bufmcd).Trim('\0');
-            int headpos = strpage.IndexOf("\r\n\r\n");
+            string strraw = Encoding.GetEncoding("ISO-8859-1").GetString(bufmcd,0,datacount);
+            int headpos = strraw.IndexOf("\r\n\r\n");
             if(headpos!=-1)
             {
                 byte[] bufrethead = new byte[bufmcd.Length-headpos-4];
                 Array.Copy(bufmcd,headpos+4,bufrethead,0,bufrethead.Length);
-                strpage = Encoding.ASCII.GetString(bufrethead).Trim('\0');
+                strpage = Encoding.UTF8.GetString(bufrethead).Trim('\0');
             }
-            SetSuperCookie(strpage,strhost);
+            SetSuperCookie(strraw,strhost);
             vs.Close();
             return strpage;
         }
@@ -407,6 +412,8 @@ namespace Galvovo.HTTPPage
                 }
                 else
                 {
+                    myhst.Close();
+                    reshwr.Close();
                     return false;
                 }
                 return true;
@@ -431,7 +438,7 @@ namespace Galvovo.HTTPPage
             strrequest = strrequest + ("Referer:" + strrefer + "\r\n");
             strrequest = strrequest + ("Accept: */*\r\n");
             strrequest = strrequest + ("Accept-Language: zh-cn\r\n");
-            strrequest = strrequest + ("Accept-Encoding: gzip, deflate\r\n");
+            strrequest = strrequest + ("Accept-Encoding: identity\r\n");
             strrequest = strrequest + ("User-Agent: Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; SV1; .NET CLR 1.1.4322)\r\n");
             strrequest = strrequest + ("Pragma: no-cache\r\n");
             strrequest = strrequest + ("Cache-Control: no-cache\r\n");
@@ -475,7 +482,7 @@ namespace Galvovo.HTTPPage
                 System.Text.RegularExpressions.Match naR = zz.Match(code);
                 if(naR.Success) 
                 {
-                    code = code.Substring(0,naR.Index);
+                    code = naR.Value;
                 }
                 strpage = Encoding.GetEncoding(code).GetString(bufmcd).Trim('\0');
             }
@@ -495,7 +502,7 @@ namespace Galvovo.HTTPPage
             strrequest = strrequest + ("Referer:" + strrefer + "\r\n");
             strrequest = strrequest + ("Accept: image/gif, image/x-xbitmap, image/jpeg, image/pjpeg, application/x-shockwave-flash, application/vnd.ms-excel, application/vnd.ms-powerpoint, application/msword, application/x-silverlight, application/QVOD, application/QVOD, */*\r\n");
             strrequest = strrequest + ("Accept-Language: zh-cn\r\n");
-            strrequest = strrequest + ("Accept-Encoding: gzip, deflate\r\n");
+            strrequest = strrequest + ("Accept-Encoding: identity\r\n");
             strrequest = strrequest + ("User-Agent: Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; SV1; .NET CLR 1.1.4322)\r\n");
             strrequest = strrequest + ("Content-Type: application/x-www-form-urlencoded\r\n");
             strrequest = strrequest + ("Content-Length:" + postData.Length + "\r\n");
@@ -538,7 +545,7 @@ namespace Galvovo.HTTPPage
             strrequest = strrequest + ("Referer:" + strrefer + "\r\n");
             strrequest = strrequest + ("Accept: image/gif, image/x-xbitmap, image/jpeg, image/pjpeg, application/x-shockwave-flash, application/vnd.ms-excel, application/vnd.ms-powerpoint, application/msword, application/x-silverlight, application/QVOD, application/QVOD, */*\r\n");
             strrequest = strrequest + ("Accept-Language: zh-cn\r\n");
-            strrequest = strrequest + ("Accept-Encoding: gzip, deflate\r\n");
+            strrequest = strrequest + ("Accept-Encoding: identity\r\n");
             strrequest = strrequest + ("User-Agent: Mozilla/4.0 (compatible; MSIE 6.0; Windows NT 5.1; SV1; .NET CLR 1.1.4322)\r\n");
             strrequest = strrequest + ("Content-Type: application/x-www-form-urlencoded\r\n");
             strrequest = strrequest + ("Content-Length:" + postData.Length + "\r\n");
@@ -572,9 +579,9 @@ namespace Galvovo.HTTPPage
         private void SetSuperCookie(string body,string host)
         {
             string starthead = "Set-Cookie: ";
-            string endhead = ";\r\n";
+            string endhead = "\r\n";
             int pos1 = body.IndexOf(starthead);
-            if(pos1!=-1)
+            while(pos1!=-1)
             {
                 int pos2 = body.IndexOf(endhead,pos1+1);
                 if(pos2!=-1)
@@ -584,7 +591,7 @@ namespace Galvovo.HTTPPage
                     if(pos>0)
                     {
                         string cookiestr = strcookie.Substring(pos+1,strcookie.Length-pos-1);
-                        string[] sckarray = cookiestr.Split(';');
+                        string[] sckarray = new string[] { cookiestr.Split(';')[0] };
                         for(int i=0;i<sckarray.Length;i++)
                         {
                             string[] sck = sckarray[i].Split('=');
@@ -617,6 +624,7 @@ namespace Galvovo.HTTPPage
                         }
                     }
                 }
+                pos1 = body.IndexOf(starthead,pos1+1);
             }
         }
     }
