@@ -918,9 +918,12 @@ namespace VALREVIO.Forms
             }
         }
 
+        private string loginPwdBeforeEdit = null;
+
         private void grvLoginUser_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             DataGridView dgv = sender as DataGridView;
+            loginPwdBeforeEdit = e.ColumnIndex == 1 && dgv.IsCurrentCellInEditMode ? Convert.ToString(dgv.Rows[e.RowIndex].Cells[1].Value) : null;
             if (dgv.IsCurrentCellDirty || dgv.IsCurrentCellInEditMode)
             {
                 DataGridViewCell dgvc = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex];
@@ -975,11 +978,13 @@ namespace VALREVIO.Forms
         private void grvLoginUser_CellEndEdit(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView dgv = sender as DataGridView;
-            if (e.ColumnIndex == 1)
+            if (e.ColumnIndex == 1 && loginPwdBeforeEdit != null)
             {
                 string txt=grvLoginUser.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString();
                 string txtmd5 = Program.MD5(txt, 32);
-                grvLoginUser.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = txtmd5;
+                if (txt != loginPwdBeforeEdit)   // left unchanged, the stored MD5 stays (Mono's grid writes back the '*' mask)
+                    grvLoginUser.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = txt == new string('*', loginPwdBeforeEdit.Length) ? loginPwdBeforeEdit : txtmd5;
+                loginPwdBeforeEdit = null;
             }
         }
 
