@@ -179,9 +179,12 @@ namespace VALREVIO.Map
 
         public void showHistoryPoint(List<ClsLocationInfo> trackinfoal)
         {
-            foreach (ClsLocationInfo info in trackinfoal)
+            lock (_map)
             {
-                AddPoint(_history, info.TrackerID, "", info.GpsInfo.Latitude, info.GpsInfo.Longitude);
+                foreach (ClsLocationInfo info in trackinfoal)
+                {
+                    AddPoint(_history, info.TrackerID, "", info.GpsInfo.Latitude, info.GpsInfo.Longitude);
+                }
             }
         }
 
