@@ -154,7 +154,15 @@ namespace VALREVIO
                     while (true)
                     {
                         EndPoint ep = new IPEndPoint(IPAddress.Any, 0);
-                        int n = udp.ReceiveFrom(buffer, ref ep);
+                        int n;
+                        try
+                        {
+                            n = udp.ReceiveFrom(buffer, ref ep);
+                        }
+                        catch (SocketException se) when (se.SocketErrorCode == SocketError.MessageSize || se.SocketErrorCode == SocketError.ConnectionReset)
+                        {
+                            continue;   // an oversized datagram is dropped; a reset notice for a gone peer is ignored
+                        }
                         ClsSocketGTVT sk = (ClsSocketGTVT)udpSockets[ep.ToString()];
                         if (sk == null)
                         {
