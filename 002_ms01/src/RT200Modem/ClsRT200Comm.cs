@@ -184,6 +184,7 @@ namespace VALREVIO.SerialPort
                 if (desbytes[i] == byte1 && desbytes[i + 1] == byte2)
                 {
                     idx = i;
+                    break;
                 }
             }
             return idx;
@@ -254,6 +255,12 @@ namespace VALREVIO.SerialPort
                                         TransferData(Encoding.ASCII.GetBytes(rss));
                                     }
                                 }
+                            }
+                            int rest = buf.Length - index - leng - 6;
+                            if (rest > 0)
+                            {
+                                m_bufleft = new byte[rest];
+                                Array.Copy(buf, index + leng + 6, m_bufleft, 0, rest);
                             }
                         }
                         else
