@@ -430,7 +430,8 @@ namespace VALREVIO.Forms
         {
             _dbBackupProcessing = false;
             Thread.CurrentThread.CurrentUICulture = WinClass.ChangLanguage.GetCulture(Program.g_strLanguage);
-            lblExpression.Text = WinFormResource.DeleteCompleted;
+            String deleteText = WinFormResource.DeleteCompleted;
+            this.Invoke((MethodInvoker)delegate { lblExpression.Text = deleteText; });
             if (this.Visible == false)
             {
                 closeForm();
@@ -441,7 +442,8 @@ namespace VALREVIO.Forms
         {
             _dbReloadProcessing = false;
             Thread.CurrentThread.CurrentUICulture = WinClass.ChangLanguage.GetCulture(Program.g_strLanguage);
-            lblExpression.Text = WinFormResource.ReloadDataCompleted;
+            String reloadText = WinFormResource.ReloadDataCompleted;
+            this.Invoke((MethodInvoker)delegate { lblExpression.Text = reloadText; });
             if (this.Visible == false)
             {
                 closeForm();
@@ -958,7 +960,7 @@ namespace VALREVIO.Forms
             w.WriteStartElement("coordinates");
             for (int i = 0; i < trackinfoal.Count; i++)
             {
-                w.WriteString(trackinfoal[i].GpsInfo.Longitude.ToString("f6") + "," + trackinfoal[i].GpsInfo.Latitude.ToString("f6") + ",0 ");
+                w.WriteString(trackinfoal[i].GpsInfo.Longitude.ToString("f6", CultureInfo.InvariantCulture) + "," + trackinfoal[i].GpsInfo.Latitude.ToString("f6", CultureInfo.InvariantCulture) + ",0 ");
             }
             w.WriteEndElement();
             w.WriteEndElement();
@@ -1007,7 +1009,7 @@ namespace VALREVIO.Forms
                 w.WriteEndElement();
                 w.WriteStartElement("Point");
                 w.WriteStartElement("coordinates");
-                w.WriteString(trackinfoal[i].GpsInfo.Longitude.ToString() + "," + trackinfoal[i].GpsInfo.Latitude.ToString() + ",0");
+                w.WriteString(trackinfoal[i].GpsInfo.Longitude.ToString(CultureInfo.InvariantCulture) + "," + trackinfoal[i].GpsInfo.Latitude.ToString(CultureInfo.InvariantCulture) + ",0");
                 w.WriteEndElement();
                 w.WriteEndElement();
                 w.WriteEndElement();
