@@ -76,7 +76,10 @@ namespace VALREVIO.Forms
             this.toolStrip1.Items.Insert(7, this._afterDateTimePickerHost);
             this.toolStrip1.Items.Insert(9, this._beforeDateTimePickerHost);
             this.toolStrip1.Items.Insert(5, this._intervalDateTimePickerHost);
-            this.tbCalculate.SelectedIndex = 0;
+            if (this.tbCalculate.Items.Count > 0)
+            {
+                this.tbCalculate.SelectedIndex = 0;
+            }
         }
 
         private void butQuery_Click(object sender, EventArgs e)
@@ -85,7 +88,7 @@ namespace VALREVIO.Forms
             {
                 MessageBox.Show(WinFormResource.NotNumber);
             }
-            else
+            else if (this.tbCalculate.SelectedIndex >= 0)
             {
                 this._calculateindex = this.tbCalculate.SelectedIndex;
                 List<ClsCalculateInfo> calculateList =
