@@ -36,6 +36,11 @@ namespace System.Configuration.MyConfig
         public void ChildWrite(string key, string Childkey, string value)
         {
             XmlNode node = this.doc.DocumentElement.SelectSingleNode(key);
+            if (node == null)
+            {
+                this.Write(key);
+                node = this.doc.DocumentElement.SelectSingleNode(key);
+            }
             XmlNode node2 = node.SelectSingleNode(Childkey);
             if (node2 != null)
             {
