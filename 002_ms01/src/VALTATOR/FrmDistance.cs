@@ -100,12 +100,12 @@ namespace VALREVIO.Forms
                 }
             }
 
-            _trackerid = id;
             var distanceList = new List<ClsJourneyInfo>();
             distanceList = Program.g_DataBase.getDistanceInfo(id, dtAfter, dtBefore);
 
             if (distanceList.Count > 0)
             {
+                _trackerid = id;
                 addDistanceDataGridView(distanceList);
             }
             else
@@ -197,7 +197,6 @@ namespace VALREVIO.Forms
                 }
             }
 
-            _trackerid = id;
             var distanceList = new List<ClsJourneyInfo>();
             distanceList = Program.g_DataBase.getDistanceInfo(id, dtAfter, dtBefore);
 
