@@ -57,10 +57,9 @@ namespace VALREVIO.Map
                 var extentPoint = _map.ProjToPixel(e.GeographicLocation);
                 if (extentPoint.X + 16 >= mapPoint.X && extentPoint.X - 16 <= mapPoint.X && extentPoint.Y + 16 >= mapPoint.Y && extentPoint.Y - 16 <= mapPoint.Y)
                 {
-                    _map.Invalidate();
+                    _map.Refresh();
                     var msg = string.Format(Resources.WinFormResource.Time + @":{0} " + Resources.WinFormResource.Speed + @":{1}", _historyAl[i].GpsInfo.GPSTime.ToString(@"yyyy-MM-dd HH:mm:ss"), _historyAl[i].GpsInfo.Speed);
                     ShowSpecialLabel(mapPoint.X, mapPoint.Y - 50, msg);
-                    Thread.Sleep(3000);
                     break;
                 }
             }
@@ -111,7 +110,7 @@ namespace VALREVIO.Map
         public void ShowTrackLine(List<ClsLocationInfo> trackinfoal, bool animate)
         {
             _historyAl = trackinfoal;
-            _historyTrackTimer = new Timer { Interval = 2000 };
+            _historyTrackTimer = new Timer { Interval = 2000, SynchronizingObject = _map };
             _historyTrackTimer.Elapsed += _historyTrackTimer_Elapsed;
         }
 
@@ -180,7 +179,10 @@ namespace VALREVIO.Map
 
         public void GoToLast()
         {
-            _trackHistoryIndex = _historyAl.Count - 1;
+            while (_trackHistoryIndex < _historyAl.Count)
+            {
+                _historyTrackTimer_Elapsed(this, null);
+            }
             CancelTrackHistory();
         }
         #endregion
@@ -192,7 +194,6 @@ namespace VALREVIO.Map
             {
                 _historyTrackTimer.Stop();
             }
-            _historyTrackTimer.Dispose();
         }
 
         private void ClearAllOverLayer()
