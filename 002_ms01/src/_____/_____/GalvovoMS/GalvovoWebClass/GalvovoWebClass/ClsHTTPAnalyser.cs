@@ -3,6 +3,7 @@ using System.Text;
 using System.IO;
 using System.Net.Sockets;
 using System.Diagnostics;
+using System.Globalization;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 
@@ -71,20 +72,22 @@ namespace Galvovo.WebServer
       strName = new string[iTimes];
       strValue = new string[iTimes];
       string[] strTemp1 = strParams.Split('&');
+      int k = 0;
       for (int i = 0; i < strTemp1.Length; i++)
       {
         string[] strTemp2 = strTemp1[i].Split('=');
         if (strTemp2.Length == 2)
         {
-          strName[i] = strTemp2[0];
+          strName[k] = strTemp2[0];
           if (strTemp2[0].ToUpper()!=("POSITION"))
           {
-            strValue[i] = GetEncodingString(strTemp2[1].Replace("+", " "));
+            strValue[k] = GetEncodingString(strTemp2[1].Replace("+", " "));
           }
           else
           {
-            strValue[i] = strTemp2[1];
+            strValue[k] = strTemp2[1];
           }
+          k++;
         
 
         }
@@ -126,7 +129,11 @@ namespace Galvovo.WebServer
           if(str[i].Length>=2)
           {
              string st2 = str[i].Substring(0,2);
-             byte bstr1 = System.Convert.ToByte(st2.ToString(),16);
+             byte bstr1;
+             if (!byte.TryParse(st2, NumberStyles.HexNumber, CultureInfo.InvariantCulture, out bstr1))
+             {
+               return "";
+             }
              bstr[a] = bstr1; a++;
              string st1 = str[i].Substring(2, str[i].Length-2);
              byte[] u_str1 = System.Text.Encoding.Default.GetBytes(st1);
@@ -338,8 +345,10 @@ namespace Galvovo.WebServer
         {
           return false;
         }
-        StreamReader sr = new StreamReader(FileName);
-        FileContent = sr.ReadToEnd();
+        using (StreamReader sr = new StreamReader(FileName))
+        {
+          FileContent = sr.ReadToEnd();
+        }
         FileSize = FileContent.Length;
         FileTime = Convert.ToString(myinfo.LastWriteTime.ToString("R"));
       }
@@ -370,10 +379,12 @@ namespace Galvovo.WebServer
           return false;
         }
         //打开要传输的文档
-        StreamReader sr = new StreamReader(FileName);
-        ByteContent = new byte[fInfo.Length];
-        FileSize = Convert.ToInt32(fInfo.Length);
-        sr.BaseStream.Read(ByteContent, 0, FileSize);
+        using (StreamReader sr = new StreamReader(FileName))
+        {
+          ByteContent = new byte[fInfo.Length];
+          FileSize = Convert.ToInt32(fInfo.Length);
+          sr.BaseStream.Read(ByteContent, 0, FileSize);
+        }
         FileTime = Convert.ToString(fInfo.LastWriteTime.ToString("R"));
         return true;
       }
@@ -441,7 +452,7 @@ namespace Galvovo.WebServer
           str = System.Text.Encoding.ASCII.GetString(ByteRead).TrimEnd(new char[] { '\0' });
           this.m_strBuffer += str;
           Debug.Write(str);
-          if (this.m_strBuffer.ToUpper().IndexOf("GET") != -1)
+          if (!this.m_bolWaitForPostEnd && this.m_strBuffer.TrimStart().StartsWith("GET", StringComparison.OrdinalIgnoreCase))
           {
             int iIndexHeadEnd = this.m_strBuffer.IndexOf("\r\n\r\n");
             if (iIndexHeadEnd != -1)
@@ -460,7 +471,7 @@ namespace Galvovo.WebServer
               }
             }
           }
-          else if (this.m_strBuffer.IndexOf("POST") != -1)
+          else if (!this.m_bolWaitForPostEnd && this.m_strBuffer.IndexOf("POST") != -1)
           {
             this.m_ClsRequestInfo = new RequestInfo();
             int iIndexHeadEnd = this.m_strBuffer.IndexOf("\r\n\r\n");
@@ -493,9 +504,9 @@ namespace Galvovo.WebServer
                 {
                   this.ResponseUrl(this.m_ClsRequestInfo.RequestUri);
                 }
+                this.m_bolWaitForPostEnd = false;
+                this.m_strBuffer = "";
               }
-              this.m_bolWaitForPostEnd = false;
-              this.m_strBuffer = "";
             }
             else
             {
@@ -504,6 +515,12 @@ namespace Galvovo.WebServer
           }
         }
         catch (SocketException ex)
+        {
+          Debug.WriteLine(ex.Message);
+          this.m_socket.Close();
+          return;
+        }
+        catch (Exception ex)
         {
           Debug.WriteLine(ex.Message);
           this.m_socket.Close();
