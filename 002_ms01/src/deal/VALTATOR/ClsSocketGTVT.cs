@@ -1399,6 +1399,10 @@ namespace VALREVIO.Sockets
                     }
                     else
                     {
+                        if (remebercommand)
+                        {
+                            m_cmd = bytes;
+                        }
                         m_socket.SendTo(bytes, m_udpEndPoint);
                         bol = true;
                     }
