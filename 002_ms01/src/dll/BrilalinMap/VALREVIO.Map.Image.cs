@@ -22,9 +22,9 @@ namespace VALREVIO.Map
 
             // Set type symbol
             if (type == MWMarker.TrackerMarker)
-                imgurl = @"arrow.png";
+                imgurl = @"arrow";
             else if (type == MWMarker.HistoryMarker)
-                imgurl = @"history.png";
+                imgurl = @"history";
 
             // set current direction symbol
             if (direction >= 337.5 || direction < 22.5)
