@@ -45,7 +45,7 @@ namespace VALREVIO.Service
                     info.Latitude = (double)location["latitude"];
                     info.Longitude = (double)location["longitude"];
                     info.Accuracy = (int)(double)location["accuracy"];
-                    info.Altitude = (int)(double)location["altitude"];
+                    info.Altitude = (int)((double?)location["altitude"] ?? info.Altitude);
                     return info;
                 }
             }
