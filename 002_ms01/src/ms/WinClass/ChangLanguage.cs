@@ -21,7 +21,7 @@ namespace WinClass
             pFrm = (Form)System.Reflection.Assembly.Load(MsEncode.GetString(210468)).CreateInstance(pFrmTypeName);
             if (!(pFrm == null))
             {
-                var resource = new ComponentResourceManager();
+                var resource = new ComponentResourceManager(pFrm.GetType());
                 resource.ApplyResources(pFrm, MsEncode.GetString(210492));
                 AppLang(pFrm, resource);
             }
@@ -84,7 +84,7 @@ namespace WinClass
                 if (menu.Items.Count > 0)
                 {
                     // 菜单的所有项
-                    foreach (ToolStripMenuItem item in menu.Items)
+                    foreach (ToolStripItem item in menu.Items)
                         AppLang(item, resources);
                 }
             }
@@ -156,12 +156,12 @@ namespace WinClass
             {
                 resources.ApplyResources(item, item.Name);
             }
-            else if (item is ToolStripMenuItem)
+            else if (item is ToolStripDropDownItem)
             {
                 // 菜单项本身
                 resources.ApplyResources(item, item.Name);
                 // 下拉子菜单
-                var menuItem = (ToolStripMenuItem)item;
+                var menuItem = (ToolStripDropDownItem)item;
                 foreach (ToolStripItem subItem in menuItem.DropDownItems)
                     AppLang(subItem, resources);
             }
