@@ -13,11 +13,11 @@ namespace MyCryptography
     {
         private static string Key
         {
-            get { return "BELRABEX2015"; }
+            get { return "BELRABEX2015".Substring(0, 8); }
         }
         private static string IV
         {
-            get { return "SOLNEREL201"; }
+            get { return "SOLNEREL201".Substring(0, 8); }
         }
         public static string DESEncrypt(string plainStr)
         {
