@@ -60,6 +60,8 @@ namespace MSOnlineUpgrade
         public void BeginUpgradeToNetFramework4()
         {
 
+            try
+            {
             if (!netFramework4Installed()) // 未安装.NET
             {
                 // 提示更新.NET framework
@@ -70,6 +72,8 @@ namespace MSOnlineUpgrade
                 {
                     // 下载文件
                     FileStream localfile = new FileStream(Application.StartupPath + "\\wic_x86_enu.exe", FileMode.Create);
+                    try
+                    {
                     HttpWebRequest remotefile = (HttpWebRequest)WebRequest.Create("http://updates.example/ms01update/wic_x86_enu.exe");
                     HttpWebResponse myResponse = (HttpWebResponse)remotefile.GetResponse();
                     Int64 totalsize = myResponse.ContentLength;
@@ -84,11 +88,20 @@ namespace MSOnlineUpgrade
                     }
                     localfile.Close();
                     myResponse.Close();
+                    }
+                    catch
+                    {
+                        localfile.Close();
+                        File.Delete(Application.StartupPath + "\\wic_x86_enu.exe");
+                        throw;
+                    }
                 }
                 if (!File.Exists(Application.StartupPath + "\\dotNetFx40_Full_setup.exe"))
                 {
                     // 下载文件
                     FileStream localfile = new FileStream(Application.StartupPath + "\\dotNetFx40_Full_setup.exe", FileMode.Create);
+                    try
+                    {
                     HttpWebRequest remotefile = (HttpWebRequest)WebRequest.Create("http://updates.example/ms01update/dotNetFx40_Full_setup.exe");
                     HttpWebResponse myResponse = (HttpWebResponse)remotefile.GetResponse();
                     Int64 totalsize = myResponse.ContentLength;
@@ -106,6 +119,13 @@ namespace MSOnlineUpgrade
                     }
                     localfile.Close();
                     myResponse.Close();
+                    }
+                    catch
+                    {
+                        localfile.Close();
+                        File.Delete(Application.StartupPath + "\\dotNetFx40_Full_setup.exe");
+                        throw;
+                    }
 
                         
                 }
@@ -129,6 +149,11 @@ namespace MSOnlineUpgrade
                     setupProcess.WaitForExit();
                     this.Show();
                 }
+            }
+            }
+            catch (Exception ex)
+            {
+                Debug.WriteLine(ex.Message);
             }
             m_manualreset.Set();
         }
@@ -427,7 +452,7 @@ namespace MSOnlineUpgrade
             for (int i = 0; i < m_Uri.Length; i++)
             {
                 if (m_NeedRegist[i])
-                    RegisterCOMFile(Application.StartupPath + "/" + m_FileName[i]);
+                    RegisterCOMFile(Application.StartupPath + m_FilePath[i] + m_FileName[i]);
             }
 
             for (int i = 0; i < m_Uri.Length; i++)
@@ -435,7 +460,7 @@ namespace MSOnlineUpgrade
                 if (m_NeedRun[i])
                 {
                     ShowInfo(global::VALREVIO.Resources.MSUpgradeResources.UpgradeComponent);
-                    SetupComponent(Application.StartupPath + "/" + m_FileName[i], m_RunParam[i]);
+                    SetupComponent(Application.StartupPath + m_FilePath[i] + m_FileName[i], m_RunParam[i]);
                 }
             }
 
@@ -591,6 +616,7 @@ namespace MSOnlineUpgrade
             catch (IOException ee)
             {
                 Debug.WriteLine(ee.Message);
+                throw;
             }
             catch (Exception err)
             {
