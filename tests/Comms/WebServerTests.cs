@@ -31,12 +31,19 @@ namespace Tests.Comms
         public void Dispose() { m_server.Stop(); }
 
         /// <summary>The response to a GET, read until the server has been quiet a moment (it keeps the connection).</summary>
-        string Get(string path)
+        string Get(string path) => Request("GET " + path + " HTTP/1.0\r\nHost: 127.0.0.1\r\n\r\n");
+
+        /// <summary>The response to a request sent in the parts given, a moment apart.</summary>
+        string Request(params string[] parts)
         {
             using (var s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, System.Net.Sockets.ProtocolType.Tcp))
             {
                 s.Connect(IPAddress.Loopback, m_port);
-                s.Send(Encoding.ASCII.GetBytes("GET " + path + " HTTP/1.0\r\nHost: 127.0.0.1\r\n\r\n"));
+                foreach (string part in parts)
+                {
+                    s.Send(Encoding.ASCII.GetBytes(part));
+                    System.Threading.Thread.Sleep(300);
+                }
                 var response = new MemoryStream();
                 byte[] buf = new byte[4096];
                 s.ReceiveTimeout = 5000;
@@ -60,6 +67,12 @@ namespace Tests.Comms
             Assert.Equal(new[] { 114.05, 22.5, 114.15, 22.6 }, fence);   // as the map raises them and FrmMain reads them: lng1, lat1, lng2, lat2
             Assert.EndsWith("\r\n\r\nCircleGeoFence", Get("/?lng=114.1&lat=22.55&radius=800"));
             Assert.Equal(new[] { 22.55, 114.1, 800 }, circle);   // the centre's lat, lng
+            circle = null;
+            Assert.EndsWith("\r\n\r\nCircleGeoFence", Get("/?show&lng=114.1&lat=22.6&radius=500"));   // a name without a value beside them
+            Assert.Equal(new[] { 22.6, 114.1, 500 }, circle);
+            circle = null;
+            Assert.EndsWith("\r\n\r\nCircleGeoFence", Request("POST / HTTP/1.0\r\nContent-Length: 30\r\n\r\n", "lng=114.1&lat=22.55&radius=800"));   // the body comes later
+            Assert.Equal(new[] { 22.55, 114.1, 800 }, circle);
         }
 
         [Fact]

@@ -205,6 +205,8 @@ namespace Tests.IMapTests
 			Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(x, y).ToArgb());
 			MapPoint pt = m_Map.ToMapPoint(x, y);
 			Assert.Equal(new[] { 114.06, 22.54 }, new[] { pt.X, pt.Y }, new Close());
+			var back = layer.ToMapPoint(x, y);   // the layer's own way back
+			Assert.Equal(new[] { 114.06, 22.54 }, new[] { back.X, back.Y }, new Close());
 		}
 	}
 }

@@ -134,6 +134,11 @@ namespace Tests.Manager
 			Type(grid, 1, 3, "bob@example.com");
 			Leave(grid, 2);
 			Assert.NotNull(Program.g_DataBase.checkLoginUserNamePassword("eve", "pass22"));   // logs in at the next start
+			grid.CurrentCell = grid.Rows[0].Cells[1];   // the administrator's password cell entered and left unchanged
+			grid.BeginEdit(false);
+			grid.EndEdit();
+			Leave(grid, 1);
+			Assert.NotNull(Program.g_DataBase.checkLoginUserNamePassword("admin", "admin123"));
 			Program.g_LoginUser = Program.g_DataBase.checkLoginUserNamePassword("bob", "secret1");
 			Assert.Equal(0, Program.g_LoginUser.Power);
 

@@ -78,6 +78,12 @@ namespace Tests.Maps
 				System.Threading.Thread.Sleep(50);
 			Assert.Equal(3, Points().Count);
 			Assert.Equal(new[] { 114.0, 114.1, 114.2 }, line.Single().BasicGeometry.Coordinates.Select(c => c.X));
+
+			m_MW.showTrackLine(new List<ClsLocationInfo> { Location("1", 22.5, 114.0, 10), Location("1", 22.6, 114.1, 20) }, true);
+			m_MW.Pause();
+			m_MW.GoToLast();                                                         // the rest drawn at once, and the replay can go on after
+			Assert.Equal(2, Points().Count);
+			m_MW.Continue();
 		}
 
 		[Fact]
