@@ -30,7 +30,7 @@ namespace Tests.Resources
 
 		[Theory]
 		[InlineData("FrmMain.Designer.cs", "FrmMain", "VALREVIO.Forms.FrmMain")]
-		[InlineData("Source/Interface/APPMS/VALTATOR/FrmCalculateUnderTime.cs", "FrmCalculateUnderTime", "VALREVIO.Forms.FrmCalculateUnderTime")]
+		[InlineData("Forms/FrmCalculateUnderTime.cs", "FrmCalculateUnderTime", "VALREVIO.Forms.FrmCalculateUnderTime")]
 		public void DecodedNamesAreTheDesignersFieldsAndResourceKeysAreInTheFormsResources(string file, string form, string resources)
 		{
 			string code = Source(file);
