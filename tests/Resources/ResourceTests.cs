@@ -29,7 +29,7 @@ namespace Tests.Resources
 		}
 
 		[Theory]
-		[InlineData("FrmMain.Designer.cs", "FrmMain", "VALREVIO.Forms.FrmMain")]
+		[InlineData("Forms/FrmMain.Designer.cs", "FrmMain", "VALREVIO.Forms.FrmMain")]
 		[InlineData("Forms/FrmCalculateUnderTime.cs", "FrmCalculateUnderTime", "VALREVIO.Forms.FrmCalculateUnderTime")]
 		public void DecodedNamesAreTheDesignersFieldsAndResourceKeysAreInTheFormsResources(string file, string form, string resources)
 		{
