@@ -1,12 +1,12 @@
 using System;
 
-namespace rDTxEmq4d7Pc8V9tpj
+namespace EncodedStrings
 {
     /// <summary>
     /// The string table behind the encoded string ids of FrmMain's designer and FrmCalculateUnderTime: an id is the offset
     /// of its entry in the table, and an entry takes 2*length+4 bytes, so each run lists the strings in order from its first id.
     /// </summary>
-    internal static class l
+    internal static class DesignerStrings
     {
         private static readonly int[] FirstIds = { 7094, 225534 };
 
@@ -96,7 +96,7 @@ namespace rDTxEmq4d7Pc8V9tpj
             }
         };
 
-        public static string rvwVSurJ8(int id)
+        public static string GetString(int id)
         {
             for (int i = 0; i < FirstIds.Length; i++)
             {

@@ -34,24 +34,24 @@ namespace Tests.Resources
 		public void DecodedNamesAreTheDesignersFieldsAndResourceKeysAreInTheFormsResources(string file, string form, string resources)
 		{
 			string code = Source(file);
-			var names = Regex.Matches(code, @"(?:this\.|\s)(?!this\.)(\w+)\.Name = rDTxEmq4d7Pc8V9tpj\.l\.rvwVSurJ8\((\d+)\)");
+			var names = Regex.Matches(code, @"(?:this\.|\s)(?!this\.)(\w+)\.Name = EncodedStrings\.DesignerStrings\.GetString\((\d+)\)");
 			Assert.NotEmpty(names);
 			foreach (Match m in names)
-				Assert.Equal(m.Groups[1].Value, rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(int.Parse(m.Groups[2].Value)));
-			Assert.Equal(form, rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(int.Parse(Regex.Match(code, @"\s(?:this\.)?Name = rDTxEmq4d7Pc8V9tpj\.l\.rvwVSurJ8\((\d+)\)").Groups[1].Value)));
+				Assert.Equal(m.Groups[1].Value, EncodedStrings.DesignerStrings.GetString(int.Parse(m.Groups[2].Value)));
+			Assert.Equal(form, EncodedStrings.DesignerStrings.GetString(int.Parse(Regex.Match(code, @"\s(?:this\.)?Name = EncodedStrings\.DesignerStrings\.GetString\((\d+)\)").Groups[1].Value)));
 
 			// every id decodes, to a string whose entry (2*length+4 bytes) ends at the next id
-			int[] ids = Regex.Matches(code, @"rvwVSurJ8\((\d+)\)").Cast<Match>().Select(m => int.Parse(m.Groups[1].Value)).OrderBy(i => i).ToArray();
+			int[] ids = Regex.Matches(code, @"DesignerStrings\.GetString\((\d+)\)").Cast<Match>().Select(m => int.Parse(m.Groups[1].Value)).OrderBy(i => i).ToArray();
 			for (int i = 0; i < ids.Length; i++)
 			{
-				string s = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(ids[i]);
+				string s = EncodedStrings.DesignerStrings.GetString(ids[i]);
 				if (i + 1 < ids.Length)
 					Assert.Equal(ids[i + 1], ids[i] + 2 * s.Length + 4);
 			}
 
 			var rm = new ResourceManager(resources, MS01);
-			foreach (Match m in Regex.Matches(code, @"resources\.GetObject\(rDTxEmq4d7Pc8V9tpj\.l\.rvwVSurJ8\((\d+)\)\)"))
-				Assert.NotNull(rm.GetObject(rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(int.Parse(m.Groups[1].Value))));
+			foreach (Match m in Regex.Matches(code, @"resources\.GetObject\(EncodedStrings\.DesignerStrings\.GetString\((\d+)\)\)"))
+				Assert.NotNull(rm.GetObject(EncodedStrings.DesignerStrings.GetString(int.Parse(m.Groups[1].Value))));
 		}
 
 		[Theory]

@@ -85,7 +85,7 @@ namespace VALREVIO.Forms
             // toolStrip1
             // 
             toolStrip1.AutoSize = false;
-            toolStrip1.Font = new Font(rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(225534), 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            toolStrip1.Font = new Font(EncodedStrings.DesignerStrings.GetString(225534), 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             toolStrip1.Items.AddRange(new ToolStripItem[] {
                 cmbSearchType,
                 cmbTrackerID,
@@ -102,40 +102,40 @@ namespace VALREVIO.Forms
                 btnLast,
                 tbCalculate});
             toolStrip1.Location = new Point(0, 0);
-            toolStrip1.Name = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(225578);
+            toolStrip1.Name = EncodedStrings.DesignerStrings.GetString(225578);
             toolStrip1.Size = new Size(1050, 31);
             toolStrip1.TabIndex = 1;
-            toolStrip1.Text = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(225602);
+            toolStrip1.Text = EncodedStrings.DesignerStrings.GetString(225602);
             // 
             // cmbSearchType
             // 
             cmbSearchType.DropDownStyle = ComboBoxStyle.DropDownList;
-            cmbSearchType.Font = new Font(rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(225644), 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            cmbSearchType.Name = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(225688);
+            cmbSearchType.Font = new Font(EncodedStrings.DesignerStrings.GetString(225644), 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            cmbSearchType.Name = EncodedStrings.DesignerStrings.GetString(225688);
             cmbSearchType.Size = new Size(121, 31);
             cmbSearchType.SelectedIndexChanged += new EventHandler(cmbSearchType_SelectedIndexChanged);
             // 
             // cmbTrackerID
             // 
-            cmbTrackerID.Font = new Font(rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(225718), 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            cmbTrackerID.Name = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(225762);
+            cmbTrackerID.Font = new Font(EncodedStrings.DesignerStrings.GetString(225718), 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            cmbTrackerID.Name = EncodedStrings.DesignerStrings.GetString(225762);
             cmbTrackerID.Size = new Size(116, 31);
             // 
             // lblAfter
             // 
-            lblAfter.Name = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(225790);
+            lblAfter.Name = EncodedStrings.DesignerStrings.GetString(225790);
             lblAfter.Size = new Size(18, 28);
-            lblAfter.Text = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(225810);
+            lblAfter.Text = EncodedStrings.DesignerStrings.GetString(225810);
             // 
             // lblBefore
             // 
-            lblBefore.Name = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(225818);
+            lblBefore.Name = EncodedStrings.DesignerStrings.GetString(225818);
             lblBefore.Size = new Size(21, 28);
-            lblBefore.Text = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(225840);
+            lblBefore.Text = EncodedStrings.DesignerStrings.GetString(225840);
             // 
             // toolStripSeparator1
             // 
-            toolStripSeparator1.Name = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(225848);
+            toolStripSeparator1.Name = EncodedStrings.DesignerStrings.GetString(225848);
             toolStripSeparator1.Size = new Size(6, 31);
             // 
             // butQuery
@@ -143,9 +143,9 @@ namespace VALREVIO.Forms
             butQuery.DisplayStyle = ToolStripItemDisplayStyle.Image;
             butQuery.Image = Properties.Resources.search;
             butQuery.ImageTransparentColor = Color.Magenta;
-            butQuery.Name = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(225890);
+            butQuery.Name = EncodedStrings.DesignerStrings.GetString(225890);
             butQuery.Size = new Size(23, 28);
-            butQuery.ToolTipText = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(225910);
+            butQuery.ToolTipText = EncodedStrings.DesignerStrings.GetString(225910);
             butQuery.Click += new EventHandler(butQuery_Click);
             // 
             // btnSave
@@ -153,14 +153,14 @@ namespace VALREVIO.Forms
             btnSave.DisplayStyle = ToolStripItemDisplayStyle.Image;
             btnSave.Image = Properties.Resources.save;
             btnSave.ImageTransparentColor = Color.Magenta;
-            btnSave.Name = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(225924);
+            btnSave.Name = EncodedStrings.DesignerStrings.GetString(225924);
             btnSave.Size = new Size(23, 28);
-            btnSave.ToolTipText = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(225942);
+            btnSave.ToolTipText = EncodedStrings.DesignerStrings.GetString(225942);
             btnSave.Click += new EventHandler(btnSave_Click);
             // 
             // toolStripSeparator2
             // 
-            toolStripSeparator2.Name = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(225956);
+            toolStripSeparator2.Name = EncodedStrings.DesignerStrings.GetString(225956);
             toolStripSeparator2.Size = new Size(6, 31);
             // 
             // btnFirst
@@ -168,13 +168,13 @@ namespace VALREVIO.Forms
             btnFirst.DisplayStyle = ToolStripItemDisplayStyle.Image;
             btnFirst.Image = Properties.Resources.page_first;
             btnFirst.ImageTransparentColor = Color.Magenta;
-            btnFirst.Name = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(225998);
+            btnFirst.Name = EncodedStrings.DesignerStrings.GetString(225998);
             btnFirst.Size = new Size(23, 28);
             btnFirst.Click += new EventHandler(btnFirst_Click);
             // 
             // txtPage
             // 
-            txtPage.Name = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226018);
+            txtPage.Name = EncodedStrings.DesignerStrings.GetString(226018);
             txtPage.Size = new Size(60, 31);
             // 
             // btnPre
@@ -182,7 +182,7 @@ namespace VALREVIO.Forms
             btnPre.DisplayStyle = ToolStripItemDisplayStyle.Image;
             btnPre.Image = Properties.Resources.page_prev;
             btnPre.ImageTransparentColor = Color.Magenta;
-            btnPre.Name = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226036);
+            btnPre.Name = EncodedStrings.DesignerStrings.GetString(226036);
             btnPre.Size = new Size(23, 28);
             btnPre.Click += new EventHandler(btnPre_Click);
             // 
@@ -191,7 +191,7 @@ namespace VALREVIO.Forms
             btnNext.DisplayStyle = ToolStripItemDisplayStyle.Image;
             btnNext.Image = Properties.Resources.page_next;
             btnNext.ImageTransparentColor = Color.Magenta;
-            btnNext.Name = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226052);
+            btnNext.Name = EncodedStrings.DesignerStrings.GetString(226052);
             btnNext.Size = new Size(23, 28);
             btnNext.Click += new EventHandler(btnNext_Click);
             // 
@@ -200,52 +200,52 @@ namespace VALREVIO.Forms
             btnLast.DisplayStyle = ToolStripItemDisplayStyle.Image;
             btnLast.Image = Properties.Resources.page_last;
             btnLast.ImageTransparentColor = Color.Magenta;
-            btnLast.Name = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226070);
+            btnLast.Name = EncodedStrings.DesignerStrings.GetString(226070);
             btnLast.Size = new Size(23, 28);
             btnLast.Click += new EventHandler(btnLast_Click);
             // 
             // tbCalculate
             // 
             tbCalculate.DropDownStyle = ComboBoxStyle.DropDownList;
-            tbCalculate.Font = new Font(rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226088), 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            tbCalculate.Name = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226132);
+            tbCalculate.Font = new Font(EncodedStrings.DesignerStrings.GetString(226088), 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            tbCalculate.Name = EncodedStrings.DesignerStrings.GetString(226132);
             tbCalculate.Size = new Size(150, 31);
             // 
             // dtpBefore
             // 
-            dtpBefore.CalendarFont = new Font(rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226158), 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            dtpBefore.CustomFormat = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226202);
+            dtpBefore.CalendarFont = new Font(EncodedStrings.DesignerStrings.GetString(226158), 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            dtpBefore.CustomFormat = EncodedStrings.DesignerStrings.GetString(226202);
             dtpBefore.Format = DateTimePickerFormat.Custom;
             dtpBefore.Location = new Point(477, 0);
             dtpBefore.Margin = new Padding(3, 4, 3, 4);
-            dtpBefore.Name = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226244);
+            dtpBefore.Name = EncodedStrings.DesignerStrings.GetString(226244);
             dtpBefore.ShowUpDown = true;
             dtpBefore.Size = new Size(164, 21);
             dtpBefore.TabIndex = 6;
             // 
             // dtpAfter
             // 
-            dtpAfter.CalendarFont = new Font(rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226266), 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            dtpAfter.CustomFormat = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226310);
+            dtpAfter.CalendarFont = new Font(EncodedStrings.DesignerStrings.GetString(226266), 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            dtpAfter.CustomFormat = EncodedStrings.DesignerStrings.GetString(226310);
             dtpAfter.Format = DateTimePickerFormat.Custom;
             dtpAfter.Location = new Point(502, 0);
             dtpAfter.Margin = new Padding(3, 4, 3, 4);
-            dtpAfter.Name = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226352);
+            dtpAfter.Name = EncodedStrings.DesignerStrings.GetString(226352);
             dtpAfter.ShowUpDown = true;
             dtpAfter.Size = new Size(161, 21);
             dtpAfter.TabIndex = 5;
             // 
             // mnuShowOnMap
             // 
-            mnuShowOnMap.Name = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226372);
+            mnuShowOnMap.Name = EncodedStrings.DesignerStrings.GetString(226372);
             mnuShowOnMap.Size = new Size(190, 22);
-            mnuShowOnMap.Text = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226400);
+            mnuShowOnMap.Text = EncodedStrings.DesignerStrings.GetString(226400);
             // 
             // pbSpeedUnderTime
             // 
             pbSpeedUnderTime.Dock = DockStyle.Fill;
             pbSpeedUnderTime.Location = new Point(0, 31);
-            pbSpeedUnderTime.Name = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226444);
+            pbSpeedUnderTime.Name = EncodedStrings.DesignerStrings.GetString(226444);
             pbSpeedUnderTime.Size = new Size(1050, 420);
             pbSpeedUnderTime.TabIndex = 7;
             pbSpeedUnderTime.TabStop = false;
@@ -259,13 +259,13 @@ namespace VALREVIO.Forms
             Controls.Add(dtpAfter);
             Controls.Add(dtpBefore);
             Controls.Add(toolStrip1);
-            Font = new Font(rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226480), 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
-            Icon = (Icon)resources.GetObject(rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226524));
+            Font = new Font(EncodedStrings.DesignerStrings.GetString(226480), 9F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
+            Icon = (Icon)resources.GetObject(EncodedStrings.DesignerStrings.GetString(226524));
             Margin = new Padding(3, 4, 3, 4);
-            Name = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226548);
+            Name = EncodedStrings.DesignerStrings.GetString(226548);
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.CenterScreen;
-            Text = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226594);
+            Text = EncodedStrings.DesignerStrings.GetString(226594);
             Load += new EventHandler(FrmCalculateUnderTime_Load);
             toolStrip1.ResumeLayout(false);
             toolStrip1.PerformLayout();
@@ -363,7 +363,7 @@ namespace VALREVIO.Forms
                     }
                 }
 
-                txtPage.Text = page + rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226624) + size;
+                txtPage.Text = page + EncodedStrings.DesignerStrings.GetString(226624) + size;
             }
             else
             {
@@ -464,9 +464,9 @@ namespace VALREVIO.Forms
             Pen GPen = new Pen(Color.Green);
             Pen BPen = new Pen(Color.Blue);
             Pen HPen = new Pen(Color.Silver);
-            Font fontTitle = new Font(rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226630), 12, FontStyle.Bold);
-            Font fontTest = new Font(rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226644), 7);
-            Font fontValue = new Font(rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226658), 9);
+            Font fontTitle = new Font(EncodedStrings.DesignerStrings.GetString(226630), 12, FontStyle.Bold);
+            Font fontTest = new Font(EncodedStrings.DesignerStrings.GetString(226644), 7);
+            Font fontValue = new Font(EncodedStrings.DesignerStrings.GetString(226658), 9);
             g.DrawRectangle(new Pen(Color.White, 420), 0, 0, img.Width, img.Height);
             LinearGradientBrush brushWB = new LinearGradientBrush(new Rectangle(0, 0, img.Width, img.Height),
                                                                   Color.Black, Color.Black, 1.2f, true);
@@ -476,11 +476,11 @@ namespace VALREVIO.Forms
                                                                   Color.Red, Color.Red, 1.2f, true);
             LinearGradientBrush brushGB = new LinearGradientBrush(new Rectangle(0, 0, img.Width, img.Height),
                                                                   Color.Green, Color.Green, 1.2f, true);
-            g.DrawString(cmbTrackerID.Text + rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226672) + tbCalculate.Items[calculateindex].ToString() + WinFormResource.Report, fontTitle, brushWB, 300, 5);
+            g.DrawString(cmbTrackerID.Text + EncodedStrings.DesignerStrings.GetString(226672) + tbCalculate.Items[calculateindex].ToString() + WinFormResource.Report, fontTitle, brushWB, 300, 5);
             g.DrawRectangle(bordePen, 0, 0, img.Width - 1, img.Height - 1);
             for (int i = 0; i < sizex; i += 10)
             {
-                string time = Convert.ToDateTime(list[i].GpsInfo.GPSTime.ToLocalTime()).ToString(rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226678));
+                string time = Convert.ToDateTime(list[i].GpsInfo.GPSTime.ToLocalTime()).ToString(EncodedStrings.DesignerStrings.GetString(226678));
                 g.DrawString(time, fontTest, brushWB, 30 + stepX * i, 370);
             }
 
@@ -534,7 +534,7 @@ namespace VALREVIO.Forms
                 {
                     g.DrawLine(HPen, 40, 60 + 30 * i, 40 + stepX * (sizex - 1), 60 + 30 * i);
                     int Value = _limit - (10 * i);
-                    g.DrawString(Value + rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226710), fontTest, brushWB, 10, 60 + 30 * i);
+                    g.DrawString(Value + EncodedStrings.DesignerStrings.GetString(226710), fontTest, brushWB, 10, 60 + 30 * i);
                 }
 
                 for (int i = 0; i < sizex; ++i)
@@ -544,7 +544,7 @@ namespace VALREVIO.Forms
                 }
                 for (int i = 0; i < sizex; i += 2)
                 {
-                    g.DrawString((calV[i] * 100).ToString() + rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226716), fontTest, brushBB, points[i].X, points[i].Y - 10);
+                    g.DrawString((calV[i] * 100).ToString() + EncodedStrings.DesignerStrings.GetString(226716), fontTest, brushBB, points[i].X, points[i].Y - 10);
                     g.DrawRectangle(BPen, points[i].X - 1, points[i].Y - 1, 2, 2);
                 }
             }
@@ -554,8 +554,8 @@ namespace VALREVIO.Forms
             if (points.Length > 1)
                 g.DrawLines(RPen, points);
 
-            g.DrawString(WinFormResource.Value + rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226722), fontValue, brushWB, 5, 40);
-            g.DrawString(WinFormResource.Time + rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226728), fontValue, brushWB, 0, 367);
+            g.DrawString(WinFormResource.Value + EncodedStrings.DesignerStrings.GetString(226722), fontValue, brushWB, 5, 40);
+            g.DrawString(WinFormResource.Time + EncodedStrings.DesignerStrings.GetString(226728), fontValue, brushWB, 0, 367);
 
             pbSpeedUnderTime.Image = img;
             saveImage = img;
@@ -614,7 +614,7 @@ namespace VALREVIO.Forms
             SaveFileDialog saveDialog = new SaveFileDialog();
             saveDialog.InitialDirectory =
             Environment.GetFolderPath(Environment.SpecialFolder.Templates);
-            saveDialog.Filter = rDTxEmq4d7Pc8V9tpj.l.rvwVSurJ8(226734);
+            saveDialog.Filter = EncodedStrings.DesignerStrings.GetString(226734);
             saveDialog.FilterIndex = 2;
 
             if (saveDialog.ShowDialog() == DialogResult.OK)
