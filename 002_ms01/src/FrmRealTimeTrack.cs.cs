@@ -20,8 +20,8 @@ namespace VALREVIO.Forms
         private WebBrowser webBrowser1;
     	private SpatialToolStrip spatialToolStrip1;
     	private Map map1;
-        private string pd;
-        private string pe;
+        private string _trackerID;
+        private string _trackerName;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public FrmRealTimeTrack()
@@ -200,12 +200,12 @@ namespace VALREVIO.Forms
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return this.pd;
+                return this._trackerID;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                this.pd = value;
+                this._trackerID = value;
             }
         }
 
@@ -214,12 +214,12 @@ namespace VALREVIO.Forms
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get
             {
-                return this.pe;
+                return this._trackerName;
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             set
             {
-                this.pe = value;
+                this._trackerName = value;
             }
         }
 
