@@ -427,14 +427,14 @@ namespace IMap
 		
 			table.Name=LayerName;
 			table.Columns.Append("FID",DataTypeEnum.adInteger,4);
-			string a2 = " [FID]";
+			string selectFields = " [FID]";
 			table.Keys.Append("FID",KeyTypeEnum.adKeyPrimary,"FID","","");
 
 			if(maplayer.shapeType==ESRI.MapObjects2.Core.ShapeTypeConstants.miShapeTypePoint)
 				table.Columns.Append("Shape",DataTypeEnum.adLongVarBinary,0);
 			else
 				table.Columns.Append("Shape",DataTypeEnum.adLongVarBinary,0);
-			a2+=",[Shape]";
+			selectFields+=",[Shape]";
 			for(Int16 j=0;j<tabledesc.FieldCount;j++)
 			{
 				System.Diagnostics.Debug.WriteLine(tabledesc.get_FieldName(j));
@@ -479,12 +479,12 @@ namespace IMap
 					case ESRI.MapObjects2.Core.FieldTypeConstants.miFieldTypeText:
 						continue;
 				}
-				a2 += ",["+tabledesc.get_FieldName(j)+"]";			
+				selectFields += ",["+tabledesc.get_FieldName(j)+"]";			
 			}
 			catalog.Tables.Append(table);
 
 			System.Data.OleDb.OleDbConnection conn = new System.Data.OleDb.OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;OLE DB Services=-4;Data Source="+IMapFileName+";User ID=Admin;Password=");				conn.Open();	
-			System.Data.OleDb.OleDbDataAdapter da = new System.Data.OleDb.OleDbDataAdapter("SELECT "+a2 +"  FROM ["+LayerName.Replace("]","]]")+"]",conn);
+			System.Data.OleDb.OleDbDataAdapter da = new System.Data.OleDb.OleDbDataAdapter("SELECT "+selectFields +"  FROM ["+LayerName.Replace("]","]]")+"]",conn);
 			System.Data.OleDb.OleDbCommandBuilder dacmb = new System.Data.OleDb.OleDbCommandBuilder(da);
 			da.MissingSchemaAction = System.Data.MissingSchemaAction.AddWithKey;
 			System.Data.DataSet dataset = new DataSet();
@@ -600,12 +600,12 @@ namespace IMap
 			bw.Write(line.Extent.Top);
 
 			bw.Write(line.Parts.Count);
-			int num = 0;
+			int pointCount = 0;
 			for( int i = 0; i < line.Parts.Count; i++ )
 			{
-				num+=line.Parts[i].Count;
+				pointCount+=line.Parts[i].Count;
 			}
-			bw.Write( num );
+			bw.Write( pointCount );
 			
 			for( int i = 0; i < line.Parts.Count; i++ )
 			{
@@ -640,12 +640,12 @@ namespace IMap
 			bw.Write(polygon.Extent.Top);
 
 			bw.Write(polygon.Parts.Count);
-			int num = 0;
+			int pointCount = 0;
 			for( int i = 0; i < polygon.Parts.Count; i++ )
 			{
-				num+=polygon.Parts[i].Count;
+				pointCount+=polygon.Parts[i].Count;
 			}
-			bw.Write( num );
+			bw.Write( pointCount );
 			
 			for( int i = 0; i < polygon.Parts.Count; i++ )
 			{

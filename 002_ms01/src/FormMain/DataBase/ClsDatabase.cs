@@ -1664,14 +1664,14 @@ namespace VALREVIO.Database
         public int saveValidConfigInfo(string DeviceID, bool[] Configs)
         {
             int rows = 0;
-            int num = 0;
+            int existingRows = 0;
             string dataQuery = "SELECT COUNT(*) FROM " + Program.TABLE_DEVICETVALIDCONFIG + " WHERE DeviceID='" + DeviceID + "'";
             OleDbConnection conn = getConnection();
             OleDbCommand dataOleDbCommand = new OleDbCommand(dataQuery, conn);
             try
             {
-                num = Convert.ToInt16(dataOleDbCommand.ExecuteScalar());
-                if (num > 0)
+                existingRows = Convert.ToInt16(dataOleDbCommand.ExecuteScalar());
+                if (existingRows > 0)
                 {
                     string updatecomand = "UPDATE " + Program.TABLE_DEVICETVALIDCONFIG + " SET DeviceType=74 WHERE DeviceID='" + DeviceID.Replace("'", "''") + "'";
                     OleDbCommand myOleDbCommand = new OleDbCommand(updatecomand, conn);
@@ -1695,14 +1695,14 @@ namespace VALREVIO.Database
         public int saveConfigText(string DeviceID, string[] ConfigText)
         {
             int rows = 0;
-            int num = 0;
+            int existingRows = 0;
             string dataQuery = "SELECT COUNT(*) FROM " + Program.TABLE_TENSY7PURCONFIG + " WHERE DeviceID='" + DeviceID + "'";
             OleDbConnection conn = getConnection();
             OleDbCommand dataOleDbCommand = new OleDbCommand(dataQuery, conn);
             try
             {
-                num = Convert.ToInt16(dataOleDbCommand.ExecuteScalar());
-                if (num > 0)
+                existingRows = Convert.ToInt16(dataOleDbCommand.ExecuteScalar());
+                if (existingRows > 0)
                 {
                     string updatecomand = "UPDATE " + Program.TABLE_TENSY7PURCONFIG + " SET Configs='' WHERE DeviceID='" + DeviceID.Replace("'", "''") + "'";
                     OleDbCommand myOleDbCommand = new OleDbCommand(updatecomand, conn);
@@ -1726,14 +1726,14 @@ namespace VALREVIO.Database
         public int saveDeviceConfigInfo(string DeviceID, string Number, bool[] Configs)
         {
             int rows = 0;
-            int num = 0;
+            int existingRows = 0;
             string dataQuery = "SELECT COUNT(*) FROM " + Program.TABLE_DEVICECONFIG + " WHERE DeviceID='" + DeviceID + "'";
             OleDbConnection conn = getConnection();
             OleDbCommand dataOleDbCommand = new OleDbCommand(dataQuery, conn);
             try
             {
-                num = Convert.ToInt16(dataOleDbCommand.ExecuteScalar());
-                if (num > 0)
+                existingRows = Convert.ToInt16(dataOleDbCommand.ExecuteScalar());
+                if (existingRows > 0)
                 {
                     string updatecomand = "UPDATE " + Program.TABLE_DEVICECONFIG + " SET DeviceType=70 WHERE DeviceID='" + DeviceID.Replace("'", "''") + "'";
                     OleDbCommand myOleDbCommand = new OleDbCommand(updatecomand, conn);

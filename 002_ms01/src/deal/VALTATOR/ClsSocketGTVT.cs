@@ -1054,24 +1054,24 @@ namespace VALREVIO.Sockets
                             if (m_protocoltype == ProtocolType.StillNotKnow)
                             {
                                 int len = 2 + (end - start) / 2;
-                                string ss = m_strReceived.Substring(start + 4, 4);
-                                int lenofss = int.Parse(ss, NumberStyles.HexNumber);
-                                if (lenofss == len)
+                                string lengthHex = m_strReceived.Substring(start + 4, 4);
+                                int packageLength = int.Parse(lengthHex, NumberStyles.HexNumber);
+                                if (packageLength == len)
                                 {
                                     m_protocoltype = ProtocolType.GTVTMT80;
                                 }
                                 else
                                 {
-                                    string s2 = Encoding.ASCII.GetString(
+                                    string packageText = Encoding.ASCII.GetString(
                                         HexStringToBytes(m_strReceived.Substring(start, end - start + 4)));
-                                    int i2 = s2.IndexOf(',');
-                                    if (i2 != -1)
+                                    int commaIndex = packageText.IndexOf(',');
+                                    if (commaIndex != -1)
                                     {
-                                        string lenof88 = s2.Substring(3, i2 - 3);
+                                        string lenof88 = packageText.Substring(3, commaIndex - 3);
                                         if (Galvovo.ClsValidate.ValidateNumber(lenof88))
                                         {
-                                            int il = Convert.ToInt32(lenof88);
-                                            if (il == ((end - start) / 2 - lenof88.Length - 1))
+                                            int mt88Length = Convert.ToInt32(lenof88);
+                                            if (mt88Length == ((end - start) / 2 - lenof88.Length - 1))
                                             {
                                                 m_protocoltype = ProtocolType.MT88MVT;
                                             }
@@ -1088,13 +1088,13 @@ namespace VALREVIO.Sockets
                             if (m_protocoltype == ProtocolType.GTVTMT80)
                             {
                                 int len = 2 + (end - start) / 2;
-                                string ss = m_strReceived.Substring(start + 4, 4);
-                                int lenofss = int.Parse(ss, NumberStyles.HexNumber);
-                                if (m_strReceived.Length >= (start + lenofss * 2))
+                                string lengthHex = m_strReceived.Substring(start + 4, 4);
+                                int packageLength = int.Parse(lengthHex, NumberStyles.HexNumber);
+                                if (m_strReceived.Length >= (start + packageLength * 2))
                                 {
-                                    string sBuffer = m_strReceived.Substring(start, lenofss * 2);
+                                    string sBuffer = m_strReceived.Substring(start, packageLength * 2);
                                     AnalyseOnePackage(sBuffer);
-                                    start = m_strReceived.IndexOf("2424", start + lenofss * 2);
+                                    start = m_strReceived.IndexOf("2424", start + packageLength * 2);
 
                                     if (EvnTransferData != null)
                                     {
@@ -1111,38 +1111,38 @@ namespace VALREVIO.Sockets
                             else if (m_protocoltype == ProtocolType.MT88MVT)
                             {
                                 //MT88 package finished.
-                                int s3 = m_strReceived.IndexOf("2C", start);
-                                string j = Encoding.ASCII.GetString(
+                                int commaHexIndex = m_strReceived.IndexOf("2C", start);
+                                string lengthText = Encoding.ASCII.GetString(
                                     HexStringToBytes(
-                                    m_strReceived.Substring(start + 6, s3 - start - 6)));
+                                    m_strReceived.Substring(start + 6, commaHexIndex - start - 6)));
                                 byte[] bufdata = HexStringToBytes(m_strReceived.Substring(start,
-                                    (Convert.ToInt32(j) + j.Length - 2) * 2));
-                                string s1 = Encoding.ASCII.GetString(bufdata);
-                                int i2 = s1.IndexOf(',');
-                                string g = s1.Substring(2, 1);
-                                if (i2 != -1)
+                                    (Convert.ToInt32(lengthText) + lengthText.Length - 2) * 2));
+                                string packageText = Encoding.ASCII.GetString(bufdata);
+                                int commaIndex = packageText.IndexOf(',');
+                                string packageFlag = packageText.Substring(2, 1);
+                                if (commaIndex != -1)
                                 {
-                                    string lenof88 = s1.Substring(3, i2 - 3);
+                                    string lenof88 = packageText.Substring(3, commaIndex - 3);
                                     if (Galvovo.ClsValidate.ValidateNumber(lenof88))
                                     {
-                                        int i9 = Convert.ToInt32(lenof88);
-                                        string[] s4 = s1.Split(',');
-                                        if (s4.Length >= 4)
+                                        int mt88Length = Convert.ToInt32(lenof88);
+                                        string[] fields = packageText.Split(',');
+                                        if (fields.Length >= 4)
                                         {
-                                            string imei = s4[1];
-                                            string infocode = s4[2];
-                                            string data = s4[3];
-                                            for (int jj = 4; jj < s4.Length; jj++)
+                                            string imei = fields[1];
+                                            string infocode = fields[2];
+                                            string data = fields[3];
+                                            for (int i = 4; i < fields.Length; i++)
                                             {
-                                                data += "," + s4[jj];
+                                                data += "," + fields[i];
                                             }
 
-                                            int ll = 3 + lenof88.Length + 1 + imei.Length + 1 + infocode.Length + 1;
-                                            byte[] newbuf = new byte[bufdata.Length - ll];
-                                            Array.Copy(bufdata, ll,
-                                                newbuf, 0, bufdata.Length - ll);
+                                            int headerLength = 3 + lenof88.Length + 1 + imei.Length + 1 + infocode.Length + 1;
+                                            byte[] newbuf = new byte[bufdata.Length - headerLength];
+                                            Array.Copy(bufdata, headerLength,
+                                                newbuf, 0, bufdata.Length - headerLength);
 
-                                            DoWithMT88Data(g, imei, infocode, data, newbuf);
+                                            DoWithMT88Data(packageFlag, imei, infocode, data, newbuf);
 
                                             if (EvnTransferData != null)
                                             {

@@ -115,11 +115,11 @@ namespace VALREVIO.Forms
 
         private int compareMinInterval(DateTime time1, DateTime time2)
         {
-            int num1 = (time2.Date - time1.Date).Days;
-            int num2 = time2.Hour - time1.Hour;
-            int num3 = time2.Minute - time1.Minute;
-            int num4 = ((num1 * 0x18) * 60) + (num2 * 60) + num3;
-            return num4;
+            int days = (time2.Date - time1.Date).Days;
+            int hours = time2.Hour - time1.Hour;
+            int minutes = time2.Minute - time1.Minute;
+            int totalMinutes = ((days * 0x18) * 60) + (hours * 60) + minutes;
+            return totalMinutes;
         }
 
         private int getDaysByMonth(int Month)
@@ -143,10 +143,10 @@ namespace VALREVIO.Forms
 
         private int getMinutesByDateTime(DateTime time)
         {
-            int num1 = time.Hour;
-            int num2 = time.Minute;
-            int num3 = (num1*60) + num2;
-            return num3;
+            int hours = time.Hour;
+            int minutes = time.Minute;
+            int totalMinutes = (hours*60) + minutes;
+            return totalMinutes;
         }
 
         private double formatCalculate(string text)
