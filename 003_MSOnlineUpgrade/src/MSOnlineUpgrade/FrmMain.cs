@@ -670,9 +670,9 @@ namespace MSOnlineUpgrade
 
                     if (indexOfDotExe != -1)
                         ms01filename = ms01filename.Substring(0, indexOfDotExe);
-                    Process[] cls01 = Array.FindAll(Process.GetProcesses(), p => runsMainProgram(p, ms01filename));
-                    Process[] cls01vs = Process.GetProcessesByName(ms01filename + ".vshost");
-                    if (cls01.Length > 0 || (cls01vs.Length > 0))
+                    Process[] ms01Processes = Array.FindAll(Process.GetProcesses(), p => runsMainProgram(p, ms01filename));
+                    Process[] vshostProcesses = Process.GetProcessesByName(ms01filename + ".vshost");
+                    if (ms01Processes.Length > 0 || (vshostProcesses.Length > 0))
                     {
 
                         if (Program.g_bolNeedAsk)
@@ -684,13 +684,13 @@ namespace MSOnlineUpgrade
                                 , global::VALREVIO.Resources.MSUpgradeResources.ProgramName,
                                 System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.Yes)
                             {
-                                for (int i = 0; i < cls01.Length; i++)
+                                for (int i = 0; i < ms01Processes.Length; i++)
                                 {
-                                    cls01[i].Kill();
+                                    ms01Processes[i].Kill();
                                 }
-                                for (int i = 0; i < cls01vs.Length; i++)
+                                for (int i = 0; i < vshostProcesses.Length; i++)
                                 {
-                                    cls01vs[i].Kill();
+                                    vshostProcesses[i].Kill();
                                 }
                                 this.BeginUpgrade();
                             }
@@ -701,13 +701,13 @@ namespace MSOnlineUpgrade
                         }
                         else
                         {
-                            for (int i = 0; i < cls01.Length; i++)
+                            for (int i = 0; i < ms01Processes.Length; i++)
                             {
-                                cls01[i].Kill();
+                                ms01Processes[i].Kill();
                             }
-                            for (int i = 0; i < cls01vs.Length; i++)
+                            for (int i = 0; i < vshostProcesses.Length; i++)
                             {
-                                cls01vs[i].Kill();
+                                vshostProcesses[i].Kill();
                             }
                             this.BeginUpgrade();
                         }
