@@ -47,7 +47,7 @@ namespace VALREVIO.Forms {
         public void imageDeleted(string imei, string[] filenames) {
             if (!InvokeRequired) {
                 if (Program.g_FrmImageListDic.ContainsKey(imei)) {
-                    FrmImageList frmImageList = Program.g_FrmImageListDic[imei] as FrmImageList;
+                    FrmImageList frmImageList = Program.g_FrmImageListDic[imei];
                     frmImageList.deleteImages(filenames);
                 }
                 Program.g_DataBase.delImageList(imei, filenames);
@@ -236,7 +236,7 @@ namespace VALREVIO.Forms {
                     Program.g_FrmImageListDic.Add(imei, frmImageListing);
                 }
                 else {
-                    frmImageListing = Program.g_FrmImageListDic[imei] as FrmImageList;
+                    frmImageListing = Program.g_FrmImageListDic[imei];
                 }
                 if (!frmImageListing.Visible) {
                     frmImageListing.Show(this);

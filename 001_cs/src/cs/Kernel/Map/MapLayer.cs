@@ -368,11 +368,11 @@ namespace IMap.Map
 							{
 								int cx,cy;
 								FromMapPoint(m_pt[i],out cx,out cy);
-								gc.FillEllipse(solidbrush,cx - ((int)m_Symbol.Size) / 2, cy - ((int)m_Symbol.Size) / 2,(int)m_Symbol.Size,(int)m_Symbol.Size);//画圆和椭圆工具函数
+								gc.FillEllipse(solidbrush,cx - m_Symbol.Size / 2, cy - m_Symbol.Size / 2,m_Symbol.Size,m_Symbol.Size);//画圆和椭圆工具函数
 								if(m_Symbol.OutLine)
 								{
 									Pen pen=new Pen(m_Symbol.OutLineColor,(float)m_Symbol.OutLineSize);
-									gc.DrawEllipse(pen, cx - ((int)m_Symbol.Size)/2, cy - ((int)m_Symbol.Size)/2, (int)m_Symbol.Size, (int)m_Symbol.Size );
+									gc.DrawEllipse(pen, cx - m_Symbol.Size/2, cy - m_Symbol.Size/2, m_Symbol.Size, m_Symbol.Size );
 								}
 							}
 						}
@@ -405,7 +405,7 @@ namespace IMap.Map
 									int cx,cy;
 									FromMapPoint(m_pt[i],out cx,out cy);
 									
-									gc.DrawImage(m_Symbol.Image,cx-((int)m_Symbol.Size)/2, cy-((int)m_Symbol.Size)/2, (int)m_Symbol.Size,(int)m_Symbol.Size);
+									gc.DrawImage(m_Symbol.Image,cx-m_Symbol.Size/2, cy-m_Symbol.Size/2, m_Symbol.Size,m_Symbol.Size);
 								}
 							}
 						}

@@ -293,7 +293,7 @@ EnumButtonAlarms input5)
             byte[] buffer = new byte[HexString.Length / 2];
             for (int i = 0; i < HexString.Length / 2; i++)
             {
-                buffer[i] = (byte)Convert.ToByte((HexString.Substring(2 * i, 2)), 16);
+                buffer[i] = Convert.ToByte((HexString.Substring(2 * i, 2)), 16);
             }
 
             return buffer;

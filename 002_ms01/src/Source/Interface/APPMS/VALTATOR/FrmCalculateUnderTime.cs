@@ -399,7 +399,7 @@ namespace VALREVIO.Forms
                 else
                     _trackinfoal = Program.g_DataBase.getHistoryTrackerInfo("", cmbTrackerID.Text, after, before, false, false);
 
-                _totalPage = (int)(_trackinfoal.Count / _limit) + Convert.ToInt32((_trackinfoal.Count % _limit) > 0);
+                _totalPage = _trackinfoal.Count / _limit + Convert.ToInt32((_trackinfoal.Count % _limit) > 0);
                 _page = 1;
 
                 visableToolbar(_totalPage, _page);
