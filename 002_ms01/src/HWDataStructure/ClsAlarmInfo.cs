@@ -32,8 +32,7 @@ namespace DataStructure
         {
             get
             {
-                string result = m_trackerId;
-                return result;
+                return m_trackerId;
             }
             set
             {
@@ -45,8 +44,7 @@ namespace DataStructure
         {
             get
             {
-                bool result = m_completed;
-                return result;
+                return m_completed;
             }
             set
             {
@@ -58,8 +56,7 @@ namespace DataStructure
         {
             get
             {
-                string result = m_trackerName;
-                return result;
+                return m_trackerName;
             }
             set
             {
@@ -74,8 +71,7 @@ namespace DataStructure
         {
             get
             {
-                string result = m_code;
-                return result;
+                return m_code;
             }
             set
             {
@@ -90,8 +86,7 @@ namespace DataStructure
         {
             get
             {
-                string result = m_data;
-                return result;
+                return m_data;
             }
             set
             {
@@ -106,8 +101,7 @@ namespace DataStructure
         {
             get
             {
-                string result = m_location;
-                return result;
+                return m_location;
             }
             set
             {
@@ -122,8 +116,7 @@ namespace DataStructure
         {
             get
             {
-                ClsGPSInfo result = m_GPSInfo;
-                return result;
+                return m_GPSInfo;
             }
             set
             {
@@ -138,8 +131,7 @@ namespace DataStructure
         {
             get
             {
-                ClsDeviceState result = m_devicestate;
-                return result;
+                return m_devicestate;
             }
             set
             {
@@ -154,8 +146,7 @@ namespace DataStructure
         {
             get
             {
-                string result = m_baseid;
-                return result;
+                return m_baseid;
             }
             set
             {
@@ -182,8 +173,7 @@ namespace DataStructure
         {
             get
             {
-                int result = m_gsmsignal;
-                return result;
+                return m_gsmsignal;
             }
             set
             {
@@ -198,8 +188,7 @@ namespace DataStructure
         {
             get
             {
-                int result = m_journey;
-                return result;
+                return m_journey;
             }
             set
             {
@@ -214,8 +203,7 @@ namespace DataStructure
         {
             get
             {
-                int result = m_runtime;
-                return result;
+                return m_runtime;
             }
             set
             {

@@ -18,8 +18,7 @@ namespace DataStructure
         {
             get
             {
-                DateTime result = m_time;
-                return result;
+                return m_time;
             }
             set
             {
@@ -31,8 +30,7 @@ namespace DataStructure
         {
             get
             {
-                double result = m_value;
-                return result;
+                return m_value;
             }
             set
             {
@@ -44,8 +42,7 @@ namespace DataStructure
         {
             get
             {
-                double result = m_longitude;
-                return result;
+                return m_longitude;
             }
             set
             {
@@ -57,8 +54,7 @@ namespace DataStructure
         {
             get
             {
-                double result = m_latitude;
-                return result;
+                return m_latitude;
             }
             set
             {
@@ -70,8 +66,7 @@ namespace DataStructure
         {
             get
             {
-                string result = m_id;
-                return result;
+                return m_id;
             }
             set
             {

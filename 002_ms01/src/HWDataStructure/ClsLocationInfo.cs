@@ -37,8 +37,7 @@ namespace DataStructure
         {
             get
             {
-                string result = m_trackerId;
-                return result;
+                return m_trackerId;
             }
             set
             {
@@ -55,8 +54,7 @@ namespace DataStructure
         {
             get
             {
-                ClsGPSInfo result = m_gpsinfo;
-                return result;
+                return m_gpsinfo;
             }
             set
             {
@@ -71,8 +69,7 @@ namespace DataStructure
         {
             get
             {
-                ClsDeviceState result = m_devicestate;
-                return result;
+                return m_devicestate;
             }
             set
             {
@@ -87,8 +84,7 @@ namespace DataStructure
         {
             get
             {
-                string result = m_baseid;
-                return result;
+                return m_baseid;
             }
             set
             {
@@ -103,8 +99,7 @@ namespace DataStructure
         {
             get
             {
-                string result = m_baseCountry;
-                return result;
+                return m_baseCountry;
             }
             set
             {
@@ -119,8 +114,7 @@ namespace DataStructure
         {
             get
             {
-                int result = m_gsmsignal;
-                return result;
+                return m_gsmsignal;
             }
             set
             {
@@ -135,8 +129,7 @@ namespace DataStructure
         {
             get
             {
-                int result = m_journey;
-                return result;
+                return m_journey;
             }
             set
             {
@@ -151,8 +144,7 @@ namespace DataStructure
         {
             get
             {
-                int result = m_runtime;
-                return result;
+                return m_runtime;
             }
             set
             {
@@ -167,8 +159,7 @@ namespace DataStructure
         {
             get
             {
-                ClsGSMLocationInfo result = m_gsmBaseInfo;
-                return result;
+                return m_gsmBaseInfo;
             }
             set
             {

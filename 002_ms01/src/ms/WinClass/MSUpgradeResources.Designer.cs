@@ -44,8 +44,7 @@ namespace VALREVIO.Resources
                     resourceMan = manager;
                 }
 
-                System.Resources.ResourceManager result = resourceMan;
-                return result;
+                return resourceMan;
             }
         }
 
@@ -59,8 +58,7 @@ namespace VALREVIO.Resources
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                CultureInfo result = resourceCulture;
-                return result;
+                return resourceCulture;
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set
@@ -74,8 +72,7 @@ namespace VALREVIO.Resources
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                string result = ResourceManager.GetString(MsEncode.GetString(210520), resourceCulture);
-                return result;
+                return ResourceManager.GetString(MsEncode.GetString(210520), resourceCulture);
             }
         }
 
@@ -84,8 +81,7 @@ namespace VALREVIO.Resources
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                string result = ResourceManager.GetString(MsEncode.GetString(210562), resourceCulture);
-                return result;
+                return ResourceManager.GetString(MsEncode.GetString(210562), resourceCulture);
             }
         }
 
@@ -94,8 +90,7 @@ namespace VALREVIO.Resources
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                string result = ResourceManager.GetString(MsEncode.GetString(210606), resourceCulture);
-                return result;
+                return ResourceManager.GetString(MsEncode.GetString(210606), resourceCulture);
             }
         }
 
@@ -104,8 +99,7 @@ namespace VALREVIO.Resources
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                string result = ResourceManager.GetString(MsEncode.GetString(210658), resourceCulture);
-                return result;
+                return ResourceManager.GetString(MsEncode.GetString(210658), resourceCulture);
             }
         }
 
@@ -114,8 +108,7 @@ namespace VALREVIO.Resources
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                string result = ResourceManager.GetString(MsEncode.GetString(210684), resourceCulture);
-                return result;
+                return ResourceManager.GetString(MsEncode.GetString(210684), resourceCulture);
             }
         }
 
@@ -124,8 +117,7 @@ namespace VALREVIO.Resources
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                string result = ResourceManager.GetString(MsEncode.GetString(210722), resourceCulture);
-                return result;
+                return ResourceManager.GetString(MsEncode.GetString(210722), resourceCulture);
             }
         }
 
@@ -134,8 +126,7 @@ namespace VALREVIO.Resources
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                string result = ResourceManager.GetString(MsEncode.GetString(210732), resourceCulture);
-                return result;
+                return ResourceManager.GetString(MsEncode.GetString(210732), resourceCulture);
             }
         }
 
@@ -144,8 +135,7 @@ namespace VALREVIO.Resources
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                string result = ResourceManager.GetString(MsEncode.GetString(210766), resourceCulture);
-                return result;
+                return ResourceManager.GetString(MsEncode.GetString(210766), resourceCulture);
             }
         }
 
@@ -154,8 +144,7 @@ namespace VALREVIO.Resources
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                string result = ResourceManager.GetString(MsEncode.GetString(210794), resourceCulture);
-                return result;
+                return ResourceManager.GetString(MsEncode.GetString(210794), resourceCulture);
             }
         }
 
@@ -164,8 +153,7 @@ namespace VALREVIO.Resources
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                string result = ResourceManager.GetString(MsEncode.GetString(210820), resourceCulture);
-                return result;
+                return ResourceManager.GetString(MsEncode.GetString(210820), resourceCulture);
             }
         }
 
@@ -174,8 +162,7 @@ namespace VALREVIO.Resources
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                string result = ResourceManager.GetString(MsEncode.GetString(210850), resourceCulture);
-                return result;
+                return ResourceManager.GetString(MsEncode.GetString(210850), resourceCulture);
             }
         }
 
@@ -184,8 +171,7 @@ namespace VALREVIO.Resources
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                string result = ResourceManager.GetString(MsEncode.GetString(210878), resourceCulture);
-                return result;
+                return ResourceManager.GetString(MsEncode.GetString(210878), resourceCulture);
             }
         }
 
@@ -194,8 +180,7 @@ namespace VALREVIO.Resources
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                string result = ResourceManager.GetString(MsEncode.GetString(210914), resourceCulture);
-                return result;
+                return ResourceManager.GetString(MsEncode.GetString(210914), resourceCulture);
             }
         }
 
@@ -204,8 +189,7 @@ namespace VALREVIO.Resources
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                string result = ResourceManager.GetString(MsEncode.GetString(210954), resourceCulture);
-                return result;
+                return ResourceManager.GetString(MsEncode.GetString(210954), resourceCulture);
             }
         }
 
@@ -214,8 +198,7 @@ namespace VALREVIO.Resources
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                string result = ResourceManager.GetString(MsEncode.GetString(210984), resourceCulture);
-                return result;
+                return ResourceManager.GetString(MsEncode.GetString(210984), resourceCulture);
             }
         }
 
@@ -224,8 +207,7 @@ namespace VALREVIO.Resources
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                string result = ResourceManager.GetString(MsEncode.GetString(211016), resourceCulture);
-                return result;
+                return ResourceManager.GetString(MsEncode.GetString(211016), resourceCulture);
             }
         }
 
@@ -234,8 +216,7 @@ namespace VALREVIO.Resources
             [MethodImpl(MethodImplOptions.NoInlining)]
             get
             {
-                string result = ResourceManager.GetString("UpgradeFrameworkNow", resourceCulture);
-                return result;
+                return ResourceManager.GetString("UpgradeFrameworkNow", resourceCulture);
             }
         }
     }
