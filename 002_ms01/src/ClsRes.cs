@@ -116,8 +116,7 @@ namespace ResourceClass
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public String LoadResString(String strKey)
         {
-            String strValue = m_ResManager.GetString(strKey);
-            return strValue;
+            return m_ResManager.GetString(strKey);
         }
 
         /// <summary>
@@ -126,8 +125,7 @@ namespace ResourceClass
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Image LoadResImage(String strKey)
         {
-            Image image = (Image)m_ResManager.GetObject(strKey);
-            return image;
+            return (Image)m_ResManager.GetObject(strKey);
             
         }
 
@@ -137,15 +135,13 @@ namespace ResourceClass
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Byte[] LoadResByte(String strKey)
         {
-            Byte[] bytes = (Byte[])m_ResManager.GetObject(strKey);
-            return bytes;
+            return (Byte[])m_ResManager.GetObject(strKey);
         }
 
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public object LoadResObjectr(String strKey)
         {
-            object obj = m_ResManager.GetObject(strKey);
-            return obj;
+            return m_ResManager.GetObject(strKey);
         }
 
     }

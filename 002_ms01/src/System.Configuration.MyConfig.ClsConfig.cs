@@ -58,17 +58,14 @@ namespace System.Configuration.MyConfig
         public XmlNodeList NodeRead()
         {
             XmlNode node = this.doc.DocumentElement;
-            XmlNodeList childNodes = node.ChildNodes;
-            XmlNodeList list3 = childNodes;
-            return list3;
+            return node.ChildNodes;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public string Read(string key, string defaultvalue)
         {
             XmlNode node = this.doc.DocumentElement.SelectSingleNode(key);
-            string str = (node != null) ? node.InnerText : defaultvalue;
-            return str;
+            return (node != null) ? node.InnerText : defaultvalue;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -109,8 +106,7 @@ namespace System.Configuration.MyConfig
                     values[i] = list[i].InnerText;
                 }
             }
-            string[] strArray3 = values;
-            return strArray3;
+            return values;
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -210,8 +210,7 @@ namespace IMap.Shape
             double sdlat = Math.Sin(dLon1) * Math.Sin(dLon2);
             double l = Math.Cos(dLon1) * Math.Cos(dLon2) * Math.Cos(Math.Abs(dLat1 - dLat2));
             double s = Math.Acos(Math.Min(1, sdlat + l));
-            int dista = Convert.ToInt32(R * s);
-            return dista;
+            return Convert.ToInt32(R * s);
         }
         #region 成员属性
 
@@ -243,8 +242,7 @@ namespace IMap.Shape
         /// <returns>点的横坐标与另一点纵坐标的乘积相减的差。</returns>
         public static double operator *(Point pt1, Point pt2)
         {
-            double d = pt1.X * pt2.Y - pt2.X * pt1.Y;
-            return d;
+            return pt1.X * pt2.Y - pt2.X * pt1.Y;
         }
 
         /// <summary>
@@ -257,8 +255,7 @@ namespace IMap.Shape
         {
             double d1 = pt1.X + pt2.X;
             double d2 = pt1.Y + pt2.Y;
-            Point pt = new Point(d1, d2);
-            return pt;
+            return new Point(d1, d2);
         }
 
         /// <summary>
@@ -271,8 +268,7 @@ namespace IMap.Shape
         {
             double d1 = pt1.X - pt2.X;
             double d2 = pt1.Y - pt2.Y;
-            Point pt = new Point(d1, d2);
-            return pt;
+            return new Point(d1, d2);
         }
 
         /// <summary>

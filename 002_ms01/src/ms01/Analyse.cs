@@ -12,8 +12,7 @@ namespace VALREVIO
             int hour = Convert.ToInt32(MT88time.Substring(6, 2));
             int minute = Convert.ToInt32(MT88time.Substring(8, 2));
             int second = Convert.ToInt32(MT88time.Substring(10, 2));
-            DateTime d = new DateTime(year, month, day, hour, minute, second);
-            return d;
+            return new DateTime(year, month, day, hour, minute, second);
         }
         #region 获取警报信息
         public static DataStructure.EnumAlarm getMT88AlarmTypeFromEventCode(string eventcode)

@@ -218,8 +218,7 @@ namespace VALREVIO.Database
 
         public DataStructure.LoginUser checkLoginUserNamePassword(string username, string password)
         {
-            DataStructure.LoginUser u = checkLoginUserMD5Password(username, Program.MD5(password, 32));
-            return u;
+            return checkLoginUserMD5Password(username, Program.MD5(password, 32));
         }
 
         public bool updateNewPassword(string username, string newpassword, string oldpassword)
@@ -708,8 +707,7 @@ namespace VALREVIO.Database
 
         public List<DataStructure.ClsLocationInfo> getHistoryTrackerInfo(string trackerid, string trackername, DateTime beginGMTTime,DateTime endGMTTime, bool needgpsvalid)
         {
-            List<DataStructure.ClsLocationInfo> lst = getHistoryTrackerInfo(trackerid, trackername, beginGMTTime, endGMTTime, needgpsvalid, true);
-            return lst;
+            return getHistoryTrackerInfo(trackerid, trackername, beginGMTTime, endGMTTime, needgpsvalid, true);
         }
 
         public List<DataStructure.ClsLocationInfo> getHistoryTrackerInfo(string trackerid, string trackername, DateTime beginGMTTime,DateTime endGMTTime, bool needgpsvalid,bool isDASC)

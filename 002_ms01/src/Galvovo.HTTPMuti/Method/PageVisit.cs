@@ -84,8 +84,7 @@ namespace Galvovo.HTTPPage
         private string getUriFromAddress(string address)
         {
             int pos = address.LastIndexOf("/");
-            string ret = address.Substring(0,pos);
-            return ret;
+            return address.Substring(0,pos);
         }
         
         private string getHostFromAddress(string address)

@@ -452,8 +452,7 @@ namespace VALREVIO.Forms
 
         private Boolean reloadDB(String backupfile)
         {
-            Boolean ret = Program.g_DataBase.reloadFromBackupDB(backupfile);
-            return ret;
+            return Program.g_DataBase.reloadFromBackupDB(backupfile);
         }
 
         private void butReload_Click(object sender, EventArgs e)

@@ -1354,8 +1354,7 @@ namespace VALREVIO.Sockets
 
         public bool SendCommand(byte[] bytes, bool hastimeout)
         {
-            bool bol = SendCommand(bytes, hastimeout, true);
-            return bol;
+            return SendCommand(bytes, hastimeout, true);
         }
 
         public bool SendCommand(byte[] bytes, bool hastimeout, bool remebercommand)
@@ -1444,28 +1443,24 @@ namespace VALREVIO.Sockets
         }
         public override bool SendCommand(byte[] bytes)
         {
-            bool bol = SendCommand(bytes, true);
-            return bol;
+            return SendCommand(bytes, true);
         }
         public override bool SendCommand(string str)
         {
-            bool bol = SendCommand(Encoding.ASCII.GetBytes(str));
-            return bol;
+            return SendCommand(Encoding.ASCII.GetBytes(str));
         }
 
         public bool SendCommand(string str, int retrytimes)
         {
             byte[] buffer = Encoding.ASCII.GetBytes(str);
-            bool bol = SendCommand(buffer, retrytimes);
-            return bol;
+            return SendCommand(buffer, retrytimes);
         }
 
         public bool SendCommand(byte[] bytes, int retrytimes)
         {
             m_intCmdRetryTimes = retrytimes;
             m_timRetryCommand.Start();
-            bool bol = SendCommand(bytes, true, true);
-            return bol;
+            return SendCommand(bytes, true, true);
         }
 
         static short CalVal(short val, byte data8)

@@ -111,9 +111,7 @@ namespace VALREVIO.Forms
             int hours = time.Hour;
             int minutes = time.Minute;
             
-            int iMin = hours * 60 + minutes;
-
-            return iMin;
+            return hours * 60 + minutes;
         }
          /*
           *des: query the parking records

@@ -118,8 +118,7 @@ namespace VALREVIO.Forms
             int days = (time2.Date - time1.Date).Days;
             int hours = time2.Hour - time1.Hour;
             int minutes = time2.Minute - time1.Minute;
-            int totalMinutes = ((days * 0x18) * 60) + (hours * 60) + minutes;
-            return totalMinutes;
+            return ((days * 0x18) * 60) + (hours * 60) + minutes;
         }
 
         private int getDaysByMonth(int Month)
@@ -145,8 +144,7 @@ namespace VALREVIO.Forms
         {
             int hours = time.Hour;
             int minutes = time.Minute;
-            int totalMinutes = (hours*60) + minutes;
-            return totalMinutes;
+            return (hours*60) + minutes;
         }
 
         private double formatCalculate(string text)

@@ -276,9 +276,7 @@ EnumButtonAlarms input5)
 
         public static byte[] ReadLoggedData(string id, byte devicernd, byte pcrnd, bool flag)
         {
-            byte[] data = null;
-
-            return data;
+            return null;
         }
 
         public static byte[] CallForSMS(string id, EnumCallForSMS callforsms)
@@ -303,9 +301,7 @@ EnumButtonAlarms input5)
         {
             string padded = id.PadRight(14, 'F');
 
-            byte[] rst = HexStringToBytes(padded);
-
-            return rst;
+            return HexStringToBytes(padded);
         }
 
         public static byte[] getServerToTerminalCommand(

@@ -148,8 +148,7 @@ namespace Galvovo.WebServer
           }
         }
       }
-      string ssr = System.Text.Encoding.Default.GetString(bstr);
-      return ssr;
+      return System.Text.Encoding.Default.GetString(bstr);
     }
     /// <summary>
     /// 查找字符出现的次数
@@ -401,8 +400,7 @@ namespace Galvovo.WebServer
     protected string GetImageFileName(string filename) 
     {
       FileInfo ff=new FileInfo(@filename);
-      string name=ff.Name;
-      return name;
+      return ff.Name;
     }
     /// <summary>
     /// 发送二进制数据
