@@ -113,11 +113,10 @@ namespace VALREVIO.Database
 
         private OleDbDataReader getReaderBySQL(String SQLCommand)
         {
-            String SQLCmmand = SQLCommand;
             OleDbConnection conn = getConnection();
             if (conn != null)
             {
-                OleDbCommand cmd = new OleDbCommand(SQLCmmand, conn);
+                OleDbCommand cmd = new OleDbCommand(SQLCommand, conn);
                 cmd.CommandTimeout = 60;
                 cmd.CommandType = CommandType.Text;
                 try

@@ -706,8 +706,7 @@ namespace VALREVIO.Sockets
 
             if (command == ClsMT88GPRSTransCommand.ObtainGSMLocation)
             {
-                string basestationstring = data;
-                DataStructure.ClsGSMLocationInfo info = VALREVIO.Service.BaseIDToLocation.getGSMLocationInfo(basestationstring);
+                DataStructure.ClsGSMLocationInfo info = VALREVIO.Service.BaseIDToLocation.getGSMLocationInfo(data);
                 if (info != null)
                 {
                     String d = Program.genMT88Command(imei, ClsMT88GPRSTransCommand.ObtainGSMLocation,

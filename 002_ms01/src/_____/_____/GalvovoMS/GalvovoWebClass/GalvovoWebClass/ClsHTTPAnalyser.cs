@@ -100,8 +100,7 @@ namespace Galvovo.WebServer
     /// <returns></returns>
     protected string GetEncodingString(string strfromweb) 
     {
-      string sfromweb = strfromweb;
-      string[] str = sfromweb.Split('%');
+      string[] str = strfromweb.Split('%');
       int number = 0;
       for (int n = 0; n < strfromweb.Length; n++)
       {
