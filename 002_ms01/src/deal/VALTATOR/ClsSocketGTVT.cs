@@ -343,10 +343,10 @@ namespace VALREVIO.Sockets
         {
             string packageflag = package.Substring(0, 4);
             int packagelen = Int32.Parse(packageflag, NumberStyles.HexNumber);
-            string vcs = package.Substring(8, 14).ToUpper();
-            string vc = vcs.TrimEnd('F');
+            string paddedVehicleID = package.Substring(8, 14).ToUpper();
+            string vehicleID = paddedVehicleID.TrimEnd('F');
 
-            m_strVehicleID = vc;
+            m_strVehicleID = vehicleID;
             GPRSOnline();
 
             string command = package.Substring(22, 4);
@@ -359,7 +359,7 @@ namespace VALREVIO.Sockets
             switch (command)
             {
                 case ClsGTVTGPRSTransCommand.LOGIN:
-                    SendCommand(ClsGTVTGPRSTransCommand.LoginConfirmed(vc,
+                    SendCommand(ClsGTVTGPRSTransCommand.LoginConfirmed(vehicleID,
                         EnumLoginFlag.Successed), false, false);
                     break;
                 case ClsGTVTGPRSTransCommand.LOGIN_CONFIRM:
@@ -387,7 +387,7 @@ namespace VALREVIO.Sockets
                         string ch = data.Substring(0, 2);
                         if (ch == "00")
                         {
-                            System.Diagnostics.Debug.WriteLine(vc + " command set failure.");
+                            System.Diagnostics.Debug.WriteLine(vehicleID + " command set failure.");
                             if (EvnCommandResponse != null)
                             {
                                 m_timCommandTimeout.Stop();
@@ -396,7 +396,7 @@ namespace VALREVIO.Sockets
                         }
                         else
                         {
-                            System.Diagnostics.Debug.WriteLine(vc + " command set successed.");
+                            System.Diagnostics.Debug.WriteLine(vehicleID + " command set successed.");
                             if (EvnCommandResponse != null)
                             {
                                 m_timCommandTimeout.Stop();
@@ -415,7 +415,7 @@ namespace VALREVIO.Sockets
                         {
                             EvnResponseSNIMEI(this, tel[0], tel[1], tel[2]);
                         }
-                        System.Diagnostics.Debug.WriteLine(vc + " Response SMS received Number:" +
+                        System.Diagnostics.Debug.WriteLine(vehicleID + " Response SMS received Number:" +
                             tel[0] + " Response Call  received Number " +
                             tel[1] + " Response all received Number " + tel[2]);
                     }
@@ -429,7 +429,7 @@ namespace VALREVIO.Sockets
                         {
                             EvnResponseInterval(this, (interval * 10).ToString());
                         }
-                        System.Diagnostics.Debug.WriteLine(vc + " Response Interval set to " + (interval * 10));
+                        System.Diagnostics.Debug.WriteLine(vehicleID + " Response Interval set to " + (interval * 10));
                     }
                     break;
                 case ClsGTVTGPRSTransCommand.APN_NAME_and_APN_Password:
@@ -442,7 +442,7 @@ namespace VALREVIO.Sockets
                         {
                             EvnResponseSMSCall(this, APN, APNPwd);
                         }
-                        System.Diagnostics.Debug.WriteLine(vc + " Response APN " +
+                        System.Diagnostics.Debug.WriteLine(vehicleID + " Response APN " +
                             APN + " APNPwd " + APNPwd);
                     }
                     break;
@@ -1595,10 +1595,10 @@ namespace VALREVIO.Sockets
             public string command = "";
             public string param = "";
 
-            public CommandObject(string cmd, string pp)
+            public CommandObject(string cmd, string parameter)
             {
                 command = cmd;
-                param = pp;
+                param = parameter;
             }
         }
     }
