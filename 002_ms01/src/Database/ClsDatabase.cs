@@ -113,11 +113,10 @@ namespace VALREVIO.Database
 
         private OleDbDataReader getReaderBySQL(String SQLCommand)
         {
-            String SQLCmmand = SQLCommand;
             OleDbConnection conn = getConnection();
             if (conn != null)
             {
-                OleDbCommand cmd = new OleDbCommand(SQLCmmand, conn);
+                OleDbCommand cmd = new OleDbCommand(SQLCommand, conn);
                 cmd.CommandTimeout = 60;
                 cmd.CommandType = CommandType.Text;
                 try
@@ -218,8 +217,7 @@ namespace VALREVIO.Database
 
         public DataStructure.LoginUser checkLoginUserNamePassword(string username, string password)
         {
-            DataStructure.LoginUser u = checkLoginUserMD5Password(username, Program.MD5(password, 32));
-            return u;
+            return checkLoginUserMD5Password(username, Program.MD5(password, 32));
         }
 
         public bool updateNewPassword(string username, string newpassword, string oldpassword)
@@ -708,8 +706,7 @@ namespace VALREVIO.Database
 
         public List<DataStructure.ClsLocationInfo> getHistoryTrackerInfo(string trackerid, string trackername, DateTime beginGMTTime,DateTime endGMTTime, bool needgpsvalid)
         {
-            List<DataStructure.ClsLocationInfo> lst = getHistoryTrackerInfo(trackerid, trackername, beginGMTTime, endGMTTime, needgpsvalid, true);
-            return lst;
+            return getHistoryTrackerInfo(trackerid, trackername, beginGMTTime, endGMTTime, needgpsvalid, true);
         }
 
         public List<DataStructure.ClsLocationInfo> getHistoryTrackerInfo(string trackerid, string trackername, DateTime beginGMTTime,DateTime endGMTTime, bool needgpsvalid,bool isDASC)
@@ -1664,14 +1661,14 @@ namespace VALREVIO.Database
         public int saveValidConfigInfo(string DeviceID, bool[] Configs)
         {
             int rows = 0;
-            int num = 0;
+            int existingRows = 0;
             string dataQuery = "SELECT COUNT(*) FROM " + Program.TABLE_DEVICETVALIDCONFIG + " WHERE DeviceID='" + DeviceID + "'";
             OleDbConnection conn = getConnection();
             OleDbCommand dataOleDbCommand = new OleDbCommand(dataQuery, conn);
             try
             {
-                num = Convert.ToInt16(dataOleDbCommand.ExecuteScalar());
-                if (num > 0)
+                existingRows = Convert.ToInt16(dataOleDbCommand.ExecuteScalar());
+                if (existingRows > 0)
                 {
                     string updatecomand = "UPDATE " + Program.TABLE_DEVICETVALIDCONFIG + " SET DeviceType=74 WHERE DeviceID='" + DeviceID.Replace("'", "''") + "'";
                     OleDbCommand myOleDbCommand = new OleDbCommand(updatecomand, conn);
@@ -1695,14 +1692,14 @@ namespace VALREVIO.Database
         public int saveConfigText(string DeviceID, string[] ConfigText)
         {
             int rows = 0;
-            int num = 0;
+            int existingRows = 0;
             string dataQuery = "SELECT COUNT(*) FROM " + Program.TABLE_TENSY7PURCONFIG + " WHERE DeviceID='" + DeviceID + "'";
             OleDbConnection conn = getConnection();
             OleDbCommand dataOleDbCommand = new OleDbCommand(dataQuery, conn);
             try
             {
-                num = Convert.ToInt16(dataOleDbCommand.ExecuteScalar());
-                if (num > 0)
+                existingRows = Convert.ToInt16(dataOleDbCommand.ExecuteScalar());
+                if (existingRows > 0)
                 {
                     string updatecomand = "UPDATE " + Program.TABLE_TENSY7PURCONFIG + " SET Configs='' WHERE DeviceID='" + DeviceID.Replace("'", "''") + "'";
                     OleDbCommand myOleDbCommand = new OleDbCommand(updatecomand, conn);
@@ -1726,14 +1723,14 @@ namespace VALREVIO.Database
         public int saveDeviceConfigInfo(string DeviceID, string Number, bool[] Configs)
         {
             int rows = 0;
-            int num = 0;
+            int existingRows = 0;
             string dataQuery = "SELECT COUNT(*) FROM " + Program.TABLE_DEVICECONFIG + " WHERE DeviceID='" + DeviceID + "'";
             OleDbConnection conn = getConnection();
             OleDbCommand dataOleDbCommand = new OleDbCommand(dataQuery, conn);
             try
             {
-                num = Convert.ToInt16(dataOleDbCommand.ExecuteScalar());
-                if (num > 0)
+                existingRows = Convert.ToInt16(dataOleDbCommand.ExecuteScalar());
+                if (existingRows > 0)
                 {
                     string updatecomand = "UPDATE " + Program.TABLE_DEVICECONFIG + " SET DeviceType=70 WHERE DeviceID='" + DeviceID.Replace("'", "''") + "'";
                     OleDbCommand myOleDbCommand = new OleDbCommand(updatecomand, conn);

@@ -276,9 +276,7 @@ EnumButtonAlarms input5)
 
         public static byte[] ReadLoggedData(string id, byte devicernd, byte pcrnd, bool flag)
         {
-            byte[] data = null;
-
-            return data;
+            return null;
         }
 
         public static byte[] CallForSMS(string id, EnumCallForSMS callforsms)
@@ -293,7 +291,7 @@ EnumButtonAlarms input5)
             byte[] buffer = new byte[HexString.Length / 2];
             for (int i = 0; i < HexString.Length / 2; i++)
             {
-                buffer[i] = (byte)Convert.ToByte((HexString.Substring(2 * i, 2)), 16);
+                buffer[i] = Convert.ToByte((HexString.Substring(2 * i, 2)), 16);
             }
 
             return buffer;
@@ -303,9 +301,7 @@ EnumButtonAlarms input5)
         {
             string padded = id.PadRight(14, 'F');
 
-            byte[] rst = HexStringToBytes(padded);
-
-            return rst;
+            return HexStringToBytes(padded);
         }
 
         public static byte[] getServerToTerminalCommand(

@@ -343,10 +343,10 @@ namespace VALREVIO.Sockets
         {
             string packageflag = package.Substring(0, 4);
             int packagelen = Int32.Parse(packageflag, NumberStyles.HexNumber);
-            string vcs = package.Substring(8, 14).ToUpper();
-            string vc = vcs.TrimEnd('F');
+            string paddedVehicleID = package.Substring(8, 14).ToUpper();
+            string vehicleID = paddedVehicleID.TrimEnd('F');
 
-            m_strVehicleID = vc;
+            m_strVehicleID = vehicleID;
             GPRSOnline();
 
             string command = package.Substring(22, 4);
@@ -359,7 +359,7 @@ namespace VALREVIO.Sockets
             switch (command)
             {
                 case ClsGTVTGPRSTransCommand.LOGIN:
-                    SendCommand(ClsGTVTGPRSTransCommand.LoginConfirmed(vc,
+                    SendCommand(ClsGTVTGPRSTransCommand.LoginConfirmed(vehicleID,
                         EnumLoginFlag.Successed), false, false);
                     break;
                 case ClsGTVTGPRSTransCommand.LOGIN_CONFIRM:
@@ -387,7 +387,7 @@ namespace VALREVIO.Sockets
                         string ch = data.Substring(0, 2);
                         if (ch == "00")
                         {
-                            System.Diagnostics.Debug.WriteLine(vc + " command set failure.");
+                            System.Diagnostics.Debug.WriteLine(vehicleID + " command set failure.");
                             if (EvnCommandResponse != null)
                             {
                                 m_timCommandTimeout.Stop();
@@ -396,7 +396,7 @@ namespace VALREVIO.Sockets
                         }
                         else
                         {
-                            System.Diagnostics.Debug.WriteLine(vc + " command set successed.");
+                            System.Diagnostics.Debug.WriteLine(vehicleID + " command set successed.");
                             if (EvnCommandResponse != null)
                             {
                                 m_timCommandTimeout.Stop();
@@ -415,7 +415,7 @@ namespace VALREVIO.Sockets
                         {
                             EvnResponseSNIMEI(this, tel[0], tel[1], tel[2]);
                         }
-                        System.Diagnostics.Debug.WriteLine(vc + " Response SMS received Number:" +
+                        System.Diagnostics.Debug.WriteLine(vehicleID + " Response SMS received Number:" +
                             tel[0] + " Response Call  received Number " +
                             tel[1] + " Response all received Number " + tel[2]);
                     }
@@ -429,7 +429,7 @@ namespace VALREVIO.Sockets
                         {
                             EvnResponseInterval(this, (interval * 10).ToString());
                         }
-                        System.Diagnostics.Debug.WriteLine(vc + " Response Interval set to " + (interval * 10));
+                        System.Diagnostics.Debug.WriteLine(vehicleID + " Response Interval set to " + (interval * 10));
                     }
                     break;
                 case ClsGTVTGPRSTransCommand.APN_NAME_and_APN_Password:
@@ -442,7 +442,7 @@ namespace VALREVIO.Sockets
                         {
                             EvnResponseSMSCall(this, APN, APNPwd);
                         }
-                        System.Diagnostics.Debug.WriteLine(vc + " Response APN " +
+                        System.Diagnostics.Debug.WriteLine(vehicleID + " Response APN " +
                             APN + " APNPwd " + APNPwd);
                     }
                     break;
@@ -706,8 +706,7 @@ namespace VALREVIO.Sockets
 
             if (command == ClsMT88GPRSTransCommand.ObtainGSMLocation)
             {
-                string basestationstring = data;
-                DataStructure.ClsGSMLocationInfo info = VALREVIO.Service.BaseIDToLocation.getGSMLocationInfo(basestationstring);
+                DataStructure.ClsGSMLocationInfo info = VALREVIO.Service.BaseIDToLocation.getGSMLocationInfo(data);
                 if (info != null)
                 {
                     String d = Program.genMT88Command(imei, ClsMT88GPRSTransCommand.ObtainGSMLocation,
@@ -1054,24 +1053,24 @@ namespace VALREVIO.Sockets
                             if (m_protocoltype == ProtocolType.StillNotKnow)
                             {
                                 int len = 2 + (end - start) / 2;
-                                string ss = m_strReceived.Substring(start + 4, 4);
-                                int lenofss = int.Parse(ss, NumberStyles.HexNumber);
-                                if (lenofss == len)
+                                string lengthHex = m_strReceived.Substring(start + 4, 4);
+                                int packageLength = int.Parse(lengthHex, NumberStyles.HexNumber);
+                                if (packageLength == len)
                                 {
                                     m_protocoltype = ProtocolType.GTVTMT80;
                                 }
                                 else
                                 {
-                                    string s2 = Encoding.ASCII.GetString(
+                                    string packageText = Encoding.ASCII.GetString(
                                         HexStringToBytes(m_strReceived.Substring(start, end - start + 4)));
-                                    int i2 = s2.IndexOf(',');
-                                    if (i2 != -1)
+                                    int commaIndex = packageText.IndexOf(',');
+                                    if (commaIndex != -1)
                                     {
-                                        string lenof88 = s2.Substring(3, i2 - 3);
+                                        string lenof88 = packageText.Substring(3, commaIndex - 3);
                                         if (Galvovo.ClsValidate.ValidateNumber(lenof88))
                                         {
-                                            int il = Convert.ToInt32(lenof88);
-                                            if (il == ((end - start) / 2 - lenof88.Length - 1))
+                                            int mt88Length = Convert.ToInt32(lenof88);
+                                            if (mt88Length == ((end - start) / 2 - lenof88.Length - 1))
                                             {
                                                 m_protocoltype = ProtocolType.MT88MVT;
                                             }
@@ -1088,13 +1087,13 @@ namespace VALREVIO.Sockets
                             if (m_protocoltype == ProtocolType.GTVTMT80)
                             {
                                 int len = 2 + (end - start) / 2;
-                                string ss = m_strReceived.Substring(start + 4, 4);
-                                int lenofss = int.Parse(ss, NumberStyles.HexNumber);
-                                if (m_strReceived.Length >= (start + lenofss * 2))
+                                string lengthHex = m_strReceived.Substring(start + 4, 4);
+                                int packageLength = int.Parse(lengthHex, NumberStyles.HexNumber);
+                                if (m_strReceived.Length >= (start + packageLength * 2))
                                 {
-                                    string sBuffer = m_strReceived.Substring(start, lenofss * 2);
+                                    string sBuffer = m_strReceived.Substring(start, packageLength * 2);
                                     AnalyseOnePackage(sBuffer);
-                                    start = m_strReceived.IndexOf("2424", start + lenofss * 2);
+                                    start = m_strReceived.IndexOf("2424", start + packageLength * 2);
 
                                     if (EvnTransferData != null)
                                     {
@@ -1111,38 +1110,38 @@ namespace VALREVIO.Sockets
                             else if (m_protocoltype == ProtocolType.MT88MVT)
                             {
                                 //MT88 package finished.
-                                int s3 = m_strReceived.IndexOf("2C", start);
-                                string j = Encoding.ASCII.GetString(
+                                int commaHexIndex = m_strReceived.IndexOf("2C", start);
+                                string lengthText = Encoding.ASCII.GetString(
                                     HexStringToBytes(
-                                    m_strReceived.Substring(start + 6, s3 - start - 6)));
+                                    m_strReceived.Substring(start + 6, commaHexIndex - start - 6)));
                                 byte[] bufdata = HexStringToBytes(m_strReceived.Substring(start,
-                                    (Convert.ToInt32(j) + j.Length - 2) * 2));
-                                string s1 = Encoding.ASCII.GetString(bufdata);
-                                int i2 = s1.IndexOf(',');
-                                string g = s1.Substring(2, 1);
-                                if (i2 != -1)
+                                    (Convert.ToInt32(lengthText) + lengthText.Length - 2) * 2));
+                                string packageText = Encoding.ASCII.GetString(bufdata);
+                                int commaIndex = packageText.IndexOf(',');
+                                string packageFlag = packageText.Substring(2, 1);
+                                if (commaIndex != -1)
                                 {
-                                    string lenof88 = s1.Substring(3, i2 - 3);
+                                    string lenof88 = packageText.Substring(3, commaIndex - 3);
                                     if (Galvovo.ClsValidate.ValidateNumber(lenof88))
                                     {
-                                        int i9 = Convert.ToInt32(lenof88);
-                                        string[] s4 = s1.Split(',');
-                                        if (s4.Length >= 4)
+                                        int mt88Length = Convert.ToInt32(lenof88);
+                                        string[] fields = packageText.Split(',');
+                                        if (fields.Length >= 4)
                                         {
-                                            string imei = s4[1];
-                                            string infocode = s4[2];
-                                            string data = s4[3];
-                                            for (int jj = 4; jj < s4.Length; jj++)
+                                            string imei = fields[1];
+                                            string infocode = fields[2];
+                                            string data = fields[3];
+                                            for (int i = 4; i < fields.Length; i++)
                                             {
-                                                data += "," + s4[jj];
+                                                data += "," + fields[i];
                                             }
 
-                                            int ll = 3 + lenof88.Length + 1 + imei.Length + 1 + infocode.Length + 1;
-                                            byte[] newbuf = new byte[bufdata.Length - ll];
-                                            Array.Copy(bufdata, ll,
-                                                newbuf, 0, bufdata.Length - ll);
+                                            int headerLength = 3 + lenof88.Length + 1 + imei.Length + 1 + infocode.Length + 1;
+                                            byte[] newbuf = new byte[bufdata.Length - headerLength];
+                                            Array.Copy(bufdata, headerLength,
+                                                newbuf, 0, bufdata.Length - headerLength);
 
-                                            DoWithMT88Data(g, imei, infocode, data, newbuf);
+                                            DoWithMT88Data(packageFlag, imei, infocode, data, newbuf);
 
                                             if (EvnTransferData != null)
                                             {
@@ -1354,8 +1353,7 @@ namespace VALREVIO.Sockets
 
         public bool SendCommand(byte[] bytes, bool hastimeout)
         {
-            bool bol = SendCommand(bytes, hastimeout, true);
-            return bol;
+            return SendCommand(bytes, hastimeout, true);
         }
 
         public bool SendCommand(byte[] bytes, bool hastimeout, bool remebercommand)
@@ -1444,28 +1442,24 @@ namespace VALREVIO.Sockets
         }
         public override bool SendCommand(byte[] bytes)
         {
-            bool bol = SendCommand(bytes, true);
-            return bol;
+            return SendCommand(bytes, true);
         }
         public override bool SendCommand(string str)
         {
-            bool bol = SendCommand(Encoding.ASCII.GetBytes(str));
-            return bol;
+            return SendCommand(Encoding.ASCII.GetBytes(str));
         }
 
         public bool SendCommand(string str, int retrytimes)
         {
             byte[] buffer = Encoding.ASCII.GetBytes(str);
-            bool bol = SendCommand(buffer, retrytimes);
-            return bol;
+            return SendCommand(buffer, retrytimes);
         }
 
         public bool SendCommand(byte[] bytes, int retrytimes)
         {
             m_intCmdRetryTimes = retrytimes;
             m_timRetryCommand.Start();
-            bool bol = SendCommand(bytes, true, true);
-            return bol;
+            return SendCommand(bytes, true, true);
         }
 
         static short CalVal(short val, byte data8)
@@ -1601,10 +1595,10 @@ namespace VALREVIO.Sockets
             public string command = "";
             public string param = "";
 
-            public CommandObject(string cmd, string pp)
+            public CommandObject(string cmd, string parameter)
             {
                 command = cmd;
-                param = pp;
+                param = parameter;
             }
         }
     }

@@ -100,8 +100,7 @@ namespace Galvovo.WebServer
     /// <returns></returns>
     protected string GetEncodingString(string strfromweb) 
     {
-      string sfromweb = strfromweb;
-      string[] str = sfromweb.Split('%');
+      string[] str = strfromweb.Split('%');
       int number = 0;
       for (int n = 0; n < strfromweb.Length; n++)
       {
@@ -148,8 +147,7 @@ namespace Galvovo.WebServer
           }
         }
       }
-      string ssr = System.Text.Encoding.Default.GetString(bstr);
-      return ssr;
+      return System.Text.Encoding.Default.GetString(bstr);
     }
     /// <summary>
     /// 查找字符出现的次数
@@ -401,8 +399,7 @@ namespace Galvovo.WebServer
     protected string GetImageFileName(string filename) 
     {
       FileInfo ff=new FileInfo(@filename);
-      string name=ff.Name;
-      return name;
+      return ff.Name;
     }
     /// <summary>
     /// 发送二进制数据
