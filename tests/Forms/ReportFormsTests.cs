@@ -35,6 +35,8 @@ namespace Tests.Forms
 			m_Database.Sql("INSERT INTO tracker_info (tracker_id, tracker_password, tracker_name, sim_number, tracker_type_id) VALUES ('A1', '0000', 'Truck', '5551234', 3), ('B2', '0000', 'Bus', '5559876', 5)");
 			m_Database.Sql("INSERT INTO calculate_info (expression, calculate, showtype) VALUES ('Fuel', 'U1*2', 0)");
 			Program.g_UserDefineCalculateList = Program.g_DataBase.getAllCalculateUserDefine();   // FrmGetAllCarsCalculateInfo's Load selects the first
+			foreach (Environment.SpecialFolder folder in new[] { Environment.SpecialFolder.Desktop, Environment.SpecialFolder.Templates })
+				Directory.CreateDirectory(Environment.GetFolderPath(folder));   // where the export dialogs open, as on a user's machine: Mono's dialog would start in its last folder, which may be gone
 		}
 
 		public void Dispose()

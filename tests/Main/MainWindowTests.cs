@@ -125,6 +125,7 @@ namespace Tests.Main
 			Row("5678901234").Cells[FrmMain.COL_SELECT].Value = true;
 
 			string file = Path.Combine(m_Database.Folder, "bus.txt");
+			Directory.CreateDirectory(Path.Combine(Application.StartupPath, "Selection"));   // where the selection dialogs open, beside the program
 			bool ok;
 			Action<Form> saveAs = dialog =>
 			{
