@@ -511,12 +511,6 @@ namespace Galvovo.WebServer
             }
           }
         }
-        catch (SocketException ex)
-        {
-          Debug.WriteLine(ex.Message);
-          this.m_socket.Close();
-          return;
-        }
         catch (Exception ex)
         {
           Debug.WriteLine(ex.Message);
