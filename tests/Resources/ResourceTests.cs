@@ -94,5 +94,24 @@ namespace Tests.Resources
 			for (int i = 0; i < 5; i++)
 				list.Images.SetKeyName(i, "image" + i);
 		}
+
+		[Fact]
+		public void ClsResWritesEveryResourceSavedBeforeItCloses()
+		{
+			string file = Path.GetTempFileName();
+			try
+			{
+				var res = new ResourceClass.ClsRes(true, file);
+				Assert.True(res.SaveResString("Name", "Truck"));
+				Assert.True(res.SaveObject("Bytes", new byte[] { 1, 2 }));
+				res.Close();
+				using (var reader = new ResourceReader(file))
+					Assert.Equal(new[] { "Bytes", "Name" }, reader.Cast<System.Collections.DictionaryEntry>().Select(e => (string)e.Key).OrderBy(k => k));
+			}
+			finally
+			{
+				File.Delete(file);
+			}
+		}
 	}
 }

@@ -42,7 +42,6 @@ namespace ResourceClass
             try
             {
                 m_ResWriter.AddResource(strKey, strValue);
-                m_ResWriter.Close();
                 return true;
             }
             catch (System.Exception exc)
@@ -62,7 +61,6 @@ namespace ResourceClass
             {
                 Image image = Image.FromFile(strImageFile);
                 m_ResWriter.AddResource(strKey, image);
-                m_ResWriter.Close();
                 return true;
             }
             catch (System.Exception exc)
@@ -81,7 +79,6 @@ namespace ResourceClass
             try
             {
                 m_ResWriter.AddResource(strKey, obj);
-                m_ResWriter.Close();
                 return true;
             }
             catch (System.Exception exc)
@@ -100,7 +97,6 @@ namespace ResourceClass
             try
             {
                 m_ResWriter.AddResource(strKey, a);
-                m_ResWriter.Close();
                 return true;
             }
             catch (System.Exception exc)
@@ -108,6 +104,15 @@ namespace ResourceClass
                 Debug.WriteLine(exc.Message);
                 return false;
             }
+        }
+
+        /// <summary>
+        /// Write the saved resources to the Resource File
+        /// </summary>
+        [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public void Close()
+        {
+            m_ResWriter.Close();
         }
 
         /// <summary>
