@@ -142,10 +142,6 @@ namespace Galvovo.SerialPort
             {
                 if (m_TextBox.IsHandleCreated)
                 {
-                    if (m_TextBox.Text.Length > 1024 * 5)
-                    {
-                        m_TextBox.Text = "";
-                    }
                     DeleAddInfoToText dl = new DeleAddInfoToText(AddText);
                     m_TextBox.Invoke(dl, str);
                 }
@@ -157,6 +153,10 @@ namespace Galvovo.SerialPort
         /// <param name="str">需要添加的字符串</param>
         void AddText(string str)
         {
+            if (m_TextBox.Text.Length > 1024 * 5)
+            {
+                m_TextBox.Text = "";
+            }
             m_TextBox.AppendText(str);
         }
         /// <summary>
