@@ -70,8 +70,8 @@ namespace VALREVIO
             g_intWebServerPort = Convert.ToInt32(config.Read("WebServerPort", g_intWebServerPort.ToString()));
         }
 
-        /// <summary>Writes the settings into Option.xml, keeping the keys it holds for others (MainExeNickname).</summary>
-        public static void SaveModuleValueToXML()
+        /// <summary>Writes the settings into Option.xml, keeping the keys it holds for others (MainExeNickname); false when it cannot be written.</summary>
+        public static bool SaveModuleValueToXML()
         {
             ClsConfig config = new ClsConfig(OptionFile);
             config.Write("Language", g_strLanguage);
@@ -97,7 +97,7 @@ namespace VALREVIO
             config.Write("DataTransferCOM", g_strDataTransferCOM);
             config.Write("DataTransferBaudRate", g_intDataTransferBaudRate.ToString());
             config.Write("WebServerPort", g_intWebServerPort.ToString());
-            config.Save();
+            return config.Save();
         }
     }
 }

@@ -206,6 +206,7 @@ namespace Tests.Manager
 			FieldInfo[] settings = typeof(Program).GetFields(BindingFlags.Public | BindingFlags.Static)
 				.Where(f => f.Name.StartsWith("g_") && (f.FieldType == typeof(bool) || f.FieldType == typeof(int) || f.FieldType == typeof(string))).ToArray();
 			object[] before = settings.Select(f => f.GetValue(null)).ToArray();
+			string option = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Option.xml");
 			try
 			{
 				m_Main.ShowFrmManager(m_Manager.pagOption);
@@ -223,6 +224,9 @@ namespace Tests.Manager
 					Program.g_bolNoVoice, Program.g_bolRemoveDeviceFromMap, Program.g_bolAutoLogin, Program.g_bolNotOnlineUpgrade, Program.g_bolCompactDababase, Program.g_bolShowSMSComming });
 				Assert.Equal(5, Program.g_intRemoveDeviceFromMapTimer);
 				Assert.NotNull(Program.g_DataBase.checkLoginUserMD5Password(Program.g_strDefaultUserID, Program.g_strDefaultPwdMD5));   // the auto-login
+				File.Delete(option);
+				Directory.CreateDirectory(option);   // Option.xml cannot be written
+				Assert.Equal(new[] { WinFormResource.SaveTrackerInfoDBError }, Click(Field<Button>("butOptionAccept")));
 
 				var map = new DotSpatial.Controls.Map();
 				var mw = new VALREVIO.Map.MWControl(map);
@@ -235,7 +239,8 @@ namespace Tests.Manager
 			}
 			finally
 			{
-				File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Option.xml"));
+				if (Directory.Exists(option)) Directory.Delete(option);
+				File.Delete(option);
 				for (int i = 0; i < settings.Length; i++) settings[i].SetValue(null, before[i]);
 			}
 		}

@@ -700,8 +700,8 @@ namespace VALREVIO.Forms
         {
             Program.g_intGTVTListeningPort = Convert.ToInt32(this.updListeningPort.Value);
             Program.g_bolGTVTAutoListen = this.chkAutoTCP.Checked;
-            Program.SaveModuleValueToXML();
-            Program.MessageBoxShow(WinFormResource.SettingsSaved, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            bool saved = Program.SaveModuleValueToXML();
+            Program.MessageBoxShow(saved ? WinFormResource.SettingsSaved : WinFormResource.SaveTrackerInfoDBError, Program.g_strTitleName, MessageBoxButtons.OK, saved ? MessageBoxIcon.Information : MessageBoxIcon.Warning);
         }
         private void butAcceptCOMSettings_Click(object sender, EventArgs e)
         {
@@ -721,8 +721,8 @@ namespace VALREVIO.Forms
                 Program.g_bolDataTransferByCOM = Program.g_transferCOM.COMClass.IsOpen;
             }
 
-            Program.SaveModuleValueToXML();
-            Program.MessageBoxShow(WinFormResource.SettingsSaved, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            bool saved = Program.SaveModuleValueToXML();
+            Program.MessageBoxShow(saved ? WinFormResource.SettingsSaved : WinFormResource.SaveTrackerInfoDBError, Program.g_strTitleName, MessageBoxButtons.OK, saved ? MessageBoxIcon.Information : MessageBoxIcon.Warning);
         }
 
         private void butOpenCloseCOMPort_Click(object sender, EventArgs e)
@@ -803,7 +803,7 @@ namespace VALREVIO.Forms
                 Program.g_strDefaultPwdMD5 = "";
             }
 
-            Program.SaveModuleValueToXML();
+            bool saved = Program.SaveModuleValueToXML();
 
             if (Program.g_bolNoVoice)
             {
@@ -817,7 +817,7 @@ namespace VALREVIO.Forms
                 }
             }
 
-            Program.MessageBoxShow(WinFormResource.SettingsSaved, Program.g_strTitleName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            Program.MessageBoxShow(saved ? WinFormResource.SettingsSaved : WinFormResource.SaveTrackerInfoDBError, Program.g_strTitleName, MessageBoxButtons.OK, saved ? MessageBoxIcon.Information : MessageBoxIcon.Warning);
         }
 
         private void butRegetIP_Click(object sender, EventArgs e)

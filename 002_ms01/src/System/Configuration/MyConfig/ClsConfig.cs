@@ -110,14 +110,16 @@ namespace System.Configuration.MyConfig
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public void Save()
+        public bool Save()
         {
             try
             {
                 this.doc.Save(this.xmlFileName);
+                return true;
             }
             catch
             {
+                return false;
             }
         }
 
