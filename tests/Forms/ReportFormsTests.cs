@@ -162,6 +162,8 @@ namespace Tests.Forms
 				form.Show();
 				Query(form, "A1");
 				Assert.Equal(new[] { "2024-01-05 10:20:00", "2024-01-05 10:10:00", "2024-01-05 10:00:00" }, Rows(form, "grvHistory").Select(r => r.Cells[2].Value));
+				typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { new KeyEventArgs(Keys.Control | Keys.M) });   // Ctrl+M: the distances
+				Assert.Equal(new[] { "0", "0", "0" }, Rows(form, "grvHistory").Select(r => r.Cells["colDisFirmware"].Value));
 				Query(form, "A1", "butExportToExcel", dialog => Choose(dialog, m_Export + ".xlsx"));
 				ISheet sheet = Sheet(m_Export + ".xlsx");
 				Assert.Equal(3, sheet.LastRowNum);

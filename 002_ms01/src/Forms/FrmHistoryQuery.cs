@@ -238,6 +238,7 @@ namespace VALREVIO.Forms
                 dr.Cells[11].Value = trackInfo.GSMSignal.ToString();
                 dr.Cells[12].Value = trackInfo.Journey.ToString();
                 dr.Cells[13].Value = Program.getTimeStringFromSeconds(trackInfo.RunTime);
+                dr.Cells[13].Tag = trackInfo.RunTime;
                 dr.Cells[14].Value = trackInfo.BaseID;
 
                 int index = 15;
@@ -734,7 +735,7 @@ namespace VALREVIO.Forms
                     trackerInfo.GpsInfo.SatelliteNumber = Convert.ToInt32(dr.Cells[10].Value);
                     trackerInfo.GSMSignal = Convert.ToInt32(dr.Cells[11].Value);
                     trackerInfo.Journey = Convert.ToInt32(dr.Cells[12].Value);
-                    trackerInfo.RunTime = Convert.ToInt32(dr.Cells[13].Value);
+                    trackerInfo.RunTime = Convert.ToInt32(dr.Cells[13].Tag);
                     trackerInfo.BaseID = dr.Cells[14].Value.ToString();
                     trackerInfoAL.Add(trackerInfo);
                 }
