@@ -431,8 +431,19 @@ namespace Tests.Main
 				List<string> messages = Dialogs.Answer(f => { }, () => { Field<ToolStripMenuItem>("mnuOnlineUpgrade").PerformClick(); return true; }, out ok);
 				Assert.Equal(new[] { VALREVIO.Resources.MSUpgradeResources.YouHaveNewestVersion }, messages);
 				File.WriteAllText(Path.Combine(release, "release.txt"), "version " + new Version(version.Replace(".0.0.0", ".10.0.0")));
-				messages = Dialogs.Answer(f => { }, () => { Field<ToolStripMenuItem>("mnuOnlineUpgrade").PerformClick(); return true; }, out ok);
-				Assert.StartsWith(VALREVIO.Resources.MSUpgradeResources.NewVersionComming, messages.Single());
+				File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(release, "files")).FullName, "Updater.exe"), "the new upgrader");
+				string upgrader = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Updater.exe");
+				byte[] installed = File.ReadAllBytes(upgrader);
+				try
+				{
+					messages = Dialogs.Answer(f => { }, () => { Field<ToolStripMenuItem>("mnuOnlineUpgrade").PerformClick(); return true; }, out ok);
+					Assert.StartsWith(VALREVIO.Resources.MSUpgradeResources.NewVersionComming, messages.Single());
+					Assert.Equal("the new upgrader", File.ReadAllText(upgrader));   // put in place before it is started
+				}
+				finally
+				{
+					File.WriteAllBytes(upgrader, installed);
+				}
 			}
 		}
 

@@ -31,7 +31,10 @@ namespace VALREVIO.Forms
                     {
                         using (WebClient client = new WebClient())
                         {
-                            client.DownloadFile(uri[i], Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Updater.exe"));
+                            string upgrader = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Updater.exe");
+                            client.DownloadFile("http://" + uri[i], upgrader + ".download");   // a failed download deletes the file it was writing: not the installed one
+                            File.Copy(upgrader + ".download", upgrader, true);
+                            File.Delete(upgrader + ".download");
                         }
                     }
                 }
